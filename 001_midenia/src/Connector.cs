@@ -23,6 +23,20 @@ namespace midenia
         public Byte ConnectorSel;
         public NetworkStream tcpStream;
 
+        /// <summary>
+        /// Starts on the serial transport, with a bounded read timeout so a silent line fails after
+        /// ReadRetryTimes timeouts instead of waiting for ever.
+        /// </summary>
+        public Connector()
+        {
+            port = new SerialPort();
+            port.ReadTimeout = 500;
+            port.WriteTimeout = 500;
+            tcpClient = new TcpClient();
+            ReadRetryTimes = 3;
+            ConnectorSel = 0;
+        }
+
 
         /// <summary>
         /// Booleans are marshalled as one byte, so native callers see 0 or 1.
