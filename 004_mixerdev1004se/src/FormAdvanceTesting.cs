@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ChipGenericLib;
 using jrdresxLib;
 using BaseDeviceClass;
 using mixerdev1004se;
@@ -795,15 +794,17 @@ namespace mixerdev1004se
         /// <param name="e"></param>
         private void buttonFW_Control_Click(object sender, System.EventArgs e)
         {
-            FormControlModularFirmwareUpdate fw = null;
+            ctrlchip0001.FormFWUpdate fw = null;
 
             DeviceCtrl.pConnector.ConnectorOpen();
 
-            fw = new FormControlModularFirmwareUpdate();
+            fw = new ctrlchip0001.FormFWUpdate();
             fw.Location = this.Location;
-            // The update form takes the same DeviceCtrl, so it works on the connector this handler
-            // opened.
-            fw.DeviceCtrl = this.DeviceCtrl;
+            // Same flow as the button module: the control board's own image, on the shared
+            // ControlUnit, so it works on the connector this handler opened.
+            DeviceCtrl.ControlUnit.FilePath = string.Format(@"$App\Firmware\CONTROL.bin");
+            fw.Text += string.Format("  - Control Modular");
+            fw.ChipCtrl = DeviceCtrl.ControlUnit;
             fw.ShowDialog();
 
             DeviceCtrl.pConnector.ConnectorClose();

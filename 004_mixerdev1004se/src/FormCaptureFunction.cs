@@ -99,6 +99,59 @@ namespace mixerdev1004se
          
         }
 
+        /// <summary>
+        /// The region of OriginalImage, in its pixels, that the capture settings on the form keep:
+        /// the whole image when capture is off; else the Array cells Start..End (1-based) of
+        /// Total, then each edge moved by its Percent (of the Array region, or of the whole image
+        /// for Total Percent) and by its Pixels, inwards for Shrink and outwards for Extend. The
+        /// result is kept within the image.
+        /// </summary>
+        private Rectangle CalculateImage()
+        {
+            int width = OriginalImage.Width;
+            int height = OriginalImage.Height;
+            Rectangle full = new Rectangle(0, 0, width, height);
+
+            if (EnableCapture.Checked == false)
+            {
+                return full;
+            }
+
+            int left = 0, top = 0, right = width, bottom = height;
+            if (EnableArray.Checked)
+            {
+                int ht = (int)NumHTArray.Value, vt = (int)NumVTArray.Value;
+                left = width * ((int)NumHSArray.Value - 1) / ht;
+                right = width * (int)NumHEArray.Value / ht;
+                top = height * ((int)NumVSArray.Value - 1) / vt;
+                bottom = height * (int)NumVEArray.Value / vt;
+            }
+
+            if (EnablePercent.Checked)
+            {
+                int baseWidth = RBPercentTypeTotal.Checked ? width : right - left;
+                int baseHeight = RBPercentTypeTotal.Checked ? height : bottom - top;
+                int dTop = baseHeight * (int)NumPercentTop.Value / 100;
+                int dBottom = baseHeight * (int)NumPercentBottom.Value / 100;
+                int dLeft = baseWidth * (int)NumPercentLeft.Value / 100;
+                int dRight = baseWidth * (int)NumPercentRight.Value / 100;
+                top += RBPercentShrinkTop.Checked ? dTop : -dTop;
+                bottom -= RBPercentShrinkBottom.Checked ? dBottom : -dBottom;
+                left += RBPercentShrinkLeft.Checked ? dLeft : -dLeft;
+                right -= RBPercentShrinkRight.Checked ? dRight : -dRight;
+            }
+
+            if (EnablePixel.Checked)
+            {
+                top += RBPixelShrinkTop.Checked ? (int)NumPixelTop.Value : -(int)NumPixelTop.Value;
+                bottom -= RBPixelShrinkBottom.Checked ? (int)NumPixelBottom.Value : -(int)NumPixelBottom.Value;
+                left += RBPixelShrinkLeft.Checked ? (int)NumPixelLeft.Value : -(int)NumPixelLeft.Value;
+                right -= RBPixelShrinkRight.Checked ? (int)NumPixelRight.Value : -(int)NumPixelRight.Value;
+            }
+
+            return Rectangle.Intersect(full, Rectangle.FromLTRB(left, top, right, bottom));
+        }
+
         public void UpdateStateFromDevice()
         {
             byte ModularIndex = 0;

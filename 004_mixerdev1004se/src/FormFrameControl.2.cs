@@ -4,16 +4,9 @@ namespace mixerdev1004se
     using System.Drawing;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using jrd;
-    using jrd.chip;
-    using jrd.connector;
-    using jrd.soundvivd;
     using midenia;
     using jrdresxLib;
     using mixerchip0002;
-    using mixerCtrl;
-    using mixerdev1004se.Properties;
-    using mixerdev1004seRes = mixerdev1004se.Properties.Resources;
 
     public partial class FormFrameControl : mixerdev1004seBaseForm
     {
@@ -178,6 +171,51 @@ namespace mixerdev1004se
             // This is the reverse mapping: focus frame n is shown at combo row n-1, so frame 1
             // selects the first row.
             toolStripComboBoxPAPChannel.SelectedIndex = (int)(FrameControlPAPMode.GetFocusFrameIndex() - 1);
+            // The focused frame's place before a drag, which FrameControlPAPMode_MouseUp compares.
+            if (FrameControlPAPMode.GetFocusFrameIndex() <= FrameControlPAPMode.FrameArray.Length)
+            {
+                FrameDragStartRect = FrameControlPAPMode.FrameArray[FrameControlPAPMode.GetFocusFrameIndex() - 1].FrameRect;
+            }
+        }
+
+        private Rectangle FrameDragStartRect;
+
+        /// <summary>
+        /// A drag of a sub-frame ends here: its new place, scaled back from the frame editor to
+        /// the output resolution, is sent as the focused channel's output window, as the position
+        /// boxes do. A click that moved nothing sends nothing.
+        /// </summary>
+        private void FrameControlPAPMode_MouseUp(object sender, MouseEventArgs e)
+        {
+            uint focus = FrameControlPAPMode.GetFocusFrameIndex() - 1;
+            int pos = DeviceCtrl.pResolutionData.GetArrayDataPos((int)DeviceCtrl.m_pPanelSelect);
+            if (pos < 0 || focus >= FrameControlPAPMode.FrameArray.Length)
+            {
+                return;
+            }
+            long resWidth = DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth;
+            long resHeight = DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight;
+            Rectangle r = FrameControlPAPMode.FrameArray[focus].FrameRect;
+            if (r == FrameDragStartRect)
+            {
+                return;
+            }
+            MX0002_Window loc1 = new MX0002_Window();
+            loc1.HStart = (uint)(r.X * resWidth / FrameControlPAPMode.ClientSize.Width);
+            loc1.VStart = (uint)(r.Y * resHeight / FrameControlPAPMode.ClientSize.Height);
+            loc1.Width = (uint)(r.Width * resWidth / FrameControlPAPMode.ClientSize.Width);
+            loc1.Height = (uint)(r.Height * resHeight / FrameControlPAPMode.ClientSize.Height);
+
+            if (!FormFrameControlCommandStart())
+            {
+                return;
+            }
+            if (DeviceCtrl.m_pLayoutMode != 0)
+            {
+                DeviceCtrl.SetAllChannelOutput();
+            }
+            DeviceCtrl.SetChannelOutputWindow((byte)focus, loc1);
+            FormFrameControlCommandEnd();
         }
 
         private void menuItemFastLinkage_Click(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using jrdresxLib;
 using jrd001UILib;
+using mixerchip0002;
 
 
 namespace mixerdev1004se
@@ -238,24 +239,16 @@ namespace mixerdev1004se
             }
         }
 
-        protected override void Dispose(bool disposing)
+        /// <summary>
+        /// Called from Dispose(true) in FormFrameControl.2.cs, which runs the base class even if
+        /// releasing the components throws. The icon images loaded in the constructor are not
+        /// released here.
+        /// </summary>
+        private void ds()
         {
-            try
+            if (components != null)
             {
-                // Only managed components are released when called from Dispose. The base class
-                // always runs, even if releasing them throws. The icon images loaded in the
-                // constructor are not released here.
-                if (disposing)
-                {
-                    if (components != null)
-                    {
-                        components.Dispose();
-                    }
-                }
-            }
-            finally
-            {
-                base.Dispose(disposing);
+                components.Dispose();
             }
         }
 
@@ -544,6 +537,83 @@ namespace mixerdev1004se
             this.UIPAPModePositionControl();
             this.RefreshPAPModeFromDevice();
 
+        }
+
+        /// <summary>
+        /// Sizes the frame editor to the output resolution at FrameControlPercent and centres it in
+        /// panelPAPMode; when it is larger than the panel it starts at the top left and the panel
+        /// scrolls. The small display view follows its new shape.
+        /// </summary>
+        public void UIPAPModePositionControl()
+        {
+            const int margin = 10;
+            int pos = DeviceCtrl.pResolutionData.GetArrayDataPos((int)DeviceCtrl.m_pPanelSelect);
+            if (pos < 0)
+            {
+                return;
+            }
+            int width = (int)(DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth * FrameControlPercent / 100);
+            int height = (int)(DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight * FrameControlPercent / 100);
+
+            this.panelPAPMode.AutoScrollMinSize = new Size(width + 2 * margin, height + 2 * margin);
+            this.FrameControlPAPMode.Size = new Size(width, height);
+            this.FrameControlPAPMode.Location = new Point(
+                Math.Max(margin, (this.panelPAPMode.ClientSize.Width - width) / 2) + this.panelPAPMode.AutoScrollPosition.X,
+                Math.Max(margin, (this.panelPAPMode.ClientSize.Height - height) / 2) + this.panelPAPMode.AutoScrollPosition.Y);
+
+            UIDisplayPAPModePositionControl();
+        }
+
+        /// <summary>
+        /// Fits the display view into panelDisplayPAPMode with the frame editor's aspect ratio,
+        /// centred.
+        /// </summary>
+        public void UIDisplayPAPModePositionControl()
+        {
+            Size area = this.panelDisplayPAPMode.ClientSize;
+            Size source = this.FrameControlPAPMode.Size;
+            if (source.Width == 0 || source.Height == 0)
+            {
+                return;
+            }
+            float scale = Math.Min((float)area.Width / source.Width, (float)area.Height / source.Height);
+            int width = (int)(source.Width * scale);
+            int height = (int)(source.Height * scale);
+            this.frameDisplayControlPAPMode.Size = new Size(width, height);
+            this.frameDisplayControlPAPMode.Location = new Point((area.Width - width) / 2, (area.Height - height) / 2);
+        }
+
+        /// <summary>
+        /// Sets each sub-frame from its channel: the output window, scaled from the output
+        /// resolution to the frame editor's size, and whether the channel is shown.
+        /// </summary>
+        public void RefreshPAPModeFromDevice()
+        {
+            DeviceCtrl.RefreshDataFromUnit();
+
+            int pos = DeviceCtrl.pResolutionData.GetArrayDataPos((int)DeviceCtrl.m_pPanelSelect);
+            if (pos < 0)
+            {
+                return;
+            }
+            int resWidth = (int)DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth;
+            int resHeight = (int)DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight;
+            int width = this.FrameControlPAPMode.ClientSize.Width;
+            int height = this.FrameControlPAPMode.ClientSize.Height;
+
+            for (int i = 0; i < this.FrameControlPAPMode.FrameArray.Length && i < DeviceCtrl.m_pChannel.Length; i++)
+            {
+                if (DeviceCtrl.m_pChannel[i] == null)
+                {
+                    continue;
+                }
+                MX0002_Window window = DeviceCtrl.m_pChannel[i].mf_OutputWindow;
+                this.FrameControlPAPMode.FrameArray[i].FrameRect = new Rectangle(
+                    (int)(window.HStart * width / resWidth), (int)(window.VStart * height / resHeight),
+                    (int)(window.Width * width / resWidth), (int)(window.Height * height / resHeight));
+                this.FrameControlPAPMode.FrameArray[i].Visible = DeviceCtrl.m_pChannel[i].mf_InputVisible;
+            }
+            this.frameDisplayControlPAPMode.Invalidate();
         }
     }
 }

@@ -702,7 +702,7 @@ namespace mixerdev1004se
 
       mixerdev1004se.FormFirmwareUpdate    m_FormFirmware=null;
 
-      mixerdev1004se.FormControlModularFirmwareUpdate  m_FormControlModularFirmware=null;
+      ctrlchip0001.FormFWUpdate  m_FormControlModularFirmware=null;
 
       try
       {
@@ -710,7 +710,7 @@ namespace mixerdev1004se
         m_FormControlModularFirmware=null;
         // Both child dialogs are created before this form is hidden, so if construction throws,
         // the form is still visible.
-        m_FormControlModularFirmware=new mixerdev1004se.FormControlModularFirmwareUpdate();
+        m_FormControlModularFirmware=new ctrlchip0001.FormFWUpdate();
         m_FormFirmware=        new mixerdev1004se.FormFirmwareUpdate();
 
         //隐藏普通的固件更新对话框,先进行控制模块的固件操作过程,再进行通用固件更新过程
@@ -723,7 +723,10 @@ namespace mixerdev1004se
 
         //处理控制面板升级过程
         m_FormControlModularFirmware.Location=this.Location;
-        m_FormControlModularFirmware.DeviceCtrl=this.DeviceCtrl;
+        // The control board's update is 002's FormFWUpdate on the shared ControlUnit.
+        DeviceCtrl.ControlUnit.FilePath=string.Format(@"$App\Firmware\CONTROL.bin");
+        m_FormControlModularFirmware.Text+=string.Format("  - Control Modular");
+        m_FormControlModularFirmware.ChipCtrl=DeviceCtrl.ControlUnit;
         // ShowDialog blocks, so the general firmware update starts only after the control-module
         // dialog is closed.
         m_FormControlModularFirmware.ShowDialog();

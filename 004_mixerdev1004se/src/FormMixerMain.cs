@@ -7,14 +7,9 @@ using System.Windows;
 using System.Windows.Forms;
 
 using BaseDeviceClass;
-using ixranoConnClass;
 using ixrano001UILib;
 
-using mixerdev1004se.Class;
-using mixerdev1004se.Files;
-using mixerdev1004se.Utility;
 
-using mixerdev1004se.Variable;
 using System.Xml.Serialization;
 
 namespace mixerdev1004se

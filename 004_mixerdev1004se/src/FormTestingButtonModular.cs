@@ -1,11 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-using jrd;
-using jrd.Logic;
-using jrd.Logic.MP;
-using jrd.Logic.Device;
 using System.Threading;
 
 namespace mixerdev1004se

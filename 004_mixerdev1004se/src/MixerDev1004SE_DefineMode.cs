@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using Bridge;
 using System.Drawing.Text;
 using ctrlchip0001;
 using Microsoft.Win32;
 using mixerchip0002;
-using jrdBaseDeviceMonAdaptree;
 
 namespace mixerdev1004se
 {

@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using jrd001UILib;
-using System.Data.SqlClient;
 
 
-using MIXERCHIP0002;
-using CTRLCHIP0001;
-using jrdcore0001;
 using midenia;
-using ClassLibrary;
 using jrdresxLib;
 
 namespace mixerdev1004se

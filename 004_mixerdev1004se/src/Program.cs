@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+using midenia;
+
+namespace mixerdev1004se
+{
+    /// <summary>
+    /// The program's start. With no argument the main window, FormFrameControl, is run; a first
+    /// argument naming FormMixerMain or FormLinkage runs that window on the same device objects.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            string name = args.Length > 0 ? args[0] : "";
+            UMmixerdev1004se um = CreateDevice();
+            mixerdev1004seBaseForm form;
+            if (name == "FormMixerMain")
+            {
+                form = new FormMixerMain();
+                form.SetUMmixerdev1004se(um);
+            }
+            else if (name == "FormLinkage")
+            {
+                form = new FormLinkage();
+                form.SetUMmixerdev1004se(um);
+            }
+            else
+            {
+                form = CreateMainWindow(um);
+            }
+            Application.Run(form);
+        }
+
+        /// <summary>
+        /// One Connector shared by every unit of the MixerDev1004SE, held by the UMmixerdev1004se
+        /// that the windows take.
+        /// </summary>
+        public static UMmixerdev1004se CreateDevice()
+        {
+            Connector connector = new Connector();
+            MixerDev1004SE device = new MixerDev1004SE();
+            device.SetConnectorPointer(connector);
+            UMmixerdev1004se um = new UMmixerdev1004se();
+            um.DeviceCtrl = device;
+            return um;
+        }
+
+        /// <summary>
+        /// The main window on the device objects, filled from the device data (title, resolution
+        /// and input lists, one sub-frame per mixer module) as the other windows are before they
+        /// are shown.
+        /// </summary>
+        public static FormFrameControl CreateMainWindow(UMmixerdev1004se um)
+        {
+            FormFrameControl form = new FormFrameControl();
+            form.SetUMmixerdev1004se(um);
+            form.RefreshFromData();
+            form.RefreshFromDevice();
+            return form;
+        }
+    }
+}
