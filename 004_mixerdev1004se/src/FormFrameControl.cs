@@ -547,6 +547,11 @@ namespace mixerdev1004se
         public void UIPAPModePositionControl()
         {
             const int margin = 10;
+            // The size events of InitializeComponent come before the device is set.
+            if (DeviceCtrl == null)
+            {
+                return;
+            }
             int pos = DeviceCtrl.pResolutionData.GetArrayDataPos((int)DeviceCtrl.m_pPanelSelect);
             if (pos < 0)
             {

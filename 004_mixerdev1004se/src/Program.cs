@@ -53,14 +53,13 @@ namespace mixerdev1004se
         /// <summary>
         /// The main window on the device objects, filled from the device data (title, resolution
         /// and input lists, one sub-frame per mixer module) as the other windows are before they
-        /// are shown.
+        /// are shown. The device state itself is read after Linkage or Fast linkage.
         /// </summary>
         public static FormFrameControl CreateMainWindow(UMmixerdev1004se um)
         {
             FormFrameControl form = new FormFrameControl();
             form.SetUMmixerdev1004se(um);
             form.RefreshFromData();
-            form.RefreshFromDevice();
             return form;
         }
     }
