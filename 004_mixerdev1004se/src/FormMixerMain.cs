@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using BaseDeviceClass;
 using ixranoConnClass;
-using ixrano001UILib;
+using jrd001UILib;
 
 using mixerdev1004se.Class;
 using mixerdev1004se.Files;
@@ -42,9 +42,9 @@ namespace mixerdev1004se
         private System.Windows.Forms.ToolStripMenuItem aaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aaaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aaToolStripMenuItem1;
-        private ixrano001UILib.DoubleBufferedPanel panelFormDisplay;
+        private jrd001UILib.DoubleBufferedPanel panelFormDisplay;
         private System.Windows.Forms.Panel panelLayoutContainer;
-        private ixrano001UILib.FrameControl frameControlLayoutPAP;
+        private jrd001UILib.FrameControl frameControlLayoutPAP;
         private System.Windows.Forms.Panel panelToolMainContainer;
         private System.Windows.Forms.ToolStrip toolStripMain;
         private System.Windows.Forms.ToolStripButton toolStripButtonFastLinkage;
@@ -294,8 +294,8 @@ namespace mixerdev1004se
             this.aaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aaaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.frameControlLayoutPAP = new ixrano001UILib.FrameControl();
-            this.panelFormDisplay = new ixrano001UILib.DoubleBufferedPanel(this.components);
+            this.frameControlLayoutPAP = new jrd001UILib.FrameControl();
+            this.panelFormDisplay = new jrd001UILib.DoubleBufferedPanel(this.components);
             this.buttonFormTopMost = new System.Windows.Forms.Button();
             this.buttonControlButton = new System.Windows.Forms.Button();
             this.buttonControlFrame = new System.Windows.Forms.Button();
