@@ -6,8 +6,6 @@ using System.Threading;
 
 
 
-using JRD100;
-using jrd100.bean;
 
 
 namespace mixerchip0002

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 
-using JRD100;
 
 namespace mixerchip0002
 {

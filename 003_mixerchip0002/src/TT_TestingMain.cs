@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using mideNia;
 using jrdresxLib;
-using jrd001UILib;
 
 namespace mixerchip0002
 {

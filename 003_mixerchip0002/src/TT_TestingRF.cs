@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using jrd001lib;
 
 #endregion
 
