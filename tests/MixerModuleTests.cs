@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using midenia;
+using mixerchip0002;
+using Xunit;
+
+namespace mixerdev1004se.Tests
+{
+    public class MixerModuleTests
+    {
+        static PapLayoutSceneMode Scene(string path, string name, uint hstart, bool top)
+        {
+            PapLayoutSceneMode s = new PapLayoutSceneMode { SavePath = path, Name = name, SceneData = new MX0002_Pap_DefineMode() };
+            s.SceneData.PapLayout.MainWindow.HStart = hstart;
+            s.SceneData.PapLayout.SubWindow.Height = 720;
+            s.SceneData.PapLayout.MainIsTop = top;
+            s.SceneData.BlendingValue = 7;
+            s.SceneData.SubChannelInput = 27;
+            s.SceneData.SubInputChannelAct = true;
+            return s;
+        }
+
+        [Fact]
+        public void SceneTableWritesTwoScenesAndReadsThemBack()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            PapLayoutSceneTable table = new PapLayoutSceneTable { SavePath = Path.Combine(dir, "PapLayoutModeTable.txt") };
+            File.WriteAllText(table.SavePath, "");
+            Assert.True(table.ReadPCHDDTableFile());
+            PapLayoutSceneMode[] scenes = { Scene(Path.Combine(dir, "a.txt"), "Scene A", 100, true), Scene(Path.Combine(dir, "b.txt"), "Scene B", 640, false) };
+            foreach (PapLayoutSceneMode s in scenes)
+            {
+                Assert.True(table.AddPCHDDTableFile(s));
+            }
+
+            PapLayoutSceneTable read = new PapLayoutSceneTable { SavePath = table.SavePath };
+            Assert.True(read.ReadPCHDDTableFile());
+            Assert.Equal(2, read.GetPCHDDArrayNumber());
+            for (int i = 0; i < 2; i++)
+            {
+                MX0002_Pap_DefineMode got = read.PCHDDArray[i].SceneData, want = scenes[i].SceneData;
+                Assert.Equal(scenes[i].SavePath, read.PCHDDArray[i].SavePath);
+                Assert.Equal(scenes[i].Name, read.PCHDDArray[i].Name);
+                Assert.Equal(want.PapLayout.MainWindow.HStart, got.PapLayout.MainWindow.HStart);
+                Assert.Equal(720u, got.PapLayout.SubWindow.Height);
+                Assert.Equal(want.PapLayout.MainIsTop, got.PapLayout.MainIsTop);
+                Assert.Equal(7, got.BlendingValue);
+                Assert.Equal(27, got.SubChannelInput);
+                Assert.True(got.SubInputChannelAct);
+                Assert.False(got.MainInputChannelAct);
+            }
+            Directory.Delete(dir, true);
+        }
+
+        // The module answers over TCP; its answer is queued before the call, because a TCP read
+        // does not wait for data. The frame the chip sent must sum to 0 modulo 256.
+        static bool OverTcp(byte[] answer, Func<MX0002Chip, bool> command)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Connector connector = new Connector { ConnectorSel = 1, IPAddress = "127.0.0.1", IPPortNumber = (uint)((IPEndPoint)listener.LocalEndpoint).Port };
+            Assert.True(connector.ConnectorOpen());
+            using (TcpClient device = listener.AcceptTcpClient())
+            {
+                device.GetStream().Write(answer, 0, answer.Length);
+                while (!connector.tcpStream.DataAvailable)
+                {
+                    Thread.Sleep(10);
+                }
+                bool result = command(new MX0002Chip { m_pConnector = connector });
+                byte[] frame = new byte[64];
+                int length = device.GetStream().Read(frame, 0, frame.Length), sum = 0;
+                for (int i = 0; i < length; i++)
+                {
+                    sum += frame[i];
+                }
+                Assert.Equal(0, sum & 0xff);
+                connector.ConnectorClose();
+                listener.Stop();
+                return result;
+            }
+        }
+
+        [Fact]
+        public void WrongAckOrBadChecksumFailsRegisterCommands()
+        {
+            Assert.True(OverTcp(new byte[] { 0x03, 0x0C, 0xF1 }, chip => chip.FastWriteRegisterValue(0x8002, 0x2164)));
+            Assert.False(OverTcp(new byte[] { 0x03, 0x0D, 0xF0 }, chip => chip.FastWriteRegisterValue(0x8002, 0x2164)));
+            Assert.True(OverTcp(new byte[] { 7, 6, 0x80, 0x02, 0x21, 0x64, 0xec }, chip => chip.CheckChipExist()));
+            Assert.False(OverTcp(new byte[] { 7, 6, 0x80, 0x02, 0x21, 0x64, 0xed }, chip => chip.CheckChipExist()));
+        }
+    }
+}
