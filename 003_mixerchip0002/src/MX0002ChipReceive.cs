@@ -23,10 +23,10 @@ namespace mixerchip0002
 		/// <summary>The 16-bit masks that clear the BorderState field of the same name.</summary>
 		public enum NotBorderState : uint
 		{
-			BorderEnanble = 0xFFFF & ~BorderState.BorderEnanble,
-			LabelCustom = 0xFFFF & ~BorderState.LabelCustom,
-			LabelMode = 0xFFFF & ~BorderState.LabelMode,
-			LabelPosType = 0xFFFF & ~BorderState.LabelPosType,
+			BorderEnanble = 0x7FFF,
+			LabelCustom = 0xFEFF,
+			LabelMode = 0xFFFC,
+			LabelPosType = 0xFFCF,
 		}
 
 		/// <summary>
