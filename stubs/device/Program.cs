@@ -1,0 +1,123 @@
+// Stand-in for the mixer device (not the product). It answers the byte protocol that the
+// program's own classes speak (CtrlChip0001/Ctr0001lModular, MX0002Chip, MX0002ChipFWUpdate,
+// VidoeOutput0001Modular), keeps what is written to it and answers reads from that state.
+// A frame it does not know gets no answer, as a device that ignores it.
+//
+//   mono MixerDeviceStandIn.exe PTY-END [--tcp PORT] [--modules N] [--dip ID] [--port-mode M]
+//                               [--direct] [--dir STATE-DIR]
+//
+// --modules: mixer modules fitted (1..4, default 4); --dip: DIP switch ID (default 0);
+// --port-mode: serial port mode the board reports (default 1: one unit, it reports its own ID);
+// --direct: no control board, the line reaches mixer module 1 alone (factory test station);
+// --dir: where firmware images taken by the update handshakes are written, and where a file
+// named power-on makes the control board boot into its firmware loader (as after power-up).
+using System;
+using System.IO;
+
+static class Program
+{
+    public static string StateDir;
+    public static readonly MixerModule[] Modules = new MixerModule[4];
+    public static readonly ControlBoard Board = new ControlBoard();
+    public static bool Direct;
+
+    static int Main(string[] args)
+    {
+        int count = 4;
+        for (int i = 1; i < args.Length; i++)
+        {
+            switch (args[i])
+            {
+                case "--tcp": Line.ListenTcp(int.Parse(args[++i])); break;
+                case "--modules": count = int.Parse(args[++i]); break;
+                case "--dip": Board.DipSwitchID = byte.Parse(args[++i]); break;
+                case "--port-mode": Board.SerialPortMode = byte.Parse(args[++i]); break;
+                case "--direct": Direct = true; break;
+                case "--dir": StateDir = args[++i]; break;
+            }
+        }
+        for (int i = 0; i < count && i < 4; i++) Modules[i] = new MixerModule(i + 1);
+        if (args.Length > 0 && args[0] != "-") Line.OpenSerial(args[0]);
+        Console.WriteLine("mixer device stand-in ready");
+        for (;;)
+        {
+            int b0 = Line.Next();
+            if (b0 < 0) { Idle(); continue; }
+            try { Dispatch((byte)b0); } catch (Exception e) { Console.Error.WriteLine(e); }
+        }
+    }
+
+    static void Idle()
+    {
+        if (StateDir == null || Direct) return;
+        string f = Path.Combine(StateDir, "power-on");
+        if (File.Exists(f)) { File.Delete(f); Board.FirmwareLoader(); }
+    }
+
+    /// <summary>The mixer module the line reaches now: the one the board's modular switch
+    /// selects (1..4), or module 1 when there is no board.</summary>
+    static MixerModule Selected()
+    {
+        int n = Direct ? 1 : Board.ModularSwitch;
+        return n >= 1 && n <= 4 ? Modules[n - 1] : null;
+    }
+
+    static void Dispatch(byte b0)
+    {
+        var m = Selected();
+        if (m != null && m.Loader) { m.LoaderFrame(b0); return; }
+        if (m != null && b0 == 0x01 && m.InBootWindow) { m.EnterLoader(); Line.Write(0x4F, 0x3F); return; }
+        int b1 = Line.Next(100);
+        if (b1 < 0 || b0 < 3) return;
+        bool board = b1 == 'M', output = b1 == 'O';
+        // Control board frames count the length byte as one more than they send.
+        var rest = Line.Read(b0 - (board ? 3 : 2), 100);
+        if (rest == null) return;
+        var f = new byte[rest.Length + 2];
+        f[0] = b0; f[1] = (byte)b1; rest.CopyTo(f, 2);
+        if (board) { if (!Direct) Board.Frame(f); }
+        else if (output) { if (!Direct && Board.ModularSwitch == 6) OutputModule.Frame(f); }
+        else if (Direct && f.Length == 32 && f[1] == 0xA1) RelayReset(f);
+        else if (m != null && Checksum(f, f.Length - 1) == f[f.Length - 1]) m.Frame(f);
+    }
+
+    /// <summary>The external relay of the factory test station (MX0002ChipExtenalDevice):
+    /// its reset frame power-cycles the module on the line.</summary>
+    static void RelayReset(byte[] f)
+    {
+        var r = new byte[] { 0x20, 0xA1, 0x44, 0x31, 0x2F, 0x11, 0xA1, 0x61, 0xA4, 0x7A, 0x62, 0x26, 0xF1, 0xA1, 0x21, 0x1A,
+            0xA1, 0xAA, 0xFA, 0xAF, 0x02, 0xFF, 0x01, 0xFF, 0xAA, 0xAA, 0x55, 0x55, 0xAA, 0xAA, 0xFF, 0xFF };
+        for (int i = 0; i < r.Length; i++) if (f[i] != r[i]) return;
+        Modules[0]?.Reboot();
+    }
+
+    /// <summary>Two's complement of the byte sum, so a whole frame sums to 0 mod 256.</summary>
+    public static byte Checksum(byte[] b, int n)
+    {
+        int s = 0;
+        for (int i = 0; i < n; i++) s += b[i];
+        return (byte)(-s);
+    }
+
+    public static void SaveImage(string name, long offset, byte[] data, int start, int count, bool fresh)
+    {
+        if (StateDir == null) return;
+        using (var fs = new FileStream(Path.Combine(StateDir, name), fresh ? FileMode.Create : FileMode.OpenOrCreate))
+        {
+            fs.Seek(offset, SeekOrigin.Begin);
+            fs.Write(data, start, count);
+        }
+    }
+}
+
+/// <summary>VidoeOutput0001Modular: "OUT" frames while the board's switch is on 6.</summary>
+static class OutputModule
+{
+    static readonly byte[] Version = { 1, 0, 0 };
+
+    public static void Frame(byte[] f)
+    {
+        if (f.Length < 6 || f[2] != 'U' || f[3] != 'T') return;
+        if (f[4] == 0 && f[5] == 0) Line.Write(0x55, Version[0], Version[1], Version[2], 0x55);
+    }
+}
