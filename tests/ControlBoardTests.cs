@@ -1,0 +1,75 @@
+using System.Text;
+using ctrlchip0001;
+using midenia;
+using Xunit;
+
+namespace mixerdev1004se.Tests
+{
+    [Collection("device")]
+    public class ControlBoardTests
+    {
+        readonly DeviceStandInFixture device;
+        public ControlBoardTests(DeviceStandInFixture device) { this.device = device; }
+
+        /// <summary>A control board as the device program sets it up (Ctr0001lModular).</summary>
+        static CtrlChip0001 Board(Connector c)
+        {
+            var b = new CtrlChip0001 { m_pConnector = c, ModeHeader = new byte[] { (byte)'M', (byte)'X', 16, 4 } };
+            b.Command[5] = 1;
+            return b;
+        }
+
+        [Fact]
+        public void BoardIsFoundAndReportsItsVersion()
+        {
+            using (var c = device.Open())
+            {
+                var board = Board(c);
+                Assert.True(board.CheckChipExist());
+                Assert.True(board.GetVersion());
+                Assert.Equal(500, c.port.ReadTimeout);
+            }
+        }
+
+        [Fact]
+        public void TitleStringWrittenIsReadBack()
+        {
+            using (var c = device.Open())
+            {
+                byte[] title = Encoding.ASCII.GetBytes("Studio A mixer 1");
+                Assert.True(Board(c).SetTitleString(title));
+                var reader = Board(c);
+                Assert.True(reader.GetTitleString());
+                Assert.Equal(title, reader.TitleString);
+            }
+        }
+
+        [Fact]
+        public void FramesForAnotherDipSwitchIdGetNoAnswer()
+        {
+            using (var c = device.Open())
+            {
+                var board = Board(c);
+                board.DIPSwitchID = 0x55;
+                Assert.True(board.GetDipSwitchID());
+                board.DIPSwitchID = (byte)(board.DIPSwitchID + 1);
+                Assert.False(board.CheckChipExist());
+            }
+        }
+
+        [Fact]
+        public void LockReplyCarriesTheSelectedModule()
+        {
+            using (var c = device.Open())
+            {
+                var board = Board(c);
+                Assert.True(board.SwitchModular(3));
+                Assert.True(board.LockControlBorad(true));
+                Assert.True(board.LockControlBoard);
+                Assert.Equal(3, board.ModularIndex);
+                Assert.True(board.LockControlBorad(false));
+                Assert.False(board.LockControlBoard);
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using midenia;
+using Xunit;
+
+namespace mixerdev1004se.Tests
+{
+    /// <summary>
+    /// Starts the device stand-in (stubs/start-device.sh) on its own port for the tests of the
+    /// "device" collection, and stops it after them. The test host must run with the pty shim
+    /// preloaded (stubs/build/ptyioctl.so) for Mono's SerialPort to open the port.
+    /// </summary>
+    public sealed class DeviceStandInFixture : IDisposable
+    {
+        public string PortName { get; } = "/dev/ttyUSB91";
+        public string RunDir { get; } = Path.Combine(Path.GetTempPath(), "mixer-standin-tests");
+        static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/start-device.sh"));
+
+        public DeviceStandInFixture() { Run("start"); }
+
+        public void Dispose() { Run("stop"); }
+
+        void Run(string command)
+        {
+            var info = new ProcessStartInfo("sh", "\"" + Script + "\" " + command) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            info.EnvironmentVariables["MIXER_PORT"] = PortName;
+            info.EnvironmentVariables["MIXER_RUN_DIR"] = RunDir;
+            using (var p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new InvalidOperationException("start-device.sh " + command + ": " + output);
+            }
+        }
+
+        /// <summary>A Connector opened on the stand-in's port.</summary>
+        public Connector Open()
+        {
+            var c = new Connector();
+            c.port.PortName = PortName;
+            Assert.True(c.ConnectorOpen(), "open " + PortName);
+            return c;
+        }
+    }
+
+    [CollectionDefinition("device")]
+    public class DeviceCollection : ICollectionFixture<DeviceStandInFixture> { }
+}
