@@ -1,7 +1,7 @@
 #!/bin/sh
 # Stand-in for the mixer device (not the product): builds and starts it on a pty pair.
 #   stubs/start-device.sh [start|stop|power-on] [stand-in options, e.g. --tcp 5000 --modules 2]
-# start (default): builds stubs/build/{device,ptyioctl.so} if missing, makes a pty pair with socat,
+# start (default): builds stubs/build/{device,ptyioctl.so} if missing or older than their sources, makes a pty pair with socat,
 # links the program's end at $MIXER_PORT (default /dev/ttyUSB90, a name Mono's
 # SerialPort.GetPortNames() lists), starts the stand-in on the other end in the background and
 # prints the port name. The program must run with LD_PRELOAD=stubs/build/ptyioctl.so so that
@@ -21,7 +21,6 @@ stop() {
 		[ -f "$run/$p.pid" ] && kill "$(cat "$run/$p.pid")" 2>/dev/null || true
 		rm -f "$run/$p.pid"
 	done
-	rm -f "$port"
 }
 
 case $cmd in
@@ -29,11 +28,11 @@ stop) stop; exit 0;;
 power-on) touch "$run/power-on"; exit 0;;
 esac
 
-if [ ! -f "$build/ptyioctl.so" ]; then
+if [ ! -f "$build/ptyioctl.so" ] || [ "$here/ioctl/ptyioctl.c" -nt "$build/ptyioctl.so" ]; then
 	mkdir -p "$build"
 	gcc -shared -fPIC -O2 -o "$build/ptyioctl.so" "$here/ioctl/ptyioctl.c" -ldl
 fi
-if [ ! -f "$build/device/MixerDeviceStandIn.exe" ]; then
+if [ ! -f "$build/device/MixerDeviceStandIn.exe" ] || [ -n "$(find "$here/device" -name '*.cs' -newer "$build/device/MixerDeviceStandIn.exe")" ]; then
 	dotnet build "$here/device/MixerDeviceStandIn.csproj" -c Release -o "$build/device" >"$build/device-build.log" 2>&1 \
 		|| { cat "$build/device-build.log"; exit 1; }
 fi

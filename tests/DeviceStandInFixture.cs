@@ -13,13 +13,14 @@ namespace mixerdev1004se.Tests
     /// </summary>
     public sealed class DeviceStandInFixture : IDisposable
     {
-        public string PortName { get; } = "/dev/ttyUSB91";
-        public string RunDir { get; } = Path.Combine(Path.GetTempPath(), "mixer-standin-tests");
+        // Named after this process, so test runs side by side on one machine do not share a line.
+        public string PortName { get; } = "/dev/ttyUSB9" + Process.GetCurrentProcess().Id;
+        public string RunDir { get; } = Path.Combine(Path.GetTempPath(), "mixer-standin-" + Process.GetCurrentProcess().Id);
         static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/start-device.sh"));
 
         public DeviceStandInFixture() { Run("start"); }
 
-        public void Dispose() { Run("stop"); }
+        public void Dispose() { Run("stop"); Directory.Delete(RunDir, true); }
 
         void Run(string command)
         {

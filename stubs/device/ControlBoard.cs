@@ -78,7 +78,7 @@ class ControlBoard
         for (int t = 0; t < 200 && zeros < 4; t++)
         {
             Line.Write(0x00);
-            for (int c; (c = Line.Next(50)) >= 0;) zeros = c == 0 ? zeros + 1 : 0;
+            for (int c; zeros < 4 && (c = Line.Next(50)) >= 0;) zeros = c == 0 ? zeros + 1 : 0;
         }
         if (zeros < 4) return;
         for (;;)
@@ -139,12 +139,19 @@ class ControlBoard
             if (Line.Next(2000) != 0x00) return false;
             blk.CopyTo(image, i * 128);
             if (i < blocks - 1) { Line.Write(0x00); continue; }
+            Save(image, length);
             Line.Write(0x00, 0x00);
             if (Line.Next(2000) != 0xca) return false;
             Line.Write(0xca);
             Line.Next();
         }
-        // Undo the sending form: each byte went out nibble-swapped plus the low two bytes of its offset.
+        return true;
+    }
+
+    /// <summary>Undoes the sending form (each byte nibble-swapped plus the low two bytes of its
+    /// offset) and keeps the image as the file held it.</summary>
+    static void Save(byte[] image, int length)
+    {
         var file = new byte[length];
         for (int i = 0; i < length; i++)
         {
@@ -152,7 +159,6 @@ class ControlBoard
             file[i] = (byte)(v << 4 | v >> 4);
         }
         Program.SaveImage("control-firmware.bin", 0, file, 0, file.Length, true);
-        return true;
     }
 
     static byte[] BlockChecksum(byte[] buf)

@@ -12,6 +12,7 @@ static class Line
 {
     static readonly BlockingCollection<Tuple<byte, Stream>> queue = new BlockingCollection<Tuple<byte, Stream>>();
     static Stream output;
+    public static bool Trace;
 
     public static void OpenSerial(string path)
     {
@@ -42,6 +43,7 @@ static class Line
     {
         if (!queue.TryTake(out var t, ms)) return -1;
         output = t.Item2;
+        if (Trace) Console.Error.WriteLine("<- {0:x2}", t.Item1);
         return t.Item1;
     }
 
@@ -56,6 +58,7 @@ static class Line
     public static void Write(params byte[] data)
     {
         if (output == null) return;
+        if (Trace) Console.Error.WriteLine("-> " + BitConverter.ToString(data));
         try { output.Write(data, 0, data.Length); output.Flush(); } catch (IOException) { }
     }
 }

@@ -155,12 +155,12 @@ class MixerModule
 
     /// <summary>The loader: frames whose bytes sum to 0; the fast flash packet carries its data
     /// after the 3-byte command.</summary>
-    public void LoaderFrame(byte b0)
+    public void LoaderFrame(byte b0, byte b1)
     {
-        var rest = Line.Read(b0 - 1, 100);
-        if (rest == null || b0 == 0) return;
+        var rest = Line.Read(b0 - 2, 100);
+        if (rest == null) return;
         var f = new byte[b0];
-        f[0] = b0; rest.CopyTo(f, 1);
+        f[0] = b0; f[1] = b1; rest.CopyTo(f, 2);
         if (Program.Checksum(f, f.Length) != 0) return;
         if (Hex(f, f.Length) == "05 19 ff ff e4") Program.SaveImage($"module{number}-flash.bin", 0, new byte[0], 0, 0, true);
         if (Hex(f, f.Length) == "03 10 ed")

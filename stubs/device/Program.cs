@@ -9,7 +9,7 @@
 // --modules: mixer modules fitted (1..4, default 4); --dip: DIP switch ID (default 0);
 // --port-mode: serial port mode the board reports (default 1: one unit, it reports its own ID);
 // --direct: no control board, the line reaches mixer module 1 alone (factory test station);
-// --dir: where firmware images taken by the update handshakes are written, and where a file
+// --trace: every byte in and out on stderr; --dir: where firmware images taken by the update handshakes are written, and where a file
 // named power-on makes the control board boot into its firmware loader (as after power-up).
 using System;
 using System.IO;
@@ -34,6 +34,7 @@ static class Program
                 case "--port-mode": Board.SerialPortMode = byte.Parse(args[++i]); break;
                 case "--direct": Direct = true; break;
                 case "--dir": StateDir = args[++i]; break;
+                case "--trace": Line.Trace = true; break;
             }
         }
         for (int i = 0; i < count && i < 4; i++) Modules[i] = new MixerModule(i + 1);
@@ -65,11 +66,12 @@ static class Program
     static void Dispatch(byte b0)
     {
         var m = Selected();
-        if (m != null && m.Loader) { m.LoaderFrame(b0); return; }
-        if (m != null && b0 == 0x01 && m.InBootWindow) { m.EnterLoader(); Line.Write(0x4F, 0x3F); return; }
+        if (m != null && !m.Loader && b0 == 0x01 && m.InBootWindow) { m.EnterLoader(); Line.Write(0x4F, 0x3F); return; }
+        if (b0 < 3) return;             // no frame is shorter; a stray byte (more 0x01 of CommandForceSA)
         int b1 = Line.Next(100);
-        if (b1 < 0 || b0 < 3) return;
+        if (b1 < 0) return;
         bool board = b1 == 'M', output = b1 == 'O';
+        if (m != null && m.Loader && !board) { m.LoaderFrame(b0, (byte)b1); return; }
         // Control board frames count the length byte as one more than they send.
         var rest = Line.Read(b0 - (board ? 3 : 2), 100);
         if (rest == null) return;
