@@ -1,10 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using midenia;
 using mixerchip0002;
+using mixerdev1004se;
 using Xunit;
 
 namespace mixerdev1004se.Tests
@@ -92,6 +94,77 @@ namespace mixerdev1004se.Tests
             Assert.False(OverTcp(new byte[] { 0x03, 0x0D, 0xF0 }, chip => chip.FastWriteRegisterValue(0x8002, 0x2164)));
             Assert.True(OverTcp(new byte[] { 7, 6, 0x80, 0x02, 0x21, 0x64, 0xec }, chip => chip.CheckChipExist()));
             Assert.False(OverTcp(new byte[] { 7, 6, 0x80, 0x02, 0x21, 0x64, 0xed }, chip => chip.CheckChipExist()));
+        }
+    }
+
+    /// <summary>Mixer modules on the device stand-in, reached through the control board's modular
+    /// switch as MixerDev1004SE reaches them.</summary>
+    [Collection("device")]
+    public class MixerModuleDeviceTests
+    {
+        readonly DeviceStandInFixture device;
+        public MixerModuleDeviceTests(DeviceStandInFixture device) { this.device = device; }
+
+        static MixerDev1004SE Device(Connector c)
+        {
+            MixerDev1004SE d = new MixerDev1004SE();
+            d.SetConnectorPointer(c);
+            return d;
+        }
+
+        [Fact]
+        public unsafe void RegisterWrittenToAModuleIsReadBack()
+        {
+            using (Connector c = device.Open())
+            {
+                MixerDev1004SE d = Device(c);
+                Assert.True(d.SetChannelPattern(2, 3));
+                uint value = 0;
+                Assert.True(d.MixerUintGroup[1].FastReadRegisterValue(0x8274, &value));
+                Assert.Equal(0x23u, value);
+                Assert.True(d.MixerUintGroup[1].CheckChipExist());
+            }
+        }
+
+        // Every set is answered with an empty reply frame and the end ack, so none waits out the
+        // 500 ms read timeout.
+        [Fact]
+        public void LayoutAndColoursSetOnAModuleComeBackFromItsFlash()
+        {
+            using (Connector c = device.Open())
+            {
+                MixerDev1004SE d = Device(c);
+                Assert.True(d.ControlUnit.SwitchModular(3));
+                Mixer0002Modular m = d.MixerUintGroup[2];
+                MX0002_Window main = new MX0002_Window { HStart = 100, VStart = 50, Width = 960, Height = 540 };
+                MX0002_Pap_DefineMode scene = new MX0002_Pap_DefineMode { SubChannelInput = 7, SubInputChannelAct = true, BlendingValue = 9 };
+                scene.PapLayout.SubWindow.Set(main);
+                scene.PapLayout.MainIsTop = true;
+                Stopwatch time = Stopwatch.StartNew();
+                Assert.True(m.SetPapModeDefine());
+                Assert.True(m.SetPapModeDefineSizePos(main, new MX0002_Window { HStart = 960, Width = 960, Height = 1080 }));
+                Assert.True(m.SetPAPMainVisible(true));
+                Assert.True(m.SetMainBorderColor(0x10, 0x20, 0x30));
+                Assert.True(m.SetChannelColorContrast(1, -10));
+                Assert.True(m.SavePapSceneModeFlash(scene, 6));
+                Assert.True(m.SetPapSceneModeFlash(6));
+                Assert.InRange(time.ElapsedMilliseconds, 0, 1500);
+
+                MixerDev1004SE read = Device(c);
+                Assert.True(read.GetMixerModularFlashData());
+                Mixer0002Modular got = read.MixerUintGroup[2];
+                Assert.Equal(5, got.mf_ImageLayoutMode);
+                Assert.Equal(540u, read.m_pChannel[2].mf_OutputWindow.Height);
+                Assert.True(read.m_pChannel[2].mf_InputVisible);
+                Assert.Equal(960u, got.mf_PapDefineLayout.SubWindow.HStart);
+                Assert.Equal(7, got.mf_SubChannelInput);
+                Assert.Equal(0, got.mf_BlendingValue);
+                Assert.Equal(new byte[] { 0x10, 0x20, 0x30 }, new[] { got.mf_MainBorderColorRed, got.mf_MainBorderColorGreen, got.mf_MainBorderColorBlue });
+                Assert.Equal(-10, got.mf_SubChannelColor.Contrast);
+                Assert.Equal(100u, got.mf_PapDefineMode[6].PapLayout.SubWindow.HStart);
+                Assert.True(got.mf_PapDefineMode[6].PapLayout.MainIsTop);
+                Assert.Equal(9, got.mf_PapDefineMode[6].BlendingValue);
+            }
         }
     }
 }

@@ -4,27 +4,33 @@
 //   register read   05 06 AH AL cs             -> 07 06 AH AL VH VL cs (chip id 0x2164 at 0x8002)
 //   register write  07 07 AH AL VH VL cs       -> 03 0C F1
 //   command         LEN DST FF FF FF 80 GRP CMD [ITEM..] [DATA..] cs
-//                   -> 03 0C F1, [a reply frame for a read], 03 0D F0
-// A reply frame is LEN, the request's command bytes listed here, the data, checksum:
+//                   -> 03 0C F1, a reply frame, 03 0D F0
+// A reply frame (MX0002Chip.CommandReceiveData) is LEN, the request's bytes 1..7, the data, checksum;
+// a set command's reply has no data. The reads answer with data in the order the program takes it:
 //   10 02        version: function, hardware, debug ("A00": hardware 0x30)
-//   10 80 00     serial number (19 bytes) then the version (3): 27 bytes in all
 //   16 01 G      flash data of group G (1..4), from the settings below
-//   14 01 01     RAM data: main input, sub input, then the measured input windows
-//                (main, sub: HStart, VStart, Width, Height, 16 bits each, high byte first) and the
-//                two image-stable flags: all 0, as no video source is connected
+//   14 01 01     RAM data: flags (image stable, physical channel: all 0, no video source is
+//                connected), then the main and sub original input, input (all 0, no source) and
+//                output windows (the layout's main and sub window)
 //   11 31 00 07  label text: its length, then the text
-// Settings are kept as written, each at its place in the flash groups:
-//   group 1 (36 bytes)  0 layout mode, 1 panel select, 2 main input, 3 sub input, 4 PIP position,
-//                       5 main window (8), 13 sub window (8), 21 main array (6), 27 blending,
-//                       28 main visible, 29 sub visible, 30 main on top, 31 background R G B,
-//                       34 HDMI mode, 35 audio source
-//   group 2 (189)       scenes 0..7 (21 bytes each, as SavePapSceneModeFlash sends them from its
-//                       flags byte), then the scene in use (SetPapSceneMode, or one recalled)
-//   group 3 (46)        main capture (20, as SetMainChannelCapture sends it), then for channel 0
-//                       and 1: brightness (1), contrast, saturation, hue, user red, green, blue (2 each)
-//   group 4 (37)        sub border (8), highlight border (17), main border state (2), main border
-//                       colour (3), title colour (3), label colour (3), title module number (1)
-// Colours are kept in the order they are sent (R B G for border, title and label).
+// except 10 80 00 (GetTTSNCode, GetTTFWVersion read 27 bytes as they come): LEN 10 80 00, the
+// serial number (19 bytes), the version (3), checksum.
+// Settings are kept as written, in the flash groups' order (windows as HStart, VStart, Width,
+// Height, 16 bits each, high byte first):
+//   group 1 (25 bytes)  panel select, layout mode, main input, sub input, blending, background
+//                       R G B, layout flags (bit 0 main visible, 1 sub visible, 2 main on top),
+//                       main window (8), sub window (8)
+//   group 2 (46)        main then sub colour: brightness (1), contrast, saturation, hue, user red,
+//                       green, blue (2 each); then the capture mode (20, as SetMainChannelCapture
+//                       sends it)
+//   group 3 (12)        main border state (2), title module number, border, title and label
+//                       colour (3 each, R B G as they are sent)
+//   group 4 (168)       scenes 0..7 (21 bytes each, as SavePapSceneModeFlash sends them from its
+//                       flags byte)
+// A scene set (SetPapSceneMode) or recalled (SetPapSceneModeFlash) takes effect on group 1 for
+// the parts its flags name: main/sub window, main/sub input, blending.
+// Sets that no read returns (PIP position, array, sub and highlight border, HDMI, audio,
+// watchdog, heartbeat, ADC) are only acknowledged.
 // After a reset through the control board (or the test station's relay) the module boots: for 2 s
 // a 0x01 byte (CommandForceSA) is answered 4F 3F, and 03 09 F4 (CommandDebugOn) is acked; both
 // leave it in its loader, which acks every frame whose bytes sum to 0 and takes the fast flash
@@ -40,24 +46,22 @@ class MixerModule
     byte[] settings = new byte[Size];
     byte[] serialNumber = new byte[19];
     static readonly byte[] Version = { 0x41, 0x30, 0x30 };
-    const int G1 = 0, G2 = 36, G3 = 225, G4 = 271, Label = 308, Size = 347, Scene = 21;
+    const int G1 = 0, G2 = 25, G3 = 71, G4 = 83, Label = 251, Size = 290, Scene = 21, Colour = 13;
     static readonly int[] Groups = { G1, G2, G3, G4, Label };
     static readonly byte[] Ack = { 0x03, 0x0C, 0xF1 }, EndAck = { 0x03, 0x0D, 0xF0 };
 
-    // key (bytes from GRP on) -> place and size in the settings
+    // key (bytes from GRP on) -> place and size in the settings (none: only acknowledged)
     static readonly Dictionary<string, int[]> Items = new Dictionary<string, int[]>
     {
-        ["11 20 80"] = new[] { 0, 1 }, ["11 24"] = new[] { 1, 1 }, ["11 25 01"] = new[] { 2, 1 },
-        ["11 25 02"] = new[] { 3, 1 }, ["11 25 03"] = new[] { 2, 2 }, ["11 21 80 02"] = new[] { 4, 1 },
-        ["11 22 80 01"] = new[] { 5, 8 }, ["11 22 80 02"] = new[] { 13, 8 }, ["11 22 80 03"] = new[] { 5, 16 },
-        ["11 22 80 05"] = new[] { 21, 6 }, ["11 26 03"] = new[] { 27, 1 }, ["11 26 04"] = new[] { 28, 1 },
-        ["11 26 05"] = new[] { 29, 1 }, ["11 26 06"] = new[] { 30, 1 }, ["11 26 07"] = new[] { 31, 3 },
-        ["11 2f 01"] = new[] { 34, 1 }, ["11 2f 00"] = new[] { 35, 1 },
-        ["11 2a 01"] = new[] { G2 + 8 * Scene, Scene }, ["11 27 01"] = new[] { G3, 20 },
-        ["11 2b 01 00"] = new[] { G4, 8 }, ["11 2c 01"] = new[] { G4 + 8, 17 },
-        ["11 31 01 05"] = new[] { G4 + 25, 2 }, ["11 31 01 01"] = new[] { G4 + 27, 3 },
-        ["11 31 01 02"] = new[] { G4 + 30, 3 }, ["11 31 01 03"] = new[] { G4 + 33, 3 },
-        ["11 31 01 04"] = new[] { G4 + 36, 1 }, ["11 31 01 06"] = new[] { Label, 39 },
+        ["11 20 80"] = new[] { 1, 1 }, ["11 24"] = new[] { 0, 1 }, ["11 25 01"] = new[] { 2, 1 },
+        ["11 25 02"] = new[] { 3, 1 }, ["11 25 03"] = new[] { 2, 2 }, ["11 26 03"] = new[] { 4, 1 },
+        ["11 26 07"] = new[] { 5, 3 }, ["11 22 80 01"] = new[] { 9, 8 }, ["11 22 80 02"] = new[] { 17, 8 },
+        ["11 22 80 03"] = new[] { 9, 16 }, ["11 27 01"] = new[] { G2 + 2 * Colour, 20 },
+        ["11 31 01 05"] = new[] { G3, 2 }, ["11 31 01 04"] = new[] { G3 + 2, 1 },
+        ["11 31 01 01"] = new[] { G3 + 3, 3 }, ["11 31 01 02"] = new[] { G3 + 6, 3 },
+        ["11 31 01 03"] = new[] { G3 + 9, 3 }, ["11 31 01 06"] = new[] { Label, 39 },
+        ["11 21 80 02"] = new int[0], ["11 22 80 05"] = new int[0], ["11 2b 01"] = new int[0],
+        ["11 2c 01"] = new int[0], ["11 2f 00"] = new int[0], ["11 2f 01"] = new int[0],
         ["11 8a 00"] = new int[0], ["11 8a 04"] = new int[0], ["13 80"] = new int[0], ["13 82"] = new int[0],
     };
 
@@ -102,25 +106,27 @@ class MixerModule
         if (c.Length >= 3 && c[0] == 0x11 && c[1] == 0x22) c[2] &= 0xBF;   // the quick-change flag
         // A read is known by its first bytes; what follows them in the frame is left over from
         // earlier frames in the caller's buffer.
-        byte[] data = null;
+        byte[] data = new byte[0];
         string key = Hex(c, c.Length);
-        int k = 0;
-        if (key.StartsWith("10 02")) { k = 2; data = Version; }
-        else if (key.StartsWith("10 80 00")) { k = 3; data = Concat(serialNumber, Version); }
-        else if (key.StartsWith("11 31 00 07")) { k = 4; data = Slice(Label, 1 + Math.Min((int)settings[Label], 38)); }
-        else if (key.StartsWith("16 01") && c.Length >= 3 && c[2] >= 1 && c[2] <= 4) { k = 3; data = Slice(Groups[c[2] - 1], Groups[c[2]] - Groups[c[2] - 1]); }
-        else if (key.StartsWith("14 01 01")) { k = 3; data = Concat(Slice(2, 2), new byte[18]); }
+        if (key.StartsWith("10 80 00"))
+        {
+            var sn = Concat(new byte[] { 27, 0x10, 0x80, 0 }, Concat(Concat(serialNumber, Version), new byte[1]));
+            sn[26] = Program.Checksum(sn, 26);
+            Line.Write(Ack); Line.Write(sn); Line.Write(EndAck);
+            return;
+        }
+        if (key.StartsWith("10 02")) data = Version;
+        else if (key.StartsWith("11 31 00 07")) data = Slice(Label, 1 + Math.Min((int)settings[Label], 38));
+        else if (key.StartsWith("16 01") && c.Length >= 3 && c[2] >= 1 && c[2] <= 4) data = Slice(Groups[c[2] - 1], Groups[c[2]] - Groups[c[2] - 1]);
+        else if (key.StartsWith("14 01 01")) data = Concat(new byte[33], Slice(9, 16));
         else if (!Set(c)) return;
         Line.Write(Ack);
-        if (data != null)
-        {
-            var r = new byte[1 + k + data.Length + 1];
-            r[0] = (byte)r.Length;
-            Array.Copy(c, 0, r, 1, k);
-            data.CopyTo(r, 1 + k);
-            r[r.Length - 1] = Program.Checksum(r, r.Length - 1);
-            Line.Write(r);
-        }
+        var r = new byte[8 + data.Length + 1];
+        r[0] = (byte)r.Length;
+        Array.Copy(f, 1, r, 1, 7);
+        data.CopyTo(r, 8);
+        r[r.Length - 1] = Program.Checksum(r, r.Length - 1);
+        Line.Write(r);
         Line.Write(EndAck);
     }
 
@@ -130,11 +136,18 @@ class MixerModule
         if (key.StartsWith("10 10")) { settings = new byte[Size]; return true; }                      // factory reset
         if (key.StartsWith("11 25 00")) { var t = settings[2]; settings[2] = settings[3]; settings[3] = t; return true; }
         if (c.Length >= 22 && key.StartsWith("10 80 01")) { Array.Copy(c, 3, serialNumber, 0, 19); return true; }
-        if (c.Length >= 4 && key.StartsWith("11 2a 02") && c[3] < 8) { Put(G2 + c[3] * Scene, Scene, c, 4); return true; }
-        if (c.Length == 4 && key.StartsWith("11 2a 04") && c[3] < 8) { Array.Copy(settings, G2 + c[3] * Scene, settings, G2 + 8 * Scene, Scene); return true; }
+        if (c.Length >= 4 && key.StartsWith("11 26 0") && c[2] >= 4 && c[2] <= 6)
+        {
+            int bit = 1 << (c[2] - 4);
+            settings[8] = (byte)((c[3] & 1) != 0 ? settings[8] | bit : settings[8] & ~bit);
+            return true;
+        }
+        if (c.Length >= 24 && key.StartsWith("11 2a 01")) { UseScene(c, 3); return true; }
+        if (c.Length >= 25 && key.StartsWith("11 2a 02") && c[3] < 8) { Put(G4 + c[3] * Scene, Scene, c, 4); return true; }
+        if (c.Length >= 4 && key.StartsWith("11 2a 04") && c[3] < 8) { UseScene(settings, G4 + c[3] * Scene); return true; }
         if (c.Length >= 5 && key.StartsWith("11 30") && c[2] < 2 && c[3] >= 1 && c[3] <= 7)
         {
-            int at = G3 + 20 + c[2] * 13 + (c[3] == 1 ? 0 : 2 * c[3] - 3);
+            int at = G2 + c[2] * Colour + (c[3] == 1 ? 0 : 2 * c[3] - 3);
             Put(at, c[3] == 1 ? 1 : 2, c, 4);
             return true;
         }
@@ -145,6 +158,20 @@ class MixerModule
                 return true;
             }
         return false;
+    }
+
+    /// <summary>A scene (flags, layout flags, main and sub window, main and sub input, blending)
+    /// takes effect on group 1 for the parts its flags name.</summary>
+    void UseScene(byte[] s, int at)
+    {
+        byte flags = s[at];
+        var scene = new byte[Scene];
+        Array.Copy(s, at, scene, 0, Scene);
+        if ((flags & 1) != 0) Array.Copy(scene, 2, settings, 9, 8);
+        if ((flags & 2) != 0) Array.Copy(scene, 10, settings, 17, 8);
+        if ((flags & 4) != 0) settings[2] = scene[18];
+        if ((flags & 8) != 0) settings[3] = scene[19];
+        if ((flags & 0x20) != 0) settings[4] = scene[20];
     }
 
     void Put(int at, int size, byte[] c, int from)
