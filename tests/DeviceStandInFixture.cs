@@ -45,6 +45,6 @@ namespace mixerdev1004se.Tests
         }
     }
 
-    [CollectionDefinition("device")]
+    [CollectionDefinition("device", DisableParallelization = true)]
     public class DeviceCollection : ICollectionFixture<DeviceStandInFixture> { }
 }

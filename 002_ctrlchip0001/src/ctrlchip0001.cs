@@ -556,6 +556,7 @@ namespace ctrlchip0001
 				}
 				this.FW_DataIndex++;
 			}
+			fs.Close();
 			this.FW_DataIndex = 0;
 			return (true);
 		}

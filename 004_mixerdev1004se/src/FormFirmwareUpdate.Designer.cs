@@ -25,6 +25,7 @@ namespace mixerdev1004se
                 comboBoxFWUpdatePackageSize.SelectedIndex = 4;                      // 1024
 
                 this.ChipUpdate.OpenFile(FWFilePath[0]);
+                this.textBoxFWUpdateDescription.Text = this.ChipUpdate.GetFileFWDescript();
 
                 //----------------------------------------                
                 this.PanelPageNumber = 2;

@@ -18,6 +18,7 @@ static class Line
     {
         var rd = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
         var wr = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+        output = wr;            // the device speaks first on its serial line (the loader after power-on)
         Pump(rd, wr);
     }
 
