@@ -8,6 +8,8 @@ using System.Windows.Forms;
 
 using BaseDeviceClass;
 using jrd001UILib;
+using midenia;
+using mixerchip0002;
 
 
 using System.Xml.Serialization;
@@ -25,6 +27,15 @@ namespace mixerdev1004se
         private int FormSizeCtrlWidth;
         private int FormSizeCtrlHeight;
         private bool FormMaxMode;
+
+        // Raised while the controls are filled from the device, so their change events send nothing.
+        private bool UIChangeRefreshFlag;
+        // The layout of the layout buttons: panel type (SetAllChannelOutputPanel) or full screen,
+        // and the input it puts first.
+        private byte PanelTypeSelectIndex;
+        private byte PanelChannelSelectIndex;
+        private bool LayoutFullScreen;
+        private Rectangle FrameDragStartRect;
         #endregion
 
         #region 窗体控件定义
@@ -502,6 +513,7 @@ namespace mixerdev1004se
             this.toolStripButtonFastLinkage.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonFastLinkage.Image")));
             this.toolStripButtonFastLinkage.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonFastLinkage.Name = "toolStripButtonFastLinkage";
+            this.toolStripButtonFastLinkage.Click += new System.EventHandler(this.FastLinkage_Click);
             this.toolStripButtonFastLinkage.Size = new System.Drawing.Size(68, 71);
             this.toolStripButtonFastLinkage.Text = "Fast Linkage";
             // 
@@ -511,6 +523,7 @@ namespace mixerdev1004se
             this.toolStripButtonPortSetting.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonPortSetting.Image")));
             this.toolStripButtonPortSetting.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonPortSetting.Name = "toolStripButtonPortSetting";
+            this.toolStripButtonPortSetting.Click += new System.EventHandler(this.toolStripButtonPortSetting_Click);
             this.toolStripButtonPortSetting.Size = new System.Drawing.Size(68, 71);
             this.toolStripButtonPortSetting.Text = "toolStripButton3";
             // 
@@ -520,6 +533,7 @@ namespace mixerdev1004se
             this.toolStripButtonDebugSetting.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonDebugSetting.Image")));
             this.toolStripButtonDebugSetting.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonDebugSetting.Name = "toolStripButtonDebugSetting";
+            this.toolStripButtonDebugSetting.Click += new System.EventHandler(this.toolStripButtonDebugSetting_Click);
             this.toolStripButtonDebugSetting.Size = new System.Drawing.Size(68, 71);
             this.toolStripButtonDebugSetting.Text = "toolStripButton4";
             // 
@@ -582,6 +596,7 @@ namespace mixerdev1004se
             this.buttonInputColorBalance.Image = ((System.Drawing.Image)(resources.GetObject("buttonInputColorBalance.Image")));
             this.buttonInputColorBalance.Location = new System.Drawing.Point(8, 104);
             this.buttonInputColorBalance.Name = "buttonInputColorBalance";
+            this.buttonInputColorBalance.Click += new System.EventHandler(this.buttonInputColorBalance_Click);
             this.buttonInputColorBalance.Size = new System.Drawing.Size(38, 38);
             this.buttonInputColorBalance.TabIndex = 38;
             this.buttonInputColorBalance.UseVisualStyleBackColor = true;
@@ -593,6 +608,7 @@ namespace mixerdev1004se
             this.checkBoxInputVisible.ForeColor = System.Drawing.Color.Blue;
             this.checkBoxInputVisible.Location = new System.Drawing.Point(9, 21);
             this.checkBoxInputVisible.Name = "checkBoxInputVisible";
+            this.checkBoxInputVisible.CheckedChanged += new System.EventHandler(this.checkBoxInputVisible_CheckedChanged);
             this.checkBoxInputVisible.Size = new System.Drawing.Size(106, 20);
             this.checkBoxInputVisible.TabIndex = 32;
             this.checkBoxInputVisible.Text = "Input Visible";
@@ -616,6 +632,8 @@ namespace mixerdev1004se
             this.numericUpDownInputVStart.ForeColor = System.Drawing.Color.White;
             this.numericUpDownInputVStart.Location = new System.Drawing.Point(87, 71);
             this.numericUpDownInputVStart.Name = "numericUpDownInputVStart";
+            this.numericUpDownInputVStart.Maximum = 2000;
+            this.numericUpDownInputVStart.ValueChanged += new System.EventHandler(this.numericUpDownInputWindow_ValueChanged);
             this.numericUpDownInputVStart.Size = new System.Drawing.Size(83, 21);
             this.numericUpDownInputVStart.TabIndex = 17;
             // 
@@ -647,6 +665,8 @@ namespace mixerdev1004se
             this.numericUpDownInputWidth.ForeColor = System.Drawing.Color.White;
             this.numericUpDownInputWidth.Location = new System.Drawing.Point(260, 43);
             this.numericUpDownInputWidth.Name = "numericUpDownInputWidth";
+            this.numericUpDownInputWidth.Maximum = 2000;
+            this.numericUpDownInputWidth.ValueChanged += new System.EventHandler(this.numericUpDownInputWindow_ValueChanged);
             this.numericUpDownInputWidth.Size = new System.Drawing.Size(83, 21);
             this.numericUpDownInputWidth.TabIndex = 19;
             // 
@@ -667,6 +687,8 @@ namespace mixerdev1004se
             this.numericUpDownInputHStart.ForeColor = System.Drawing.Color.White;
             this.numericUpDownInputHStart.Location = new System.Drawing.Point(88, 43);
             this.numericUpDownInputHStart.Name = "numericUpDownInputHStart";
+            this.numericUpDownInputHStart.Maximum = 2000;
+            this.numericUpDownInputHStart.ValueChanged += new System.EventHandler(this.numericUpDownInputWindow_ValueChanged);
             this.numericUpDownInputHStart.Size = new System.Drawing.Size(83, 21);
             this.numericUpDownInputHStart.TabIndex = 29;
             // 
@@ -687,6 +709,8 @@ namespace mixerdev1004se
             this.numericUpDownInputHeight.ForeColor = System.Drawing.Color.White;
             this.numericUpDownInputHeight.Location = new System.Drawing.Point(260, 71);
             this.numericUpDownInputHeight.Name = "numericUpDownInputHeight";
+            this.numericUpDownInputHeight.Maximum = 2000;
+            this.numericUpDownInputHeight.ValueChanged += new System.EventHandler(this.numericUpDownInputWindow_ValueChanged);
             this.numericUpDownInputHeight.Size = new System.Drawing.Size(83, 21);
             this.numericUpDownInputHeight.TabIndex = 31;
             // 
@@ -697,6 +721,7 @@ namespace mixerdev1004se
             this.buttonInputConfigure.Image = ((System.Drawing.Image)(resources.GetObject("buttonInputConfigure.Image")));
             this.buttonInputConfigure.Location = new System.Drawing.Point(50, 104);
             this.buttonInputConfigure.Name = "buttonInputConfigure";
+            this.buttonInputConfigure.Click += new System.EventHandler(this.buttonInputConfigure_Click);
             this.buttonInputConfigure.Size = new System.Drawing.Size(38, 38);
             this.buttonInputConfigure.TabIndex = 37;
             this.buttonInputConfigure.UseVisualStyleBackColor = true;
@@ -754,6 +779,7 @@ namespace mixerdev1004se
             this.buttonFastLinkage.Cursor = System.Windows.Forms.Cursors.Hand;
             this.buttonFastLinkage.Location = new System.Drawing.Point(219, 21);
             this.buttonFastLinkage.Name = "buttonFastLinkage";
+            this.buttonFastLinkage.Click += new System.EventHandler(this.FastLinkage_Click);
             this.buttonFastLinkage.Size = new System.Drawing.Size(38, 38);
             this.buttonFastLinkage.TabIndex = 64;
             this.buttonFastLinkage.UseVisualStyleBackColor = true;
@@ -820,6 +846,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom4.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom4.Image")));
             this.buttonLayoutSaveCustom4.Location = new System.Drawing.Point(135, 147);
             this.buttonLayoutSaveCustom4.Name = "buttonLayoutSaveCustom4";
+            this.buttonLayoutSaveCustom4.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom4.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom4.TabIndex = 61;
             this.buttonLayoutSaveCustom4.UseVisualStyleBackColor = true;
@@ -832,6 +859,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom8.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom8.Image")));
             this.buttonLayoutSaveCustom8.Location = new System.Drawing.Point(303, 147);
             this.buttonLayoutSaveCustom8.Name = "buttonLayoutSaveCustom8";
+            this.buttonLayoutSaveCustom8.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom8.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom8.TabIndex = 49;
             this.buttonLayoutSaveCustom8.UseVisualStyleBackColor = true;
@@ -857,6 +885,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom6.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom6.Image")));
             this.buttonLayoutSaveCustom6.Location = new System.Drawing.Point(219, 147);
             this.buttonLayoutSaveCustom6.Name = "buttonLayoutSaveCustom6";
+            this.buttonLayoutSaveCustom6.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom6.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom6.TabIndex = 48;
             this.buttonLayoutSaveCustom6.UseVisualStyleBackColor = true;
@@ -869,6 +898,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom2.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom2.Image")));
             this.buttonLayoutSaveCustom2.Location = new System.Drawing.Point(51, 147);
             this.buttonLayoutSaveCustom2.Name = "buttonLayoutSaveCustom2";
+            this.buttonLayoutSaveCustom2.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom2.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom2.TabIndex = 60;
             this.buttonLayoutSaveCustom2.UseVisualStyleBackColor = true;
@@ -881,6 +911,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom7.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom7.Image")));
             this.buttonLayoutSetCustom7.Location = new System.Drawing.Point(261, 105);
             this.buttonLayoutSetCustom7.Name = "buttonLayoutSetCustom7";
+            this.buttonLayoutSetCustom7.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom7.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom7.TabIndex = 47;
             this.buttonLayoutSetCustom7.UseVisualStyleBackColor = true;
@@ -893,6 +924,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom5.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom5.Image")));
             this.buttonLayoutSaveCustom5.Location = new System.Drawing.Point(177, 147);
             this.buttonLayoutSaveCustom5.Name = "buttonLayoutSaveCustom5";
+            this.buttonLayoutSaveCustom5.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom5.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom5.TabIndex = 46;
             this.buttonLayoutSaveCustom5.UseVisualStyleBackColor = true;
@@ -905,6 +937,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom3.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom3.Image")));
             this.buttonLayoutSetCustom3.Location = new System.Drawing.Point(93, 105);
             this.buttonLayoutSetCustom3.Name = "buttonLayoutSetCustom3";
+            this.buttonLayoutSetCustom3.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom3.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom3.TabIndex = 59;
             this.buttonLayoutSetCustom3.UseVisualStyleBackColor = true;
@@ -917,6 +950,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom8.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom8.Image")));
             this.buttonLayoutSetCustom8.Location = new System.Drawing.Point(303, 105);
             this.buttonLayoutSetCustom8.Name = "buttonLayoutSetCustom8";
+            this.buttonLayoutSetCustom8.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom8.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom8.TabIndex = 45;
             this.buttonLayoutSetCustom8.UseVisualStyleBackColor = true;
@@ -943,6 +977,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom6.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom6.Image")));
             this.buttonLayoutSetCustom6.Location = new System.Drawing.Point(219, 105);
             this.buttonLayoutSetCustom6.Name = "buttonLayoutSetCustom6";
+            this.buttonLayoutSetCustom6.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom6.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom6.TabIndex = 44;
             this.buttonLayoutSetCustom6.UseVisualStyleBackColor = true;
@@ -955,6 +990,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom1.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom1.Image")));
             this.buttonLayoutSaveCustom1.Location = new System.Drawing.Point(9, 147);
             this.buttonLayoutSaveCustom1.Name = "buttonLayoutSaveCustom1";
+            this.buttonLayoutSaveCustom1.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom1.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom1.TabIndex = 58;
             this.buttonLayoutSaveCustom1.UseVisualStyleBackColor = true;
@@ -967,6 +1003,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom5.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom5.Image")));
             this.buttonLayoutSetCustom5.Location = new System.Drawing.Point(177, 105);
             this.buttonLayoutSetCustom5.Name = "buttonLayoutSetCustom5";
+            this.buttonLayoutSetCustom5.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom5.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom5.TabIndex = 43;
             this.buttonLayoutSetCustom5.UseVisualStyleBackColor = true;
@@ -979,6 +1016,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom7.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom7.Image")));
             this.buttonLayoutSaveCustom7.Location = new System.Drawing.Point(261, 147);
             this.buttonLayoutSaveCustom7.Name = "buttonLayoutSaveCustom7";
+            this.buttonLayoutSaveCustom7.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom7.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom7.TabIndex = 42;
             this.buttonLayoutSaveCustom7.UseVisualStyleBackColor = true;
@@ -991,6 +1029,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom4.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom4.Image")));
             this.buttonLayoutSetCustom4.Location = new System.Drawing.Point(135, 105);
             this.buttonLayoutSetCustom4.Name = "buttonLayoutSetCustom4";
+            this.buttonLayoutSetCustom4.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom4.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom4.TabIndex = 57;
             this.buttonLayoutSetCustom4.UseVisualStyleBackColor = true;
@@ -1017,6 +1056,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom2.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom2.Image")));
             this.buttonLayoutSetCustom2.Location = new System.Drawing.Point(51, 105);
             this.buttonLayoutSetCustom2.Name = "buttonLayoutSetCustom2";
+            this.buttonLayoutSetCustom2.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom2.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom2.TabIndex = 56;
             this.buttonLayoutSetCustom2.UseVisualStyleBackColor = true;
@@ -1042,6 +1082,7 @@ namespace mixerdev1004se
             this.buttonLayoutSetCustom1.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSetCustom1.Image")));
             this.buttonLayoutSetCustom1.Location = new System.Drawing.Point(9, 105);
             this.buttonLayoutSetCustom1.Name = "buttonLayoutSetCustom1";
+            this.buttonLayoutSetCustom1.Click += new System.EventHandler(this.buttonLayoutSetCustom_Click);
             this.buttonLayoutSetCustom1.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSetCustom1.TabIndex = 55;
             this.buttonLayoutSetCustom1.UseVisualStyleBackColor = true;
@@ -1054,6 +1095,7 @@ namespace mixerdev1004se
             this.buttonLayoutSaveCustom3.Image = ((System.Drawing.Image)(resources.GetObject("buttonLayoutSaveCustom3.Image")));
             this.buttonLayoutSaveCustom3.Location = new System.Drawing.Point(93, 147);
             this.buttonLayoutSaveCustom3.Name = "buttonLayoutSaveCustom3";
+            this.buttonLayoutSaveCustom3.Click += new System.EventHandler(this.buttonLayoutSaveCustom_Click);
             this.buttonLayoutSaveCustom3.Size = new System.Drawing.Size(38, 38);
             this.buttonLayoutSaveCustom3.TabIndex = 54;
             this.buttonLayoutSaveCustom3.UseVisualStyleBackColor = true;
@@ -1220,6 +1262,7 @@ namespace mixerdev1004se
             "S-Video"});
             this.comboBoxSourceInput1.Location = new System.Drawing.Point(233, 12);
             this.comboBoxSourceInput1.Name = "comboBoxSourceInput1";
+            this.comboBoxSourceInput1.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceInput_SelectedIndexChanged);
             this.comboBoxSourceInput1.Size = new System.Drawing.Size(121, 23);
             this.comboBoxSourceInput1.TabIndex = 24;
             // 
@@ -1245,6 +1288,7 @@ namespace mixerdev1004se
             "S-Video"});
             this.comboBoxSourceInput2.Location = new System.Drawing.Point(233, 38);
             this.comboBoxSourceInput2.Name = "comboBoxSourceInput2";
+            this.comboBoxSourceInput2.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceInput_SelectedIndexChanged);
             this.comboBoxSourceInput2.Size = new System.Drawing.Size(121, 23);
             this.comboBoxSourceInput2.TabIndex = 25;
             // 
@@ -1273,6 +1317,7 @@ namespace mixerdev1004se
             "S-Video"});
             this.comboBoxSourceInput3.Location = new System.Drawing.Point(233, 64);
             this.comboBoxSourceInput3.Name = "comboBoxSourceInput3";
+            this.comboBoxSourceInput3.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceInput_SelectedIndexChanged);
             this.comboBoxSourceInput3.Size = new System.Drawing.Size(121, 23);
             this.comboBoxSourceInput3.TabIndex = 26;
             // 
@@ -1290,6 +1335,7 @@ namespace mixerdev1004se
             "S-Video"});
             this.comboBoxSourceInput4.Location = new System.Drawing.Point(233, 90);
             this.comboBoxSourceInput4.Name = "comboBoxSourceInput4";
+            this.comboBoxSourceInput4.SelectedIndexChanged += new System.EventHandler(this.comboBoxSourceInput_SelectedIndexChanged);
             this.comboBoxSourceInput4.Size = new System.Drawing.Size(121, 23);
             this.comboBoxSourceInput4.TabIndex = 27;
             // 
@@ -1381,7 +1427,7 @@ namespace mixerdev1004se
             this.toolStripOutputResolution.Size = new System.Drawing.Size(366, 30);
             this.toolStripOutputResolution.TabIndex = 15;
             this.toolStripOutputResolution.Text = "Output Resolution";
-            this.toolStripOutputResolution.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripOutputResolution_ItemClicked);
+            this.toolStripSplitButtonOutputResolution.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripOutputResolution_ItemClicked);
             // 
             // toolStripLabelOutputResolution
             // 
@@ -1513,6 +1559,7 @@ namespace mixerdev1004se
             this.frameControlLayoutPAP.Location = new System.Drawing.Point(32, 32);
             this.frameControlLayoutPAP.Margin = new System.Windows.Forms.Padding(0);
             this.frameControlLayoutPAP.Name = "frameControlLayoutPAP";
+            this.frameControlLayoutPAP.MouseUp += new System.Windows.Forms.MouseEventHandler(this.frameControlLayoutPAP_MouseUp);
             this.frameControlLayoutPAP.Padding = new System.Windows.Forms.Padding(5);
             this.frameControlLayoutPAP.Size = new System.Drawing.Size(554, 399);
             this.frameControlLayoutPAP.TabIndex = 0;
@@ -1665,6 +1712,7 @@ namespace mixerdev1004se
                         this.radioButtonInput4.Checked = true;
                         break;
                 }
+                RefreshFocusChannel(focus);
         }
         #endregion
 
@@ -1690,7 +1738,29 @@ namespace mixerdev1004se
         #region 布局模式按钮响应函数
         private void buttonLayoutMode_Click(object sender, EventArgs e)
         {
-            
+            // Focus input N puts input N first in the layout; Cross, Left, Right, Bottom and Top
+            // are panel types 0 to 4 of SetAllChannelOutputPanel; Full Screen shows that input
+            // alone; PAP brings back the windows set for each input.
+            int channel = Array.IndexOf(new Button[] { buttonLayoutFocusInput1, button1LayoutFocusInput2, buttonLayoutFocusInput3, buttonLayoutFocusInput4 }, sender);
+            int type = Array.IndexOf(new Button[] { buttonLayoutCross, buttonLayoutLeftSide, buttonLayoutRightSide, buttonLayoutBottomSide, buttonLayoutTopSide }, sender);
+            if (channel >= 0) PanelChannelSelectIndex = (byte)channel;
+            if (type >= 0) { PanelTypeSelectIndex = (byte)type; LayoutFullScreen = false; }
+            if (sender == buttonLayoutFullScreen) LayoutFullScreen = true;
+
+            if (!FormMixerMainCommandStart()) return;
+            if (sender == buttonLayoutPAP)
+            {
+                DeviceCtrl.SetAllChannelOutput();
+            }
+            else if (LayoutFullScreen)
+            {
+                DeviceCtrl.SetChannelOutputFull(PanelChannelSelectIndex);
+            }
+            else
+            {
+                DeviceCtrl.SetAllChannelOutputPanel(PanelTypeSelectIndex, PanelChannelSelectIndex);
+            }
+            FormMixerMainCommandEnd();
         }
         #endregion
 
@@ -1699,6 +1769,7 @@ namespace mixerdev1004se
             // SetFocusInput treats its argument as a 1-based input number and subtracts one before
             // passing it to the frame control.
             SetFocusInput((int)this.frameControlLayoutPAP.GetFocusFrameIndex());
+            FrameDragStartRect = this.frameControlLayoutPAP.FrameArray[this.frameControlLayoutPAP.GetFocusFrameIndex() - 1].FrameRect;
         }
         #endregion
 
@@ -1707,9 +1778,9 @@ namespace mixerdev1004se
         {
             bool CtrlAct = true;
             // The remembered size is updated only when the window is not maximized and the frame
-            // panel is collapsed. FormSizeHandle restores this size when both panels are shown
-            // again outside maximized mode.
-            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed == CtrlAct)){
+            // panel is shown, so the narrow button-panel size is never kept. FormSizeHandle
+            // restores this size when the frame panel is shown again outside maximized mode.
+            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed != CtrlAct)){
                 this.FormSizeCtrlWidth = this.Width;
                 this.FormSizeCtrlHeight = this.Height;
             }
@@ -1885,13 +1956,226 @@ namespace mixerdev1004se
         #region FormMixerMain加载响应函数
         private void FormMixerMain_Load_1(object sender, EventArgs e)
         {
-
+            RefreshFromData();
         }
         #endregion
 
         #region 输出分辨率工具栏响应函数
         private void toolStripOutputResolution_ItemClicked(object sender, ToolStripItemClickedEventArgs e){
+            // Menu entry n is resolution n of pResolutionData (RefreshFromData names them).
+            int pos = toolStripSplitButtonOutputResolution.DropDownItems.IndexOf(e.ClickedItem);
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetPanelSelect(true, DeviceCtrl.pResolutionData.ArrayIndex[pos]);
+            FormMixerMainCommandEnd();
+        }
+        #endregion
 
+        #region 设备数据与命令
+        private ComboBox[] SourceInputBoxes()
+        {
+            return new ComboBox[] { comboBoxSourceInput1, comboBoxSourceInput2, comboBoxSourceInput3, comboBoxSourceInput4 };
+        }
+
+        /// <summary>
+        /// Fills the lists from the device data: the resolution menu and each input's signal list,
+        /// then the focused input's values. The device state is read by Fast Linkage.
+        /// </summary>
+        public void RefreshFromData()
+        {
+            UIChangeRefreshFlag = true;
+            for (int i = 0; i < DeviceCtrl.pResolutionData.ArrayData.Length; i++)
+            {
+                BaseDeviceClass.ResolutionStruct r = DeviceCtrl.pResolutionData.ArrayData[i];
+                toolStripSplitButtonOutputResolution.DropDownItems[i].Text = string.Format("{0}x{1} @{2}", r.ActiveWidth, r.ActiveHeight, r.Frequency);
+            }
+            foreach (ComboBox box in SourceInputBoxes())
+            {
+                box.Items.Clear();
+                foreach (InputSignalStruct signal in DeviceCtrl.pChannelInputSignalData.ArrayData) box.Items.Add(signal.InputSignalName);
+            }
+            UIChangeRefreshFlag = false;
+            SetFocusInput((int)frameControlLayoutPAP.GetFocusFrameIndex());
+        }
+
+        /// <summary>
+        /// Shows the device state: output resolution, each input's signal and output window (as
+        /// its frame, scaled from the output resolution), then the focused input's values.
+        /// </summary>
+        public void RefreshFromDevice()
+        {
+            UIChangeRefreshFlag = true;
+            DeviceCtrl.RefreshDataFromUnit();
+            int pos = DeviceCtrl.pResolutionData.GetArrayDataPos(DeviceCtrl.m_pPanelSelect);
+            if (pos >= 0)
+            {
+                toolStripSplitButtonOutputResolution.Text = toolStripSplitButtonOutputResolution.DropDownItems[pos].Text;
+            }
+            ComboBox[] boxes = SourceInputBoxes();
+            Size size = frameControlLayoutPAP.ClientSize;
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                MixerDev1004SE_Channel channel = DeviceCtrl.m_pChannel[i];
+                if (channel == null || pos < 0) continue;
+                boxes[i].SelectedIndex = DeviceCtrl.pChannelInputSignalData.GetArrayDataPos(channel.mf_InputSignalIndex);
+                long resWidth = DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth, resHeight = DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight;
+                MX0002_Window w = channel.mf_OutputWindow;
+                frameControlLayoutPAP.FrameArray[i].FrameRect = new Rectangle((int)(w.HStart * size.Width / resWidth), (int)(w.VStart * size.Height / resHeight),
+                    (int)(w.Width * size.Width / resWidth), (int)(w.Height * size.Height / resHeight));
+                frameControlLayoutPAP.FrameArray[i].Visible = channel.mf_InputVisible;
+            }
+            UIChangeRefreshFlag = false;
+            SetFocusInput((int)frameControlLayoutPAP.GetFocusFrameIndex());
+        }
+
+        /// <summary>Shows input focus's (1..4) visibility and output window.</summary>
+        private void RefreshFocusChannel(int focus)
+        {
+            MixerDev1004SE_Channel channel = DeviceCtrl.m_pChannel[focus - 1];
+            UIChangeRefreshFlag = true;
+            checkBoxInputVisible.Checked = channel.mf_InputVisible;
+            numericUpDownInputHStart.Value = channel.mf_OutputWindow.HStart;
+            numericUpDownInputVStart.Value = channel.mf_OutputWindow.VStart;
+            numericUpDownInputWidth.Value = channel.mf_OutputWindow.Width;
+            numericUpDownInputHeight.Value = channel.mf_OutputWindow.Height;
+            UIChangeRefreshFlag = false;
+        }
+
+        // No command starts while the controls are being filled from the device.
+        private bool FormMixerMainCommandStart()
+        {
+            if (UIChangeRefreshFlag) return false;
+            return GUICommandStart();
+        }
+
+        // The device's answer: its settings are read back and shown.
+        private void FormMixerMainCommandEnd()
+        {
+            DeviceCtrl.GetMixerModularFlashData();
+            RefreshFromDevice();
+            GUICommandEnd();
+        }
+
+        private byte FocusChannel()
+        {
+            return (byte)(frameControlLayoutPAP.GetFocusFrameIndex() - 1);
+        }
+
+        private void FastLinkage_Click(object sender, EventArgs e)
+        {
+            // The flash data is read by FormMixerMainCommandEnd.
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.GetMixerModularSRAMData();
+            FormMixerMainCommandEnd();
+        }
+
+        private void toolStripButtonPortSetting_Click(object sender, EventArgs e)
+        {
+            FormSerialPort loc1 = new FormSerialPort();
+            loc1.ConnectorCtrl = DeviceCtrl.pConnector;
+            loc1.RefreshFromData();
+            loc1.ShowDialog(this);
+        }
+
+        private void toolStripButtonDebugSetting_Click(object sender, EventArgs e)
+        {
+            FormModularDebug loc1 = new FormModularDebug();
+            loc1.ShowInTaskbar = false;
+            loc1.DeviceCtrl = DeviceCtrl;
+            loc1.InitConnectorPortArrayData();
+            loc1.RefreshFromScanPortArrayData();
+            loc1.RefreshDeviceStateFromDevice();
+            loc1.RefreshFromData();
+            loc1.ShowDialog(this);
+            // The dialog may have closed the connector and changed the device.
+            DeviceCtrl.pConnector.ConnectorOpen();
+            RefreshFromDevice();
+        }
+
+        private void buttonLayoutSaveCustom_Click(object sender, EventArgs e)
+        {
+            // Buttons 1 to 8 are slots 0 to 7, the same as buttonLayoutSetCustom_Click.
+            int slot = Array.IndexOf(new Button[] { buttonLayoutSaveCustom1, buttonLayoutSaveCustom2, buttonLayoutSaveCustom3, buttonLayoutSaveCustom4,
+                buttonLayoutSaveCustom5, buttonLayoutSaveCustom6, buttonLayoutSaveCustom7, buttonLayoutSaveCustom8 }, sender);
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SaveAllChannelCustomLayout((byte)slot);
+            FormMixerMainCommandEnd();
+        }
+
+        private void buttonLayoutSetCustom_Click(object sender, EventArgs e)
+        {
+            int slot = Array.IndexOf(new Button[] { buttonLayoutSetCustom1, buttonLayoutSetCustom2, buttonLayoutSetCustom3, buttonLayoutSetCustom4,
+                buttonLayoutSetCustom5, buttonLayoutSetCustom6, buttonLayoutSetCustom7, buttonLayoutSetCustom8 }, sender);
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetAllChannelCustomLayout((byte)slot);
+            FormMixerMainCommandEnd();
+        }
+
+        private void comboBoxSourceInput_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBox box = (ComboBox)sender;
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetChannelInputSignal((byte)Array.IndexOf(SourceInputBoxes(), box), DeviceCtrl.pChannelInputSignalData.ArrayIndex[box.SelectedIndex]);
+            FormMixerMainCommandEnd();
+        }
+
+        private void checkBoxInputVisible_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetChannelVisible(FocusChannel(), checkBoxInputVisible.Checked);
+            FormMixerMainCommandEnd();
+        }
+
+        // The four boxes are sent together as the focused input's output window.
+        private void numericUpDownInputWindow_ValueChanged(object sender, EventArgs e)
+        {
+            MX0002_Window window = new MX0002_Window();
+            window.HStart = (uint)numericUpDownInputHStart.Value;
+            window.VStart = (uint)numericUpDownInputVStart.Value;
+            window.Width = (uint)numericUpDownInputWidth.Value;
+            window.Height = (uint)numericUpDownInputHeight.Value;
+            SendFocusWindow(window);
+        }
+
+        // A window shows only in the layout of the set windows, so a full screen input is left first.
+        private void SendFocusWindow(MX0002_Window window)
+        {
+            if (!FormMixerMainCommandStart()) return;
+            if (DeviceCtrl.m_pLayoutMode != 0)
+            {
+                DeviceCtrl.SetAllChannelOutput();
+            }
+            DeviceCtrl.SetChannelOutputWindow(FocusChannel(), window);
+            FormMixerMainCommandEnd();
+        }
+
+        private void buttonInputColorBalance_Click(object sender, EventArgs e)
+        {
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetChannelImageColorBalance(FocusChannel());
+            FormMixerMainCommandEnd();
+        }
+
+        private void buttonInputConfigure_Click(object sender, EventArgs e)
+        {
+            if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.SetChannelImageAutoConfigure(FocusChannel());
+            FormMixerMainCommandEnd();
+        }
+
+        // A frame dragged to a new place is sent, scaled to the output resolution, as the focused
+        // input's window; a click that moved nothing sends nothing.
+        private void frameControlLayoutPAP_MouseUp(object sender, MouseEventArgs e)
+        {
+            int pos = DeviceCtrl.pResolutionData.GetArrayDataPos(DeviceCtrl.m_pPanelSelect);
+            Rectangle r = frameControlLayoutPAP.FrameArray[FocusChannel()].FrameRect;
+            if (pos < 0 || r == FrameDragStartRect) return;
+            Size size = frameControlLayoutPAP.ClientSize;
+            MX0002_Window window = new MX0002_Window();
+            window.HStart = (uint)(r.X * DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth / size.Width);
+            window.VStart = (uint)(r.Y * DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight / size.Height);
+            window.Width = (uint)(r.Width * DeviceCtrl.pResolutionData.ArrayData[pos].ActiveWidth / size.Width);
+            window.Height = (uint)(r.Height * DeviceCtrl.pResolutionData.ArrayData[pos].ActiveHeight / size.Height);
+            SendFocusWindow(window);
         }
         #endregion
     }
