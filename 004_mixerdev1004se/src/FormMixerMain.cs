@@ -1738,11 +1738,12 @@ namespace mixerdev1004se
         #region 布局模式按钮响应函数
         private void buttonLayoutMode_Click(object sender, EventArgs e)
         {
-            // Focus input N puts input N first in the layout; Cross, Left, Right, Bottom and Top
-            // are panel types 0 to 4 of SetAllChannelOutputPanel; Full Screen shows that input
-            // alone; PAP brings back the windows set for each input.
+            // Focus input N puts input N first in the layout; Cross, Right, Left, Top and Bottom
+            // are panel types 0 to 4 of SetAllChannelOutputPanel, named as the main window's
+            // panel type icons (PanelTRight...); Full Screen shows that input alone; PAP brings
+            // back the windows set for each input.
             int channel = Array.IndexOf(new Button[] { buttonLayoutFocusInput1, button1LayoutFocusInput2, buttonLayoutFocusInput3, buttonLayoutFocusInput4 }, sender);
-            int type = Array.IndexOf(new Button[] { buttonLayoutCross, buttonLayoutLeftSide, buttonLayoutRightSide, buttonLayoutBottomSide, buttonLayoutTopSide }, sender);
+            int type = Array.IndexOf(new Button[] { buttonLayoutCross, buttonLayoutRightSide, buttonLayoutLeftSide, buttonLayoutTopSide, buttonLayoutBottomSide }, sender);
             if (channel >= 0) PanelChannelSelectIndex = (byte)channel;
             if (type >= 0) { PanelTypeSelectIndex = (byte)type; LayoutFullScreen = false; }
             if (sender == buttonLayoutFullScreen) LayoutFullScreen = true;
@@ -1778,9 +1779,9 @@ namespace mixerdev1004se
         {
             bool CtrlAct = true;
             // The remembered size is updated only when the window is not maximized and the frame
-            // panel is shown, so the narrow button-panel size is never kept. FormSizeHandle
-            // restores this size when the frame panel is shown again outside maximized mode.
-            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed != CtrlAct)){
+            // panel is collapsed. FormSizeHandle restores this size when both panels are shown
+            // again outside maximized mode.
+            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed == CtrlAct)){
                 this.FormSizeCtrlWidth = this.Width;
                 this.FormSizeCtrlHeight = this.Height;
             }
