@@ -161,9 +161,9 @@ namespace mixerdev1004se.Tests
                 Assert.Equal(0, got.mf_BlendingValue);
                 Assert.Equal(new byte[] { 0x10, 0x20, 0x30 }, new[] { got.mf_MainBorderColorRed, got.mf_MainBorderColorGreen, got.mf_MainBorderColorBlue });
                 Assert.Equal(-10, got.mf_SubChannelColor.Contrast);
-                Assert.Equal(100u, got.mf_PapDefineMode[6].PapLayout.SubWindow.HStart);
-                Assert.True(got.mf_PapDefineMode[6].PapLayout.MainIsTop);
-                Assert.Equal(9, got.mf_PapDefineMode[6].BlendingValue);
+                Assert.Equal(100u, got.mf_PapDefineMode[5].PapLayout.SubWindow.HStart);
+                Assert.True(got.mf_PapDefineMode[5].PapLayout.MainIsTop);
+                Assert.Equal(9, got.mf_PapDefineMode[5].BlendingValue);
             }
         }
     }

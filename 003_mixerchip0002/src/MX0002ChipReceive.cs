@@ -47,8 +47,11 @@ namespace mixerchip0002
 		/// 17 RAM group 1: flags (bit 0 main stable, bit 1 sub stable, bit 2 main physical, bit 3 sub
 		/// physical), then the main and sub original input, input and output windows.
 		/// 50 label text: its length, then the text.
-		/// The set commands that keep their arguments in pCMDParam (or pSendArray) store them in the
-		/// matching fields once the module has answered.
+		/// The set commands that keep their arguments in pCMDParam (or pSendArray), and the main window,
+		/// panel select, main input, blending and main visible sets from their frame in m_Command,
+		/// store them in the matching fields once the module has answered. Scene slots in flash are
+		/// 1 to 8 (MixerDev1004SE saves custom layout n in slot n + 1); group 4 reads them in that
+		/// order into mf_PapDefineMode[0] to [7].
 		/// </summary>
 		private bool CommandReceiveData()
 		{
@@ -120,6 +123,23 @@ namespace mixerchip0002
 					mf_pMainCustomText = new byte[R[8]];
 					Array.Copy(R, 9, mf_pMainCustomText, 0, R[8]);
 					break;
+				case 1:
+					p = 10;
+					ReceiveWindow(m_Command, ref p, mf_PapDefineLayout.MainWindow);
+					break;
+				case 4:
+					mf_PanelSelect = m_Command[8];
+					break;
+				case 5:
+					mf_MainChannelInput = m_Command[9];
+					break;
+				case 0x15:
+					mf_BlendingBackground = (m_Command[9] & 0x80) != 0;
+					mf_BlendingValue = (byte)(m_Command[9] & 0x7f);
+					break;
+				case 22:
+					mf_PapDefineLayout.MainImageVisible = m_Command[9] != 0;
+					break;
 				case 3:
 					mf_PapDefineLayout.MainWindow.Set((MX0002_Window)pCMDParam1);
 					mf_PapDefineLayout.SubWindow.Set((MX0002_Window)pCMDParam2);
@@ -140,9 +160,9 @@ namespace mixerchip0002
 					}
 					break;
 				case 0x21:
-					if (m_Command[9] < mf_PapDefineMode.Length)
+					if (m_Command[9] >= 1 && m_Command[9] <= mf_PapDefineMode.Length)
 					{
-						mf_PapDefineMode[m_Command[9]].Set((MX0002_Pap_DefineMode)pCMDParam1);
+						mf_PapDefineMode[m_Command[9] - 1].Set((MX0002_Pap_DefineMode)pCMDParam1);
 					}
 					break;
 				case 0x23:

@@ -16,6 +16,8 @@ namespace mixerdev1004se
             FileToolConverter loc1=null;
             loc1 = new FileToolConverter();
             Icon=loc1.LoadIcon("$App\\Resource\\MainIcon.ico");
+            // The toolbar selections and the channel frames come from the module data.
+            RefreshFromDevice();
         }
 
 

@@ -516,14 +516,15 @@ namespace mixerdev1004se
 
             // Main 
             this.toolStripComboBoxLayoutMode.SelectedIndex =  (int)DeviceCtrl.m_pLayoutMode;
-            // The focus index from the frame control is one-based, while the combo box index is
-            // zero-based. Focus frame 1 selects "Input 1" at index 0. If the focus index were 0,
-            // the result would be -1, which clears the selection.
-            this.toolStripComboBoxPAPChannel.SelectedIndex = (int)FrameControlPAPMode.GetFocusFrameIndex() - 1;
             // Resolution selection uses the list position of the device panel id, not the id
             // itself, because the list order follows pResolutionData.
             this.toolStripComboBoxResolution.SelectedIndex = DeviceCtrl.pResolutionData.GetArrayDataPos((int)DeviceCtrl.m_pPanelSelect);
             this.toolStripButtonBKGColor.BackColor = DeviceCtrl.m_BkgColor;
+            // The focus index from the frame control is one-based, while the combo box index is
+            // zero-based. Focus frame 1 selects "Input 1" at index 0. If the focus index were 0,
+            // the result would be -1, which clears the selection. It comes last: its
+            // handler runs RefreshFocusChannel, which clears UIChangeRefreshFlag.
+            this.toolStripComboBoxPAPChannel.SelectedIndex = (int)FrameControlPAPMode.GetFocusFrameIndex() - 1;
 
             this.UIChangeRefreshFlag = false;
 
@@ -590,7 +591,8 @@ namespace mixerdev1004se
 
         /// <summary>
         /// Sets each sub-frame from its channel: the output window, scaled from the output
-        /// resolution to the frame editor's size, and whether the channel is shown.
+        /// resolution to the frame editor's size, whether the channel is shown, and its border
+        /// colour.
         /// </summary>
         public void RefreshPAPModeFromDevice()
         {
@@ -617,6 +619,7 @@ namespace mixerdev1004se
                     (int)(window.HStart * width / resWidth), (int)(window.VStart * height / resHeight),
                     (int)(window.Width * width / resWidth), (int)(window.Height * height / resHeight));
                 this.FrameControlPAPMode.FrameArray[i].Visible = DeviceCtrl.m_pChannel[i].mf_InputVisible;
+                this.FrameControlPAPMode.FrameArray[i].FrameColor = Color.FromArgb(DeviceCtrl.MixerUintGroup[i].mf_MainBorderColorRed, DeviceCtrl.MixerUintGroup[i].mf_MainBorderColorGreen, DeviceCtrl.MixerUintGroup[i].mf_MainBorderColorBlue);
             }
             this.frameDisplayControlPAPMode.Invalidate();
         }

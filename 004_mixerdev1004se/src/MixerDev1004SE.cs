@@ -941,6 +941,8 @@ namespace mixerdev1004se
 							(byte)mVEnd
 							);
 					}
+					// The module places the window on the array itself; its flash gives it back.
+					MixerUintGroup[i].GetFlashData((Byte)1);
 				}
 
 				Thread.Sleep(200);

@@ -28,7 +28,12 @@
 //   group 4 (168)       scenes 0..7 (21 bytes each, as SavePapSceneModeFlash sends them from its
 //                       flags byte)
 // A scene set (SetPapSceneMode) or recalled (SetPapSceneModeFlash) takes effect on group 1 for
-// the parts its flags name: main/sub window, main/sub input, blending.
+// the parts its flags name: main/sub window, main/sub input, blending. Scene slots are 1..8
+// (MixerDev1004SE saves custom layout n in slot n + 1), kept and read as scenes 0..7.
+// The array main window (11 22 80 05: HT HS HE VT VS VE) becomes columns HS..HE of HT and rows
+// VS..VE of VT of the panel; panel sizes are those of the program's ResolutionData.
+// At start and after a factory reset the module holds panel select 28 (1280x720) and the centre
+// colour values of the main window (contrast, saturation, user red, green, blue 256).
 // Sets that no read returns (PIP position, array, sub and highlight border, HDMI, audio,
 // watchdog, heartbeat, ADC) are only acknowledged.
 // After a reset through the control board (or the test station's relay) the module boots: for 2 s
@@ -60,7 +65,7 @@ class MixerModule
         ["11 31 01 05"] = new[] { G3, 2 }, ["11 31 01 04"] = new[] { G3 + 2, 1 },
         ["11 31 01 01"] = new[] { G3 + 3, 3 }, ["11 31 01 02"] = new[] { G3 + 6, 3 },
         ["11 31 01 03"] = new[] { G3 + 9, 3 }, ["11 31 01 06"] = new[] { Label, 39 },
-        ["11 21 80 02"] = new int[0], ["11 22 80 05"] = new int[0], ["11 2b 01"] = new int[0],
+        ["11 21 80 02"] = new int[0], ["11 2b 01"] = new int[0],
         ["11 2c 01"] = new int[0], ["11 2f 00"] = new int[0], ["11 2f 01"] = new int[0],
         ["11 8a 00"] = new int[0], ["11 8a 04"] = new int[0], ["13 80"] = new int[0], ["13 82"] = new int[0],
     };
@@ -69,10 +74,26 @@ class MixerModule
     DateTime bootUntil;
     public bool InBootWindow => DateTime.Now < bootUntil;
 
+    static readonly Dictionary<byte, int[]> Panels = new Dictionary<byte, int[]>
+    {
+        [3] = new[] { 800, 600 }, [7] = new[] { 1024, 768 }, [28] = new[] { 1280, 720 }, [13] = new[] { 1280, 1024 },
+        [17] = new[] { 1366, 768 }, [18] = new[] { 1440, 900 }, [15] = new[] { 1400, 1050 }, [20] = new[] { 1600, 1200 },
+        [24] = new[] { 1920, 1080 }, [26] = new[] { 1920, 1200 },
+    };
+
     public MixerModule(int number)
     {
         this.number = number;
         registers[0x8002] = 0x2164;
+        Defaults();
+    }
+
+    void Defaults()
+    {
+        settings = new byte[Size];
+        settings[0] = 28;
+        for (int ch = 0; ch < 2; ch++)
+            foreach (int k in new[] { 1, 3, 7, 9, 11 }) settings[G2 + ch * Colour + k] = 1;   // 256, high byte
     }
 
     public void Reboot() { Loader = false; bootUntil = DateTime.Now.AddSeconds(2); }
@@ -133,7 +154,7 @@ class MixerModule
     bool Set(byte[] c)
     {
         string key = Hex(c, c.Length);
-        if (key.StartsWith("10 10")) { settings = new byte[Size]; return true; }                      // factory reset
+        if (key.StartsWith("10 10")) { Defaults(); return true; }                                     // factory reset
         if (key.StartsWith("11 25 00")) { var t = settings[2]; settings[2] = settings[3]; settings[3] = t; return true; }
         if (c.Length >= 22 && key.StartsWith("10 80 01")) { Array.Copy(c, 3, serialNumber, 0, 19); return true; }
         if (c.Length >= 4 && key.StartsWith("11 26 0") && c[2] >= 4 && c[2] <= 6)
@@ -143,8 +164,14 @@ class MixerModule
             return true;
         }
         if (c.Length >= 24 && key.StartsWith("11 2a 01")) { UseScene(c, 3); return true; }
-        if (c.Length >= 25 && key.StartsWith("11 2a 02") && c[3] < 8) { Put(G4 + c[3] * Scene, Scene, c, 4); return true; }
-        if (c.Length >= 4 && key.StartsWith("11 2a 04") && c[3] < 8) { UseScene(settings, G4 + c[3] * Scene); return true; }
+        if (c.Length >= 25 && key.StartsWith("11 2a 02") && c[3] >= 1 && c[3] <= 8) { Put(G4 + (c[3] - 1) * Scene, Scene, c, 4); return true; }
+        if (c.Length >= 4 && key.StartsWith("11 2a 04") && c[3] >= 1 && c[3] <= 8) { UseScene(settings, G4 + (c[3] - 1) * Scene); return true; }
+        if (c.Length >= 10 && key.StartsWith("11 22 80 05") && Panels.TryGetValue(settings[0], out var panel) && c[4] > 0 && c[7] > 0)
+        {
+            int[] w = { panel[0] * (c[5] - 1) / c[4], panel[1] * (c[8] - 1) / c[7], panel[0] * (c[6] - c[5] + 1) / c[4], panel[1] * (c[9] - c[8] + 1) / c[7] };
+            for (int k = 0; k < 4; k++) { settings[9 + 2 * k] = (byte)(w[k] >> 8); settings[10 + 2 * k] = (byte)w[k]; }
+            return true;
+        }
         if (c.Length >= 5 && key.StartsWith("11 30") && c[2] < 2 && c[3] >= 1 && c[3] <= 7)
         {
             int at = G2 + c[2] * Colour + (c[3] == 1 ? 0 : 2 * c[3] - 3);
