@@ -1779,9 +1779,9 @@ namespace mixerdev1004se
         {
             bool CtrlAct = true;
             // The remembered size is updated only when the window is not maximized and the frame
-            // panel is collapsed. FormSizeHandle restores this size when both panels are shown
-            // again outside maximized mode.
-            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed == CtrlAct)){
+            // panel is shown, so the narrow button-panel size is never kept. FormSizeHandle
+            // restores this size when the frame panel is shown again outside maximized mode.
+            if ((this.WindowState != System.Windows.Forms.FormWindowState.Maximized) && (this.splitContainerMain.Panel1Collapsed != CtrlAct)){
                 this.FormSizeCtrlWidth = this.Width;
                 this.FormSizeCtrlHeight = this.Height;
             }
@@ -1815,14 +1815,14 @@ namespace mixerdev1004se
         #region 窗体界面大小处理函数(通过两个button进行界面大小设置)
         /// <summary>
         /// SplitContainer never lets both panels be collapsed at once, so at most one of these
-        /// three branches applies. Each branch sets the minimum size first, then the window state
-        /// or size.
+        /// three branches applies. The narrow branch sets the minimum size first, then the window
+        /// state or size; the other two restore the window first, so that raising the minimum does
+        /// not resize the narrow window and have that size remembered as the normal one.
         /// </summary>
         private void FormSizeHandle(){
                 bool CtrlAct = true;
 
                 if ((!this.splitContainerMain.Panel1Collapsed) && (!this.splitContainerMain.Panel2Collapsed)){
-                    this.MinimumSize = new System.Drawing.Size(800, 600);
                     // Leaves Panel2 exactly 365 wide, matching panelButton's fixed minimum and
                     // maximum width of 365. For example, a container 928 wide gives a splitter
                     // distance of 563.
@@ -1834,10 +1834,10 @@ namespace mixerdev1004se
                     }else{
                         this.Size = new System.Drawing.Size(this.FormSizeCtrlWidth,this.FormSizeCtrlHeight);
                     }
+                    this.MinimumSize = new System.Drawing.Size(800, 600);
                     this.MaximizeBox = true;
                 }
                 if ((!this.splitContainerMain.Panel1Collapsed) && (this.splitContainerMain.Panel2Collapsed == CtrlAct)){
-                    this.MinimumSize = new System.Drawing.Size(800, 600);
                     if (this.FormMaxMode == CtrlAct)
                     {
                         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
@@ -1846,6 +1846,7 @@ namespace mixerdev1004se
                     {
                         this.Size = new System.Drawing.Size(this.FormSizeCtrlWidth, this.FormSizeCtrlHeight);
                     }
+                    this.MinimumSize = new System.Drawing.Size(800, 600);
                     this.MaximizeBox = true;
                 }
                 if ((this.splitContainerMain.Panel1Collapsed == CtrlAct) && (!this.splitContainerMain.Panel2Collapsed)){
@@ -2048,10 +2049,9 @@ namespace mixerdev1004se
             return GUICommandStart();
         }
 
-        // The device's answer: its settings are read back and shown.
+        // The module data keep what each module answered; it is shown.
         private void FormMixerMainCommandEnd()
         {
-            DeviceCtrl.GetMixerModularFlashData();
             RefreshFromDevice();
             GUICommandEnd();
         }
@@ -2063,8 +2063,8 @@ namespace mixerdev1004se
 
         private void FastLinkage_Click(object sender, EventArgs e)
         {
-            // The flash data is read by FormMixerMainCommandEnd.
             if (!FormMixerMainCommandStart()) return;
+            DeviceCtrl.GetMixerModularFlashData();
             DeviceCtrl.GetMixerModularSRAMData();
             FormMixerMainCommandEnd();
         }
