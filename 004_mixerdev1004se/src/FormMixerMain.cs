@@ -1958,6 +1958,9 @@ namespace mixerdev1004se
         #region FormMixerMain加载响应函数
         private void FormMixerMain_Load_1(object sender, EventArgs e)
         {
+            // The frame area takes its fixed size now, not at the first resize, so the frames
+            // drawn from the device keep their scale.
+            LayoutPAPControlHandle();
             RefreshFromData();
         }
         #endregion
