@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using mideNia;
 using jrdresxLib;
-using jrd001UILib;
 
 namespace mixerchip0002
 {
@@ -753,6 +751,8 @@ namespace mixerchip0002
             TT_TestingWiFi pPage_TestingWiFi = null;
             TT_TestingRelay pPage_TestingRelay = null;
             TT_TestingLED pPage_TestingLED = null;
+            TT_TestingFW pPage_TestingFW = null;
+            TT_TestingRF pPage_TestingRF = null;
 
 
             bSTOP = true;
@@ -794,13 +794,17 @@ namespace mixerchip0002
                         buttonTestingStart.Text = String.Format("{0}", "Next");
 
                         //--- 判別port是否已Open，未Open先行嘗試Open Port
-                        if(!DeviceCtrl.m_pConnector.ConnectorOpen())
+                        // The port already set gets the same four checks as each scanned port
+                        // below; the scan runs only when one of them fails.
+                        if(!(DeviceCtrl.m_pConnector.ConnectorOpen() && DeviceCtrl.CheckChipExist()
+                             && DeviceCtrl.SetTTWatchDogEnable(false) && DeviceCtrl.SetMainFullScreen()))
                         {
                             string[] ArrayComPortsNames = SerialPort.GetPortNames();                    
                             // The ports are tried in the order GetPortNames returns them. The
                             // first port where open, chip check, watchdog disable and full screen
                             // all succeed is kept. If every port fails, bSTOP holds the result
-                            // from the last port tried.
+                            // from the last port tried; with no port at all the step fails.
+                            bSTOP = false;
                             for(int j=0; j<ArrayComPortsNames.Length; j++)
                             {
                                 // bSTOP is reset for each port so that a failure on an earlier
@@ -840,9 +844,25 @@ namespace mixerchip0002
                         }
                         break;
 
-                    // Step 1 passes without a dialog.
                     case 1:
-                        bSTOP = true;
+                        pPage_TestingFW = new TT_TestingFW();
+                        pPage_TestingFW.DeviceCtrl = this.DeviceCtrl;
+                        pPage_TestingFW.ShowInTaskbar = false;
+                        // The firmware version read from TT_TestingDATA.txt is the one the device
+                        // must report; the page updates the chip when they differ.
+                        pPage_TestingFW.FW_File_Version = this.FWVersion;
+
+                        if(pPage_TestingFW.ShowDialog() == DialogResult.OK)
+                        {
+                            bSTOP = true;
+                        }
+                        else
+                        {
+                            bSTOP = false;
+                        }
+
+                        if(pPage_TestingFW != null)
+                            pPage_TestingFW.Dispose();
                         break;
                         
                     case 2:
@@ -867,9 +887,22 @@ namespace mixerchip0002
 
                        break;
 
-                    // Step 4 passes without a dialog.
                     case 3:
-                        bSTOP = true;
+                        pPage_TestingRF = new TT_TestingRF();
+                        pPage_TestingRF.DeviceCtrl = this.DeviceCtrl;
+                        pPage_TestingRF.ShowInTaskbar = false;
+
+                        if(pPage_TestingRF.ShowDialog() == DialogResult.OK)
+                        {
+                            bSTOP = true;
+                        }
+                        else
+                        {
+                            bSTOP = false;
+                        }
+
+                        if(pPage_TestingRF != null)
+                            pPage_TestingRF.Dispose();
                         break;
 
                     case 4:
