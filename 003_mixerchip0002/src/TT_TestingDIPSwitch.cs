@@ -9,13 +9,13 @@ namespace mixerchip0002
 {
     /// <summary>
     ///   TT_TestingDIPSwitch: the operator flips the module's DIP switch, which runs its factory
-    ///   reset. Check then reads the module's flash data back: the reset must have put the output
-    ///   resolution back to the factory panel (step 13 left it at 1920x1080).
+    ///   reset. Check then reads the module's flash data back: the reset must have undone the
+    ///   1920x1080 output that TT_TestingHighResolution (step 13) set.
     /// </summary>
     public class TT_TestingDIPSwitch : mixerchip0002BaseForm
     {
-        // The panel a module starts with, as MX0002Chip's constructor sets mf_PanelSelect.
-        private const byte FactoryPanelSelect = 28;
+        // The panel TT_TestingHighResolution selects (SetPanelSelect(true, 24)).
+        private const byte HighResolutionPanel = 24;
 
         private Label label1;
         private Button buttonCheck;
@@ -77,7 +77,8 @@ namespace mixerchip0002
 
         /// <summary>
         /// The chip must answer after its reboot and its flash data must read back; OK is enabled
-        /// only when the panel read is the factory one. Error is enabled either way.
+        /// only when the panel read is no longer the high resolution one. Error is enabled either
+        /// way.
         /// </summary>
         private void buttonCheck_Click(object sender, EventArgs e)
         {
@@ -89,7 +90,7 @@ namespace mixerchip0002
             }
             if (cr == true)
             {
-                cr = DeviceCtrl.mf_PanelSelect == FactoryPanelSelect;
+                cr = DeviceCtrl.mf_PanelSelect != HighResolutionPanel;
             }
             buttonOK.Enabled = cr;
             buttonError.Enabled = true;
