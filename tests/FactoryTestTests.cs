@@ -193,7 +193,7 @@ namespace mixerdev1004se.Tests
             }
         }
 
-        [Fact(Skip = "MX0002Chip.CommandReceiveData takes reply data from byte 8, the stand-in sends it from byte 4 (as GetTTSNCode reads it): flash group 1 is not read back yet")]
+        [Fact]
         public void DIPSwitchPassesOnlyAfterTheFactoryResetUndidTheHighResolution()
         {
             using (Connector port = device.Open())
