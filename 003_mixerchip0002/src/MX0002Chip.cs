@@ -113,6 +113,7 @@ namespace mixerchip0002
 			mf_MainChannelColor = new MX0002_ColorData();
 			mf_SubChannelColor = new MX0002_ColorData();
 			mf_HLBorderWindow = new MX0002_Window();
+			mf_pMainCustomText = new byte[0];
 			ms_MainOrgInput = new MX0002_Window();
 			ms_SubOrgInput = new MX0002_Window();
 			ms_MainInput = new MX0002_Window();

@@ -188,6 +188,16 @@ namespace mixerchip0002
 				case 0x33:
 					mf_MainBorderModularNumber = (byte)pCMDParam1;
 					break;
+				// The sub input, sub visible and background colour sets store what they sent.
+				case 6:
+					mf_SubChannelInput = m_Command[9];
+					break;
+				case 23:
+					mf_PapDefineLayout.SubImageVisible = m_Command[9] != 0;
+					break;
+				case 25:
+					mf_BackgroundColorRed = m_Command[9]; mf_BackgroundColorGreen = m_Command[10]; mf_BackgroundColorBlue = m_Command[11];
+					break;
 			}
 			return true;
 		}

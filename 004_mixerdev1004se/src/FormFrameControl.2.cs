@@ -412,6 +412,8 @@ namespace mixerdev1004se
             
             loc1.RefreshFromDevice();
             loc1.ShowDialog(this);
+            // The background colour button shows what the dialog left on the device.
+            RefreshFromDevice();
         }
         private void toolStripButtonBKGColor_Click(object sender,EventArgs e)
         {

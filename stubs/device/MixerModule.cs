@@ -29,6 +29,7 @@
 //                       flags byte)
 // A scene set (SetPapSceneMode) or recalled (SetPapSceneModeFlash) takes effect on group 1 for
 // the parts its flags name: main/sub window, main/sub input, blending.
+// At start and after a factory reset the capture array is 1 of 1.
 // Sets that no read returns (PIP position, array, sub and highlight border, HDMI, audio,
 // watchdog, heartbeat, ADC) are only acknowledged.
 // After a reset through the control board (or the test station's relay) the module boots: for 2 s
@@ -73,7 +74,11 @@ class MixerModule
     {
         this.number = number;
         registers[0x8002] = 0x2164;
+        CaptureDefaults();
     }
+
+    /// <summary>The capture array is 1 of 1 (the whole image), as MX0002Chip starts it.</summary>
+    void CaptureDefaults() { for (int k = 2; k < 8; k++) settings[G2 + 2 * Colour + k] = 1; }
 
     public void Reboot() { Loader = false; bootUntil = DateTime.Now.AddSeconds(2); }
 
@@ -133,7 +138,7 @@ class MixerModule
     bool Set(byte[] c)
     {
         string key = Hex(c, c.Length);
-        if (key.StartsWith("10 10")) { settings = new byte[Size]; return true; }                      // factory reset
+        if (key.StartsWith("10 10")) { settings = new byte[Size]; CaptureDefaults(); return true; }     // factory reset
         if (key.StartsWith("11 25 00")) { var t = settings[2]; settings[2] = settings[3]; settings[3] = t; return true; }
         if (c.Length >= 22 && key.StartsWith("10 80 01")) { Array.Copy(c, 3, serialNumber, 0, 19); return true; }
         if (c.Length >= 4 && key.StartsWith("11 26 0") && c[2] >= 4 && c[2] <= 6)
