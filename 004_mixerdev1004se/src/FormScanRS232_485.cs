@@ -371,7 +371,9 @@ namespace mixerdev1004se
                 }
                 else
                 {
-                    dev_len = 85;
+                    // Without ID passing the board is reached at 85, and its result is kept in
+                    // the slot of ID 0, the one GetDeviceStateFromScanPortArray reads.
+                    dev_len = 0;
                 }
             }
             else
