@@ -74,9 +74,10 @@ namespace mixerdev1004se.Tests
                 using (TcpClient peer = listener.AcceptTcpClient())
                 {
                     Assert.Equal(1, c.ConnectorSel);
-                    Assert.True(c.tcpClient.Connected);
+                    Assert.Equal("Open", F<Label>(f, "labelState").Text);
                 }
                 Call(f, "buttonClose_Click");
+                Assert.Equal("Close", F<Label>(f, "labelState").Text);
                 listener.Stop();
             }
         }

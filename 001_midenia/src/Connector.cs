@@ -289,7 +289,8 @@ namespace midenia
         [return: MarshalAs(UnmanagedType.U1)]
         public Boolean TCPClientIsOpen()
         {
-            return true;
+            // A closed TcpClient no longer holds its socket.
+            return tcpClient.Client != null && tcpClient.Client.Connected;
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public Boolean TCPClientEreaseBuffer()
