@@ -24,12 +24,20 @@ namespace mixerdev1004se.Tests
         static void Call(object o, string name, object sender = null) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new[] { sender, EventArgs.Empty });
 
-        /// <summary>Closes the first T a modal ShowDialog opens; the result tells whether one was seen.</summary>
-        static Func<bool> CloseWhenShown<T>() where T : Form
+        /// <summary>Acts on (by default closes) the first T a modal ShowDialog opens; the result tells whether one was seen.</summary>
+        static Func<bool> WhenShown<T>(Action<T> act = null) where T : Form
         {
             bool seen = false;
             var t = new System.Windows.Forms.Timer { Interval = 100 };
-            t.Tick += (s, e) => { T f = Application.OpenForms.OfType<T>().FirstOrDefault(); if (f != null) { seen = true; t.Stop(); f.Close(); } };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null) return;
+                seen = true;
+                t.Stop();
+                act?.Invoke(f);
+                if (f.Visible) f.Close();
+            };
             t.Start();
             return () => seen;
         }
@@ -89,28 +97,34 @@ namespace mixerdev1004se.Tests
             using (FormFrameControl main = Program.CreateMainWindow(new UMmixerdev1004se { DeviceCtrl = d }))
             {
                 main.Show();
-                Func<bool> cancelled = CloseWhenShown<FormScanRS232_485>();
+                Func<bool> cancelled = WhenShown<FormScanRS232_485>();
                 Call(main, "menuItmeLinkage_Click");
                 Assert.True(cancelled());
                 Assert.Equal(device.PortName, d.pConnector.port.PortName);
-            }
-            using (var f = new FormScanRS232_485 { DeviceCtrl = d })
-            {
-                f.Show();
-                f.InitConnectorPortArrayData();
-                Call(f, "buttonDeviceScan_Click");
-                TreeNode unit = PortNode(F<TreeView>(f, "treeViewInformation"), device.PortName).Nodes[0];
-                Assert.Equal("Device - ID: 0", unit.Text);
-                Assert.Equal(Enumerable.Range(1, 4).Select(m => "Modular " + m + " - exist"), unit.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                F<ComboBox>(f, "comboBoxComPort").SelectedItem = device.PortName;
-                Assert.Equal("Device Ready!", F<Label>(f, "labelDeviceState").Text);
 
-                Func<bool> debugShown = CloseWhenShown<FormModularDebug>();
-                Call(f, "buttonAdvanceSetting_Click");
-                Assert.True(debugShown());
+                using (var f = new FormScanRS232_485 { DeviceCtrl = d })
+                {
+                    f.Show();
+                    f.InitConnectorPortArrayData();
+                    Call(f, "buttonDeviceScan_Click");
+                    TreeNode unit = PortNode(F<TreeView>(f, "treeViewInformation"), device.PortName).Nodes[0];
+                    Assert.Equal("Device - ID: 0", unit.Text);
+                    Assert.Equal(Enumerable.Range(1, 4).Select(m => "Modular " + m + " - exist"), unit.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    F<ComboBox>(f, "comboBoxComPort").SelectedItem = device.PortName;
+                    Assert.Equal("Device Ready!", F<Label>(f, "labelDeviceState").Text);
+                    Func<bool> debugShown = WhenShown<FormModularDebug>();
+                    Call(f, "buttonAdvanceSetting_Click");
+                    Assert.True(debugShown());
+                }
 
-                Call(f, "buttonOK_Linkage_Click");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
+                // Accepted from the main window: the link is made and the window redraws from the device.
+                Func<bool> accepted = WhenShown<FormScanRS232_485>(f =>
+                {
+                    F<ComboBox>(f, "comboBoxComPort").SelectedItem = device.PortName;
+                    Call(f, "buttonOK_Linkage_Click");
+                });
+                Call(main, "menuItmeLinkage_Click");
+                Assert.True(accepted());
                 Assert.True(d.pConnector.ConnectorIsOpen());
                 Assert.Equal(device.PortName, d.pConnector.port.PortName);
             }
