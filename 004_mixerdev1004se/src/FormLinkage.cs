@@ -1309,6 +1309,9 @@ namespace mixerdev1004se
 
 
 			this.Refresh();
+			// The bar counts the 16 steps per port the scan adds, from 0 at each scan.
+			this.progressBarScan.Maximum=this.ScanPortArrayData.Length*16;
+			this.progressBarScan.Value=0;
 
 			for (i = 0; i < this.ScanPortArrayData.Length; i++)
 			{
