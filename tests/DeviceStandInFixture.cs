@@ -4,6 +4,9 @@ using System.IO;
 using midenia;
 using Xunit;
 
+// Scans open every listed port, so no test runs beside another that is talking to a stand-in.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace mixerdev1004se.Tests
 {
     /// <summary>
