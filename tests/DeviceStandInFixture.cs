@@ -14,14 +14,23 @@ namespace mixerdev1004se.Tests
     /// "device" collection, and stops it after them. The test host must run with the pty shim
     /// preloaded (stubs/build/ptyioctl.so) for Mono's SerialPort to open the port.
     /// </summary>
-    public sealed class DeviceStandInFixture : IDisposable
+    public class DeviceStandInFixture : IDisposable
     {
-        // Named after this process, so test runs side by side on one machine do not share a line.
-        public string PortName { get; } = "/dev/ttyUSB9" + Process.GetCurrentProcess().Id;
-        public string RunDir { get; } = Path.Combine(Path.GetTempPath(), "mixer-standin-" + Process.GetCurrentProcess().Id);
+        public string PortName { get; }
+        public string RunDir { get; }
         static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/start-device.sh"));
 
-        public DeviceStandInFixture() { Run("start"); }
+        public DeviceStandInFixture() : this("/dev/ttyUSB9", "mixer-standin-", "start") { }
+
+        /// <summary>A stand-in started with these arguments; port and run folder are named after this
+        /// process (so test runs side by side on one machine do not share a line) and after the prefixes,
+        /// which differ per fixture as the fixtures run in one process.</summary>
+        protected DeviceStandInFixture(string portPrefix, string runDirPrefix, string start)
+        {
+            PortName = portPrefix + Process.GetCurrentProcess().Id;
+            RunDir = Path.Combine(Path.GetTempPath(), runDirPrefix + Process.GetCurrentProcess().Id);
+            Run(start);
+        }
 
         public void Dispose() { Run("stop"); Directory.Delete(RunDir, true); }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -14,36 +12,9 @@ namespace mixerdev1004se.Tests
 {
     /// <summary>The device stand-in as the factory test station sees it: one mixer module
     /// straight on the line (--direct), on its own port.</summary>
-    public sealed class FactoryStationFixture : IDisposable
+    public sealed class FactoryStationFixture : DeviceStandInFixture
     {
-        public string PortName { get; } = "/dev/ttyUSB8" + Process.GetCurrentProcess().Id;
-        public string RunDir { get; } = Path.Combine(Path.GetTempPath(), "mixer-station-" + Process.GetCurrentProcess().Id);
-        static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/start-device.sh"));
-
-        public FactoryStationFixture() { Run("start --direct"); }
-
-        public void Dispose() { Run("stop"); Directory.Delete(RunDir, true); }
-
-        void Run(string command)
-        {
-            var info = new ProcessStartInfo("sh", "\"" + Script + "\" " + command) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            info.EnvironmentVariables["MIXER_PORT"] = PortName;
-            info.EnvironmentVariables["MIXER_RUN_DIR"] = RunDir;
-            using (var p = Process.Start(info))
-            {
-                string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (p.ExitCode != 0) throw new InvalidOperationException("start-device.sh " + command + ": " + output);
-            }
-        }
-
-        public Connector Open()
-        {
-            var c = new Connector();
-            c.port.PortName = PortName;
-            Assert.True(c.ConnectorOpen(), "open " + PortName);
-            return c;
-        }
+        public FactoryStationFixture() : base("/dev/ttyUSB8", "mixer-station-", "start --direct") { }
     }
 
     public class FactoryTestTests : IClassFixture<FactoryStationFixture>

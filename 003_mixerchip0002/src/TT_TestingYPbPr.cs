@@ -10,96 +10,18 @@ namespace mixerchip0002
     /// <summary>
     ///   TT_TestingYPbPr: switches the sub picture full screen to the YPbPr input (23, "VGA / YPbPr" in the input table) for the operator to check.
     /// </summary>
-    public class TT_TestingYPbPr : mixerchip0002BaseForm
+    public class TT_TestingYPbPr : TT_TestingPage
     {
-        private Label label1;
-        private Button buttonYPbPr;
-        private Button buttonOK;
-        private Button buttonError;
-
         public TT_TestingYPbPr()
         {
-            InitializeComponent();
-            // Both answers stay disabled until YPbPr is pressed.
-            buttonOK.Enabled = false;
-            buttonError.Enabled = false;
+            InitializePage("YPbPr Video Testing",
+                "請按下\"YPbPr\"按鈕, 切換 YPbPr 訊號為全螢幕, 請確認畫面清晰無雜訊, 如果工作正常請按下\"OK\"按鈕, 否則按下\"Error\"按鈕!",
+                ActionButton("YPbPr", buttonYPbPr_Click));
         }
 
-        private void InitializeComponent()
-        {
-            label1 = new Label();
-            buttonYPbPr = new Button();
-            buttonOK = new Button();
-            buttonError = new Button();
-            SuspendLayout();
-            label1.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold);
-            label1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            label1.Location = new System.Drawing.Point(10, 23);
-            label1.Size = new System.Drawing.Size(502, 111);
-            label1.Text = "請按下\"YPbPr\"按鈕, 切換 YPbPr 訊號為全螢幕, 請確認畫面清晰無雜訊, 如果工作正常請按下\"OK\"按鈕, 否則按下\"Error\"按鈕!";
-            buttonYPbPr.Font = new System.Drawing.Font("Arial", 14.25F);
-            buttonYPbPr.Location = new System.Drawing.Point(14, 148);
-            buttonYPbPr.Size = new System.Drawing.Size(135, 44);
-            buttonYPbPr.Text = "YPbPr";
-            buttonYPbPr.Click += buttonYPbPr_Click;
-            buttonOK.Font = new System.Drawing.Font("Arial", 14.25F);
-            buttonOK.Location = new System.Drawing.Point(225, 148);
-            buttonOK.Size = new System.Drawing.Size(135, 44);
-            buttonOK.Text = "OK";
-            buttonOK.Click += buttonOK_Click;
-            buttonError.Font = new System.Drawing.Font("Arial", 14.25F);
-            buttonError.Location = new System.Drawing.Point(366, 148);
-            buttonError.Size = new System.Drawing.Size(135, 44);
-            buttonError.Text = "Error";
-            buttonError.Click += buttonError_Click;
-            AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(522, 214);
-            Controls.Add(label1);
-            Controls.Add(buttonYPbPr);
-            Controls.Add(buttonOK);
-            Controls.Add(buttonError);
-            FormBorderStyle = FormBorderStyle.Fixed3D;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "TT_TestingYPbPr";
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "YPbPr Video Testing";
-            TopMost = true;
-            ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// Each device call runs only while the ones before it returned true. OK is enabled only
-        /// when all did; Error is enabled either way, so a failed switch can still be reported.
-        /// </summary>
         private void buttonYPbPr_Click(object sender, EventArgs e)
         {
-            bool cr = true;
-            if (cr == true)
-            {
-                cr = DeviceCtrl.SetSubFullScreen();
-            }
-            if (cr == true)
-            {
-                cr = DeviceCtrl.SetSubChannelInput(23);
-            }
-            if (cr == true)
-            {
-                buttonOK.Enabled = true;
-            }
-            buttonError.Enabled = true;
-        }
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.OK;
-        }
-
-        private void buttonError_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.No;
+            Answer(DeviceCtrl.SetSubFullScreen() && DeviceCtrl.SetSubChannelInput(23));
         }
     }
 }
