@@ -16,6 +16,8 @@ namespace mixerdev1004se
             FileToolConverter loc1=null;
             loc1 = new FileToolConverter();
             Icon=loc1.LoadIcon("$App\\Resource\\MainIcon.ico");
+            // The toolbar selections and the channel frames come from the module data.
+            RefreshFromDevice();
         }
 
 
@@ -412,6 +414,8 @@ namespace mixerdev1004se
             
             loc1.RefreshFromDevice();
             loc1.ShowDialog(this);
+            // The background colour button shows what the dialog left on the device.
+            RefreshFromDevice();
         }
         private void toolStripButtonBKGColor_Click(object sender,EventArgs e)
         {
