@@ -57,6 +57,6 @@ namespace mixerdev1004se.Tests
         }
     }
 
-    [CollectionDefinition("device", DisableParallelization = true)]
+    [CollectionDefinition("device")]
     public class DeviceCollection : ICollectionFixture<DeviceStandInFixture> { }
 }

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,10 +63,7 @@ namespace mixerdev1004se.Tests
                 }
             };
             timer.Start();
-            // As under Application.Run, a worker's completion comes back on this thread.
-            SynchronizationContext context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            try { open(); } finally { timer.Dispose(); SynchronizationContext.SetSynchronizationContext(context); }
+            try { open(); } finally { timer.Dispose(); }
             return DateTime.Now < until;
         }
 
@@ -118,41 +114,35 @@ namespace mixerdev1004se.Tests
         public void MixerModuleUpdateWritesTheFlashImageThenOpensFactoryReset()
         {
             var steps = new List<string>();
-            bool started = false, factoryReset = false;
-            string done = null, description = null, version = null;
-            ListView list = null;
-            FormAdvanceTesting form = AdvanceTesting();
-            Drive(() => Click(form, "buttonFW_Mixer_Click"), f =>
+            bool factoryReset = false;
+            UMmixerdev1004se um = Program.CreateDevice();
+            um.DeviceCtrl.pConnector.port.PortName = device.PortName;
+            using (var form = new FormFirmwareUpdate { DeviceCtrl = um.DeviceCtrl })
             {
-                // The worker opens factory reset (on its own thread) once the modules are done.
-                if (f is FormFactoryReset && !factoryReset)
-                {
-                    factoryReset = true;
-                    done = list.Items[0].SubItems[3].Text;
-                    f.BeginInvoke((Action)f.Close);
-                }
-                // Closed on each tick: under Mono a close may not end its modal loop while the
-                // worker's dialog is still up.
-                if (f is FormFirmwareUpdate && factoryReset) f.Close();
-                if (!(f is FormFirmwareUpdate) || started) return;
-                list = Get<ListView>(f, "listViewFWUpdateModular");
-                Label step = Get<Label>(f, "labelFWUpdateString");
-                description = Get<TextBox>(f, "textBoxFWUpdateDescription").Text;
-                Get<CheckBox>(f, "checkBoxFWUpdateConfirm").Checked = true;
-                Click(f, "buttonNext_Click");
-                version = list.Items[0].SubItems[2].Text;
+                Assert.Equal("test", Get<TextBox>(form, "textBoxFWUpdateDescription").Text);
+                Get<CheckBox>(form, "checkBoxFWUpdateConfirm").Checked = true;
+                Click(form, "buttonNext_Click");
+                ListView list = Get<ListView>(form, "listViewFWUpdateModular");
+                Assert.Equal("V 65.48.49", list.Items[0].SubItems[2].Text);
                 for (int i = 0; i < 4; i++) list.Items[i].Checked = i == 0;
-                // The worker sets the step texts; each is kept as it is set.
-                step.TextChanged += (s, e) => { lock (steps) steps.Add(step.Text); };
-                Click(f, "buttonFWUpdate_Click_1");
-                started = true;
-            }, 90);
-            form.Dispose();
-            Assert.Equal("test", description);
-            Assert.Equal("V 65.48.49", version);
-            Assert.True(factoryReset);
-            Assert.Equal("Done", done);
-            Assert.Equal(form.DeviceCtrl.UpdateString, steps.SkipWhile(s => s != "Reset Mixer Chip").Take(8));
+                Label step = Get<Label>(form, "labelFWUpdateString");
+                step.TextChanged += (s, e) => steps.Add(step.Text);
+                // What the Update button sets up, then its worker's job, run on this thread with
+                // the window not shown: libgdiplus is not safe against a worker drawing beside it.
+                mixerchip0002.MX0002ChipFWUpdate chip = Get<mixerchip0002.MX0002ChipFWUpdate>(form, "ChipUpdate");
+                chip.m_pConnector = um.DeviceCtrl.pConnector;
+                chip.SetFlashPKGSize(1024);
+                um.DeviceCtrl.pConnector.ConnectorOpen();
+                MethodInfo work = typeof(FormFirmwareUpdate).GetMethod("bkgworkerFWUpdate_DoWork", BindingFlags.NonPublic | BindingFlags.Instance);
+                Drive(() => work.Invoke(form, new object[] { null, null }), f =>
+                {
+                    if (f is FormFactoryReset) { factoryReset = true; f.Close(); }
+                }, 60);
+                Assert.True(factoryReset);
+                Assert.Equal("Done", list.Items[0].SubItems[3].Text);
+                Assert.Equal(um.DeviceCtrl.UpdateString, steps.SkipWhile(t => t != "Reset Mixer Chip").Take(8));
+                um.DeviceCtrl.pConnector.ConnectorClose();
+            }
             byte[] flash = File.ReadAllBytes(Path.Combine(device.RunDir, "module1-flash.bin"));
             Assert.Equal(FlashBlock, flash.Skip(0x8000).ToArray());
         }
@@ -179,6 +169,7 @@ namespace mixerdev1004se.Tests
                     }
                 }, 60);
             }
+            um.DeviceCtrl.pConnector.ConnectorClose();
             Assert.Equal("Firmware Update - Mixer Modular", mixer);
             Assert.Equal(ControlImage, File.ReadAllBytes(Path.Combine(device.RunDir, "control-firmware.bin")));
         }
