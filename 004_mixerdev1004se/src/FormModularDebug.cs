@@ -26,6 +26,9 @@ namespace mixerdev1004se
         private GroupBox groupBox1;
         private Button buttonLinkage;
         private Button buttonFactoryReset;
+        private Button buttonDeviceScan;
+        private Button buttonFWUpdate;
+        private Button buttonAdvanceTesting;
         public MixerDev1004SE_SerialPortData[] ScanPortArrayData;
 
         private GroupBox groupBoxDeviceState;
@@ -941,6 +944,9 @@ namespace mixerdev1004se
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.buttonLinkage = new System.Windows.Forms.Button();
             this.buttonFactoryReset = new System.Windows.Forms.Button();
+            this.buttonDeviceScan = new System.Windows.Forms.Button();
+            this.buttonFWUpdate = new System.Windows.Forms.Button();
+            this.buttonAdvanceTesting = new System.Windows.Forms.Button();
             this.groupBoxDeviceState.SuspendLayout();
             this.tableLayoutPaneDeviceState.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxModular4)).BeginInit();
@@ -1417,6 +1423,7 @@ namespace mixerdev1004se
             this.groupBox1.Controls.Add(this.checkBoxIDPassing);
             this.groupBox1.Controls.Add(this.comboBoxComPort);
             this.groupBox1.Controls.Add(this.buttonComPortSetting);
+            this.groupBox1.Controls.Add(this.buttonDeviceScan);
             this.groupBox1.Controls.Add(this.comboBoxDeviceID);
             this.groupBox1.Controls.Add(this.labelDeviceID);
             this.groupBox1.Location = new System.Drawing.Point(12, 16);
@@ -1446,12 +1453,32 @@ namespace mixerdev1004se
             this.buttonFactoryReset.UseVisualStyleBackColor = true;
             this.buttonFactoryReset.Click += new System.EventHandler(this.buttonFactoryReset_Click);
             // 
+            // buttonDeviceScan, buttonFWUpdate, buttonAdvanceTesting
+            // 
+            this.buttonDeviceScan.Location = new System.Drawing.Point(213, 29);
+            this.buttonDeviceScan.Name = "buttonDeviceScan";
+            this.buttonDeviceScan.Size = new System.Drawing.Size(82, 23);
+            this.buttonDeviceScan.Text = "Scan";
+            this.buttonDeviceScan.Click += new System.EventHandler(this.buttonDeviceScan_Click);
+            this.buttonFWUpdate.Location = new System.Drawing.Point(269, 284);
+            this.buttonFWUpdate.Name = "buttonFWUpdate";
+            this.buttonFWUpdate.Size = new System.Drawing.Size(90, 27);
+            this.buttonFWUpdate.Text = "FW Update";
+            this.buttonFWUpdate.Click += new System.EventHandler(this.buttonFWUpdate_Click);
+            this.buttonAdvanceTesting.Location = new System.Drawing.Point(365, 284);
+            this.buttonAdvanceTesting.Name = "buttonAdvanceTesting";
+            this.buttonAdvanceTesting.Size = new System.Drawing.Size(100, 27);
+            this.buttonAdvanceTesting.Text = "Advance Testing";
+            this.buttonAdvanceTesting.Click += new System.EventHandler(this.buttonAdvanceTesting_Click);
+            // 
             // FormModularDebug
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(474, 349);
             this.Controls.Add(this.buttonFactoryReset);
+            this.Controls.Add(this.buttonFWUpdate);
+            this.Controls.Add(this.buttonAdvanceTesting);
             this.Controls.Add(this.buttonLinkage);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.pictureBoxDeviceState);
@@ -1588,6 +1615,7 @@ namespace mixerdev1004se
         {
             FormAdvanceTesting FormAdvanceTestingGUI = new FormAdvanceTesting();
             FormAdvanceTestingGUI.ShowInTaskbar = false;
+            FormAdvanceTestingGUI.DeviceCtrl = this.DeviceCtrl;
             FormAdvanceTestingGUI.ShowDialog(this);
         }
 
