@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +49,36 @@ namespace mixerdev1004se.Tests
                 f.RefreshDeviceStateFromDevice();
                 Assert.Equal("V 65.48.48", Get<Label>(f, "labelFWVersionModular4").Text);
                 Assert.Equal("Normal", Get<Label>(f, "labelHWModeModular1").Text);
+            }
+        }
+    
+        /// <summary>Closes the next modal window (a dialog or message box) that shows, as its OK would.</summary>
+        static void CloseNextDialog()
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal) { Application.Idle -= idle; f.DialogResult = DialogResult.OK; return; }
+            };
+            Application.Idle += idle;
+        }
+
+        [Fact]
+        public void FactoryResetRunsEveryStepOnEachModuleAndReportsThem()
+        {
+            using (FormFactoryReset f = new FormFactoryReset { DeviceCtrl = Device() })
+            {
+                f.UpdateCheckListBoxStep();
+                f.Show();
+                CloseNextDialog();
+                // The run itself, as the button's worker does it, here on this thread.
+                Call(f, "backgroundWorker1_DoWork", null, new DoWorkEventArgs(null));
+                string log = Get<TextBox>(f, "textBoxConfigure").Text;
+                Assert.DoesNotContain("Fail", log);
+                Assert.Contains("Module 4", log);
+                Assert.Contains("@Save device custom layout 8", log);
+                Assert.Equal("Sucessful!!!", Get<Label>(f, "labelFWUpdateString").Text);
             }
         }
     }

@@ -37,8 +37,9 @@
 // Sets that no read returns (PIP position, array, sub and highlight border, HDMI, audio,
 // watchdog, heartbeat, ADC) are only acknowledged.
 // After a reset through the control board (or the test station's relay) the module boots: for 2 s
-// a 0x01 byte (CommandForceSA) is answered 4F 3F, and 03 09 F4 (CommandDebugOn) is acked; both
-// leave it in its loader, which acks every frame whose bytes sum to 0 and takes the fast flash
+// a 0x01 byte (CommandForceSA) is answered 4F 3F and leaves it in its loader; 03 09 F4
+// (CommandDebugOn) is acked and the module boots on (the factory reset's configure steps follow
+// it, MixerDev1004SE.DebugOnMixerModular). The loader acks every frame whose bytes sum to 0 and takes the fast flash
 // packets 03 10 ED ADDR(4) LEN(4) DATA CRC(4) into STATE-DIR/moduleN-flash.bin (erased by
 // 05 19 FF FF E4), until the next reset.
 using System;
@@ -115,7 +116,7 @@ class MixerModule
             registers[f[2] << 8 | f[3]] = (ushort)(f[4] << 8 | f[5]);
             Line.Write(Ack);
         }
-        else if (n == 3 && f[1] == 0x09 && InBootWindow) { EnterLoader(); Line.Write(Ack); }
+        else if (n == 3 && f[1] == 0x09 && InBootWindow) Line.Write(Ack);
         else if (n >= 8 && f[2] == 0xff && f[3] == 0xff && f[4] == 0xff && f[5] == 0x80) Command(f);
     }
 
