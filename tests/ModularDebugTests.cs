@@ -52,16 +52,122 @@ namespace mixerdev1004se.Tests
             }
         }
     
-        /// <summary>Closes the next modal window (a dialog or message box) that shows, as its OK would.</summary>
-        static void CloseNextDialog()
+        /// <summary>
+        /// Answers the next modal windows (test step dialogs, message boxes) as the operator would: Ok
+        /// (or Error) through the window's own button once it is enabled, else DialogResult OK.
+        /// </summary>
+        static void AnswerDialogs(int count, bool ok = true, Action<Form> seen = null)
         {
             EventHandler idle = null;
             idle = (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal) { Application.Idle -= idle; f.DialogResult = DialogResult.OK; return; }
+                {
+                    if (!f.Modal) continue;
+                    FieldInfo field = f.GetType().GetField(ok ? "buttonOk" : "buttonError", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Button b = field?.GetValue(f) as Button;
+                    if (b != null && !b.Enabled) return;
+                    if (--count == 0) Application.Idle -= idle;
+                    seen?.Invoke(f);
+                    if (b != null) b.PerformClick(); else f.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
+                    return;
+                }
             };
             Application.Idle += idle;
+        }
+
+        [Fact]
+        public void LinkageReachesEachModule()
+        {
+            using (FormModularDebug f = DebugForm())
+            {
+                Call(f, "buttonLinkage_Click", null, EventArgs.Empty);
+                for (int i = 1; i <= 4; i++)
+                    Assert.Same(Get<System.Drawing.Image>(f, "image_ok"), Get<PictureBox>(f, "pictureBoxModular" + i).Image);
+            }
+        }
+
+        [Fact]
+        public void ButtonsOpenFirmwareUpdateAdvanceTestingAndFactoryResetOnTheDevice()
+        {
+            using (FormModularDebug f = DebugForm())
+            {
+                foreach (string name in new[] { "FWUpdate", "AdvanceTesting", "FactoryReset" })
+                {
+                    mixerdev1004seBaseForm shown = null;
+                    AnswerDialogs(1, seen: d => shown = (mixerdev1004seBaseForm)d);
+                    Get<Button>(f, "button" + name).PerformClick();
+                    Assert.Equal(name == "FWUpdate" ? "FormGerneralFirmwareUpdate" : "Form" + name, shown.GetType().Name);
+                    Assert.Same(f.DeviceCtrl, shown.DeviceCtrl);
+                }
+            }
+        }
+
+        [Fact]
+        public void AdvanceTestingRunsEveryStepAndShowsTheirPass()
+        {
+            using (FormAdvanceTesting f = new FormAdvanceTesting { DeviceCtrl = Device() })
+            {
+                f.Show();
+                foreach (CheckBox c in f.ArrayCheckBox) c.Checked = true;
+                int reached = 0;
+                // The control function step has run its 13 link checks when its Ok is enabled.
+                AnswerDialogs(5, seen: d => { if (d is FormTestingControlFunction) foreach (PictureBox p in Get<PictureBox[]>(d, "ArrayPicture")) if (p.Image == Get<System.Drawing.Image>(d, "Image_PortOpen")) reached++; });
+                Call(f, "buttonRunTesting_Click", null, EventArgs.Empty);
+                Assert.Equal(13, reached);
+                foreach (PictureBox p in f.ArrayPictureBox)
+                    Assert.Same(Get<System.Drawing.Image>(f, "Image_PortOpen"), p.Image);
+            }
+        }
+
+        [Fact]
+        public void TestStepDialogsDriveTheDevice()
+        {
+            MixerDev1004SE d = Device();
+            Assert.True(d.pConnector.ConnectorOpen());
+            using (FormTestingKVMModular kvm = new FormTestingKVMModular { DeviceCtrl = d })
+            {
+                kvm.Show();
+                bool locked = false;
+                AnswerDialogs(1, seen: k => { Call(k, "buttonKVMLock_Click", null, EventArgs.Empty); locked = Get<PictureBox>(k, "pictureBoxKVM").Image == Get<System.Drawing.Image>(k, "Image_PortOpen"); });
+                Call(kvm, "buttonKVMControl_Click", null, EventArgs.Empty);
+                Assert.True(locked);
+            }
+            using (FormTestingVideoBridge bridge = new FormTestingVideoBridge { DeviceCtrl = d })
+            using (FormTestingInputSignal signal = new FormTestingInputSignal(0) { DeviceCtrl = d })
+            {
+                bridge.Show();
+                signal.Show();
+                foreach (var step in new[] { Tuple.Create((Form)bridge, "buttonTestingMode_Click", (object)null), Tuple.Create((Form)bridge, "buttonLocation_Click", (object)Get<Button[]>(bridge, "buttonLocation")[3]),
+                    Tuple.Create((Form)bridge, "buttonCloseTestingMode_Click", (object)null), Tuple.Create((Form)signal, "buttonPattern_Click", (object)null) })
+                {
+                    Call(step.Item1, step.Item2, step.Item3, EventArgs.Empty);
+                    Assert.Equal("Ok", Get<Label>(step.Item1, "labelState").Text);
+                }
+            }
+            using (FormTestingButtonModular buttons = new FormTestingButtonModular { DeviceCtrl = d })
+            {
+                buttons.Show();
+                // Debug mode set on the board itself: the form's Debug button also starts its key
+                // listener, which reads the same line.
+                Assert.True(d.ControlUnit.SetDebugMode(true));
+                Call(buttons, "buttonAllLight_Click", null, EventArgs.Empty);
+                Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
+                Assert.True(d.ControlUnit.SetDebugMode(false));
+            }
+            d.pConnector.ConnectorClose();
+        }
+
+        [Fact]
+        public void AdvanceTestingStepAnsweredErrorShowsFailed()
+        {
+            using (FormAdvanceTesting f = new FormAdvanceTesting { DeviceCtrl = Device() })
+            {
+                f.Show();
+                AnswerDialogs(1, ok: false);
+                Call(f, "buttonTestStep_Click", Get<Button>(f, "buttonTestKVM"), EventArgs.Empty);
+                Assert.Same(Get<System.Drawing.Image>(f, "Image_PortClose"), Get<PictureBox>(f, "pictureBoxTestKVM").Image);
+            }
         }
 
         [Fact]
@@ -71,7 +177,7 @@ namespace mixerdev1004se.Tests
             {
                 f.UpdateCheckListBoxStep();
                 f.Show();
-                CloseNextDialog();
+                AnswerDialogs(1);
                 // The run itself, as the button's worker does it, here on this thread.
                 Call(f, "backgroundWorker1_DoWork", null, new DoWorkEventArgs(null));
                 string log = Get<TextBox>(f, "textBoxConfigure").Text;
