@@ -58,8 +58,8 @@ namespace mixerdev1004se.Tests
         /// </summary>
         static void AnswerDialogs(int count, bool ok = true, Action<Form> seen = null)
         {
-            EventHandler idle = null;
-            idle = (s, e) =>
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
@@ -67,13 +67,13 @@ namespace mixerdev1004se.Tests
                     FieldInfo field = f.GetType().GetField(ok ? "buttonOk" : "buttonError", BindingFlags.Instance | BindingFlags.NonPublic);
                     Button b = field?.GetValue(f) as Button;
                     if (b != null && !b.Enabled) return;
-                    if (--count == 0) Application.Idle -= idle;
+                    if (--count == 0) timer.Dispose();
                     seen?.Invoke(f);
                     if (b != null) b.PerformClick(); else f.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
                     return;
                 }
             };
-            Application.Idle += idle;
+            timer.Start();
         }
 
         [Fact]
@@ -178,8 +178,9 @@ namespace mixerdev1004se.Tests
                 f.UpdateCheckListBoxStep();
                 f.Show();
                 AnswerDialogs(1);
-                // The run itself, as the button's worker does it, here on this thread.
-                Call(f, "backgroundWorker1_DoWork", null, new DoWorkEventArgs(null));
+                Get<Button>(f, "buttonFactoryReset").PerformClick();
+                BackgroundWorker worker = Get<BackgroundWorker>(f, "backgroundWorker1");
+                while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
                 string log = Get<TextBox>(f, "textBoxConfigure").Text;
                 Assert.DoesNotContain("Fail", log);
                 Assert.Contains("Module 4", log);

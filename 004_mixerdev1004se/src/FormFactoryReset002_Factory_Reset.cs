@@ -70,14 +70,21 @@ namespace mixerdev1004se
         // background worker do work
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The run writes to the log box, and under Mono a scroll of it from this thread waits
+            // for an X event the form's thread takes first and hangs; so the run goes to the form's thread.
+            Invoke(new DoWorkEventHandler(FactoryResetRun), sender, e);
+        }
+
+        private void FactoryResetRun(object sender, DoWorkEventArgs e)
+        {
             bool flag = true;
             byte factory_step = 0;
             int cnt = 0;
             bool send_status = true;
             bool run = true;
 
-            // The worker writes to controls directly from its own thread; this turns off the check
-            // that would otherwise throw on those writes.
+            // Turns off the check on control writes from other threads (this run is on the form's
+            // thread now, see backgroundWorker1_DoWork).
             Control.CheckForIllegalCrossThreadCalls = false;
 
             labelFWUpdateString.Text = "";
