@@ -6,7 +6,8 @@ namespace mixerdev1004se
 {
     /// <summary>
     /// The program's start. With no argument the main window, FormFrameControl, is run; a first
-    /// argument naming FormMixerMain or FormLinkage runs that window on the same device objects.
+    /// argument naming FormMixerMain or FormLinkage runs that window on the same device objects;
+    /// TT_TestingMain runs the mixer module's factory test station.
     /// </summary>
     public static class Program
     {
@@ -17,6 +18,15 @@ namespace mixerdev1004se
             Application.SetCompatibleTextRenderingDefault(false);
 
             string name = args.Length > 0 ? args[0] : "";
+            if (name == "TT_TestingMain")
+            {
+                // The factory test station drives one mixer module straight over its own port.
+                mixerchip0002.TT_TestingMain station = new mixerchip0002.TT_TestingMain();
+                station.DeviceCtrl = new mixerchip0002.MX0002Chip();
+                station.DeviceCtrl.m_pConnector = new Connector();
+                Application.Run(station);
+                return;
+            }
             UMmixerdev1004se um = CreateDevice();
             mixerdev1004seBaseForm form;
             if (name == "FormMixerMain")

@@ -33,7 +33,8 @@
 // The array main window (11 22 80 05: HT HS HE VT VS VE) becomes columns HS..HE of HT and rows
 // VS..VE of VT of the panel; panel sizes are those of the program's ResolutionData.
 // At start and after a factory reset the module holds panel select 28 (1280x720) and the centre
-// colour values of the main window (contrast, saturation, user red, green, blue 256).
+// colour values of the main window (contrast, saturation, user red, green, blue 256), and the
+// capture array 1 of 1.
 // Sets that no read returns (PIP position, array, sub and highlight border, HDMI, audio,
 // watchdog, heartbeat, ADC) are only acknowledged.
 // After a reset through the control board (or the test station's relay) the module boots: for 2 s
@@ -95,6 +96,7 @@ class MixerModule
         settings[0] = 28;
         for (int ch = 0; ch < 2; ch++)
             foreach (int k in new[] { 1, 3, 7, 9, 11 }) settings[G2 + ch * Colour + k] = 1;   // 256, high byte
+        for (int k = 2; k < 8; k++) settings[G2 + 2 * Colour + k] = 1;   // capture array 1 of 1
     }
 
     public void Reboot() { Loader = false; bootUntil = DateTime.Now.AddSeconds(2); }
