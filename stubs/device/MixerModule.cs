@@ -41,8 +41,8 @@
 // a 0x01 byte (CommandForceSA) is answered 4F 3F and leaves it in its loader; 03 09 F4
 // (CommandDebugOn) is acked and the module boots on (the factory reset's configure steps follow
 // it, MixerDev1004SE.DebugOnMixerModular). The loader acks every frame whose bytes sum to 0 and
-// takes the fast flash packets 03 10 ED ADDR(4) LEN(4) DATA CRC(4) into STATE-DIR/moduleN-flash.bin (erased by
-// 05 19 FF FF E4), until the next reset.
+// takes the fast flash packets 03 10 ED ADDR(4) LEN(4) DATA CRC(4) into
+// STATE-DIR/moduleN-flash.bin (erased by 05 19 FF FF E4), until the next reset.
 using System;
 using System.Collections.Generic;
 
