@@ -194,7 +194,13 @@ namespace mixerdev1004se.Tests
             }
             Assert.Equal(Path.Combine(Firmware, "Output.hex"), path);
             Assert.True(picture);
+            // The started tool shows in /proc once it has exec'd, which may come a moment later.
             int[] started = NLinkProcesses(tool).Except(before).ToArray();
+            for (int i = 0; i < 50 && started.Length == 0; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                started = NLinkProcesses(tool).Except(before).ToArray();
+            }
             Assert.Single(started);
             Process.GetProcessById(started[0]).Kill();
         }

@@ -34,6 +34,15 @@ namespace mixerchip0002
 		public int UserGreen;
 		public int UserBlue;
 
+		/// <summary>
+		/// A colour starts at the module's neutral values (the centre of the main window's ranges),
+		/// until the module's own data is read.
+		/// </summary>
+		public MX0002_ColorData()
+		{
+			Contrast = Saturation = UserRed = UserGreen = UserBlue = 256;
+		}
+
 		public void Set(MX0002_ColorData src)
 		{
 			Brightness = src.Brightness;

@@ -20,10 +20,6 @@ namespace mixerdev1004se
             {
                 ModularMode = 0x01;
                 ModularExist = false; 
-                // The module's start colour until its flash is read: the centre of the main
-                // window's colour ranges, as the module holds after a factory reset.
-                mf_MainChannelColor.Contrast = mf_MainChannelColor.Saturation = 256;
-                mf_MainChannelColor.UserRed = mf_MainChannelColor.UserGreen = mf_MainChannelColor.UserBlue = 256;
             }
             catch
             {
