@@ -7,9 +7,9 @@ namespace mixerdev1004se
     /// <summary>
     /// Input signal test step of FormAdvanceTesting. Mode 0 tests the 4 inputs modular, mode 1 the
     /// SDI modular. A test pattern is shown on the chosen input and the operator checks it on the
-    /// output; Ok means passed (DialogResult.OK), Error failed.
+    /// output.
     /// </summary>
-    public class FormTestingInputSignal : mixerdev1004seBaseForm
+    public class FormTestingInputSignal : FormTestingStep
     {
         public int TestingMode;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -20,8 +20,6 @@ namespace mixerdev1004se
         private System.Windows.Forms.Button buttonPattern;
         private System.Windows.Forms.Button buttonPatternColor;
         private System.Windows.Forms.Label labelState;
-        private System.Windows.Forms.Button buttonOk;
-        private System.Windows.Forms.Button buttonError;
 
         public FormTestingInputSignal(int mode)
         {
@@ -48,8 +46,6 @@ namespace mixerdev1004se
             this.buttonPattern = new System.Windows.Forms.Button();
             this.buttonPatternColor = new System.Windows.Forms.Button();
             this.labelState = new System.Windows.Forms.Label();
-            this.buttonOk = new System.Windows.Forms.Button();
-            this.buttonError = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPattern)).BeginInit();
             this.SuspendLayout();
             // 
@@ -102,24 +98,6 @@ namespace mixerdev1004se
             this.labelState.Name = "labelState";
             this.labelState.Text = "";
             // 
-            // buttonOk
-            // 
-            this.buttonOk.Location = new System.Drawing.Point(202, 122);
-            this.buttonOk.Name = "buttonOk";
-            this.buttonOk.Size = new System.Drawing.Size(102, 31);
-            this.buttonOk.TabIndex = 1;
-            this.buttonOk.Text = "Ok";
-            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
-            // 
-            // buttonError
-            // 
-            this.buttonError.Location = new System.Drawing.Point(310, 122);
-            this.buttonError.Name = "buttonError";
-            this.buttonError.Size = new System.Drawing.Size(102, 31);
-            this.buttonError.TabIndex = 2;
-            this.buttonError.Text = "Error";
-            this.buttonError.Click += new System.EventHandler(this.buttonError_Click);
-            // 
             // FormTestingInputSignal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -127,8 +105,7 @@ namespace mixerdev1004se
             this.ClientSize = new System.Drawing.Size(424, 165);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.labelState);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonError);
+            AddStepButtons(202, 122, 1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "FormTestingInputSignal";
@@ -161,18 +138,6 @@ namespace mixerdev1004se
             GUICommandStart();
             ShowState(DeviceCtrl.SetChannelPaternColor(dlg.Color.R, dlg.Color.G, dlg.Color.B));
             GUICommandEnd();
-        }
-
-        private void buttonOk_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
-        private void buttonError_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
         }
     }
 }

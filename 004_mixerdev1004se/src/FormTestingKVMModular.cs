@@ -6,16 +6,13 @@ namespace mixerdev1004se
 {
     /// <summary>
     /// KVM modular test step of FormAdvanceTesting. The lock and unlock commands are run in the
-    /// control board's own KVM dialog, ctrlchip0001.FormKVMEnableControl, on DeviceCtrl.ControlUnit;
-    /// Ok means the KVM switching passed (DialogResult.OK), Error that it failed.
+    /// control board's own KVM dialog, ctrlchip0001.FormKVMEnableControl, on DeviceCtrl.ControlUnit.
     /// </summary>
-    public class FormTestingKVMModular : mixerdev1004seBaseForm
+    public class FormTestingKVMModular : FormTestingStep
     {
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button buttonKVMControl;
-        private System.Windows.Forms.Button buttonOk;
-        private System.Windows.Forms.Button buttonError;
 
         public FormTestingKVMModular()
         {
@@ -27,8 +24,6 @@ namespace mixerdev1004se
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonKVMControl = new System.Windows.Forms.Button();
-            this.buttonOk = new System.Windows.Forms.Button();
-            this.buttonError = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -62,34 +57,15 @@ namespace mixerdev1004se
             this.buttonKVMControl.UseVisualStyleBackColor = true;
             this.buttonKVMControl.Click += new System.EventHandler(this.buttonKVMControl_Click);
             // 
-            // buttonOk
-            // 
-            this.buttonOk.Location = new System.Drawing.Point(202, 122);
-            this.buttonOk.Name = "buttonOk";
-            this.buttonOk.Size = new System.Drawing.Size(102, 31);
-            this.buttonOk.TabIndex = 1;
-            this.buttonOk.Text = "Ok";
-            this.buttonOk.UseVisualStyleBackColor = true;
-            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
-            // 
-            // buttonError
-            // 
-            this.buttonError.Location = new System.Drawing.Point(310, 122);
-            this.buttonError.Name = "buttonError";
-            this.buttonError.Size = new System.Drawing.Size(102, 31);
-            this.buttonError.TabIndex = 2;
-            this.buttonError.Text = "Error";
-            this.buttonError.UseVisualStyleBackColor = true;
-            this.buttonError.Click += new System.EventHandler(this.buttonError_Click);
-            // 
             // FormTestingKVMModular
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(424, 165);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonError);
+            AddStepButtons(202, 122, 1);
+            this.buttonOk.UseVisualStyleBackColor = true;
+            this.buttonError.UseVisualStyleBackColor = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "FormTestingKVMModular";
@@ -104,18 +80,6 @@ namespace mixerdev1004se
             ctrlchip0001.FormKVMEnableControl kvm = new ctrlchip0001.FormKVMEnableControl();
             kvm.Chip = DeviceCtrl.ControlUnit;
             kvm.ShowDialog(this);
-        }
-
-        private void buttonOk_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
-        private void buttonError_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
         }
     }
 }

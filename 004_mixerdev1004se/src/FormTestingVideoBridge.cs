@@ -7,9 +7,9 @@ namespace mixerdev1004se
     /// <summary>
     /// Video bridge test step of FormAdvanceTesting: puts the four mixer modules in bridge testing
     /// mode, marks one module's place in the chain at a time, then returns them to the normal
-    /// layout. Ok means the bridge passed (DialogResult.OK), Error that it failed.
+    /// layout.
     /// </summary>
-    public class FormTestingVideoBridge : mixerdev1004seBaseForm
+    public class FormTestingVideoBridge : FormTestingStep
     {
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -18,8 +18,6 @@ namespace mixerdev1004se
         private System.Windows.Forms.Button[] buttonLocation;
         private System.Windows.Forms.Button buttonCloseTestingMode;
         private System.Windows.Forms.Label labelState;
-        private System.Windows.Forms.Button buttonOk;
-        private System.Windows.Forms.Button buttonError;
 
         public FormTestingVideoBridge()
         {
@@ -35,8 +33,6 @@ namespace mixerdev1004se
             this.buttonLocation = new System.Windows.Forms.Button[4];
             this.buttonCloseTestingMode = new System.Windows.Forms.Button();
             this.labelState = new System.Windows.Forms.Label();
-            this.buttonOk = new System.Windows.Forms.Button();
-            this.buttonError = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // groupBox1
@@ -97,24 +93,6 @@ namespace mixerdev1004se
             this.labelState.TabIndex = 3;
             this.labelState.Text = "";
             // 
-            // buttonOk
-            // 
-            this.buttonOk.Location = new System.Drawing.Point(262, 214);
-            this.buttonOk.Name = "buttonOk";
-            this.buttonOk.Size = new System.Drawing.Size(102, 31);
-            this.buttonOk.TabIndex = 4;
-            this.buttonOk.Text = "Ok";
-            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
-            // 
-            // buttonError
-            // 
-            this.buttonError.Location = new System.Drawing.Point(370, 214);
-            this.buttonError.Name = "buttonError";
-            this.buttonError.Size = new System.Drawing.Size(102, 31);
-            this.buttonError.TabIndex = 5;
-            this.buttonError.Text = "Error";
-            this.buttonError.Click += new System.EventHandler(this.buttonError_Click);
-            // 
             // FormTestingVideoBridge
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -124,8 +102,7 @@ namespace mixerdev1004se
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.labelState);
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonError);
+            AddStepButtons(262, 214, 4);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "FormTestingVideoBridge";
@@ -162,18 +139,6 @@ namespace mixerdev1004se
             GUICommandStart();
             ShowState(DeviceCtrl.CloseBridgeTestingMode());
             GUICommandEnd();
-        }
-
-        private void buttonOk_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
-        private void buttonError_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-            this.Close();
         }
     }
 }
