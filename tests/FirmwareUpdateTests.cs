@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,11 @@ namespace mixerdev1004se.Tests
             return DateTime.Now < until;
         }
 
+        /// <summary>Ends the test run as failed unless disposed within the time limit: a window
+        /// that hangs would keep the test from ever ending.</summary>
+        static IDisposable FailAfter(int seconds) =>
+            new System.Threading.Timer(_ => Environment.FailFast("hangs: more than " + seconds + " s"), null, seconds * 1000, Timeout.Infinite);
+
         FormAdvanceTesting AdvanceTesting()
         {
             UMmixerdev1004se um = Program.CreateDevice();
@@ -74,23 +80,41 @@ namespace mixerdev1004se.Tests
             return new FormAdvanceTesting { DeviceCtrl = um.DeviceCtrl };
         }
 
-        /// <summary>The control board update's result message; the device is switched on (its
-        /// loader starts) once the window waits for it.</summary>
-        string ControlResult(Form f)
+        /// <summary>The control board update's result message, or null while it runs.</summary>
+        static string ControlResult(Form f)
         {
             if (!(f is ctrlchip0001.FormFWUpdate)) return null;
-            Label l = Get<Label>(f, "labelUpdateContent");
-            if (l.Text.StartsWith("Waiting") && f.Tag == null) { f.Tag = true; File.WriteAllText(Path.Combine(device.RunDir, "power-on"), ""); }
-            return l.Text.EndsWith("!!!") ? l.Text : null;
+            string text = Get<Label>(f, "labelUpdateContent").Text;
+            return text.EndsWith("!!!") ? text : null;
+        }
+
+        /// <summary>Switches the device on (its loader starts) once a control board update window
+        /// waits for it. The wait runs on the window's thread, so this watches from another.</summary>
+        void PowerOnWhenWaiting()
+        {
+            new Thread(() =>
+            {
+                for (int i = 0; i < 600; i++, Thread.Sleep(100))
+                {
+                    Form[] open;
+                    try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
+                    if (open.OfType<ctrlchip0001.FormFWUpdate>().Any(f => Get<Label>(f, "labelUpdateContent").Text.StartsWith("Waiting")))
+                    {
+                        File.WriteAllText(Path.Combine(device.RunDir, "power-on"), "");
+                        return;
+                    }
+                }
+            }) { IsBackground = true }.Start();
         }
 
         [Fact]
         public void ControlBoardButtonWritesTheImageToTheBoardsLoader()
         {
+            PowerOnWhenWaiting();
             using (FormAdvanceTesting form = AdvanceTesting())
             {
                 // Only a successful update closes its window by itself.
-                Assert.True(Drive(() => Click(form, "buttonFW_Control_Click"), f => ControlResult(f), 60));
+                Assert.True(Drive(() => Click(form, "buttonFW_Control_Click"), f => { }, 60));
             }
             Assert.Equal(ControlImage, File.ReadAllBytes(Path.Combine(device.RunDir, "control-firmware.bin")));
         }
@@ -111,12 +135,14 @@ namespace mixerdev1004se.Tests
         }
 
         [Fact]
-        public void MixerModuleUpdateWritesTheFlashImageThenOpensFactoryReset()
+        public void MixerModuleUpdateWritesTheFlashImageThenRunsTheFactoryReset()
         {
             var steps = new List<string>();
-            bool factoryReset = false;
+            bool updating = false, resetting = false;
+            string reset = null;
             UMmixerdev1004se um = Program.CreateDevice();
             um.DeviceCtrl.pConnector.port.PortName = device.PortName;
+            using (FailAfter(240))
             using (var form = new FormFirmwareUpdate { DeviceCtrl = um.DeviceCtrl })
             {
                 Assert.Equal("test", Get<TextBox>(form, "textBoxFWUpdateDescription").Text);
@@ -127,18 +153,20 @@ namespace mixerdev1004se.Tests
                 for (int i = 0; i < 4; i++) list.Items[i].Checked = i == 0;
                 Label step = Get<Label>(form, "labelFWUpdateString");
                 step.TextChanged += (s, e) => steps.Add(step.Text);
-                // What the Update button sets up, then its worker's job, run on this thread with
-                // the window not shown: libgdiplus is not safe against a worker drawing beside it.
-                mixerchip0002.MX0002ChipFWUpdate chip = Get<mixerchip0002.MX0002ChipFWUpdate>(form, "ChipUpdate");
-                chip.m_pConnector = um.DeviceCtrl.pConnector;
-                chip.SetFlashPKGSize(1024);
-                um.DeviceCtrl.pConnector.ConnectorOpen();
-                MethodInfo work = typeof(FormFirmwareUpdate).GetMethod("bkgworkerFWUpdate_DoWork", BindingFlags.NonPublic | BindingFlags.Instance);
-                Drive(() => work.Invoke(form, new object[] { null, null }), f =>
+                // Update pressed, then the factory reset dialog it opens run to its end (its message
+                // answered, which closes it); the window is closed once the update has finished.
+                Assert.True(Drive(() => form.ShowDialog(), f =>
                 {
-                    if (f is FormFactoryReset) { factoryReset = true; f.Close(); }
-                }, 60);
-                Assert.True(factoryReset);
+                    if (f == form && !updating) { updating = true; form.BeginInvoke((Action)Get<Button>(form, "buttonFWUpdate").PerformClick); }
+                    if (f == form && step.Text == "FW Update Done") form.Close();
+                    if (f is FormFactoryReset r && !resetting) { resetting = true; r.BeginInvoke((Action)Get<Button>(r, "buttonFactoryReset").PerformClick); }
+                    if (f.Modal && f != form && !(f is FormFactoryReset))
+                    {
+                        reset = Get<Label>(Application.OpenForms.OfType<FormFactoryReset>().Single(), "labelFWUpdateString").Text;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }, 180));
+                Assert.Equal("Sucessful!!!", reset);
                 Assert.Equal("Done", list.Items[0].SubItems[3].Text);
                 Assert.Equal(um.DeviceCtrl.UpdateString, steps.SkipWhile(t => t != "Reset Mixer Chip").Take(8));
                 um.DeviceCtrl.pConnector.ConnectorClose();
@@ -155,13 +183,13 @@ namespace mixerdev1004se.Tests
             UMmixerdev1004se um = Program.CreateDevice();
             um.DeviceCtrl.pConnector.port.PortName = device.PortName;
             File.Delete(Path.Combine(device.RunDir, "control-firmware.bin"));
+            PowerOnWhenWaiting();
             using (var form = new FormGerneralFirmwareUpdate { DeviceCtrl = um.DeviceCtrl })
             {
                 Drive(() => form.ShowDialog(), f =>
                 {
                     // Begun from the message loop: a timer's tick does not come again while its handler runs.
                     if (f == form && !executed) { executed = true; form.BeginInvoke((Action)(() => Click(form, "buttonExecute_Click"))); }
-                    ControlResult(f);
                     if (f is FormFirmwareUpdate && mixer == null)
                     {
                         mixer = f.Text;

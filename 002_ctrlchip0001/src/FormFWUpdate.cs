@@ -49,6 +49,14 @@ namespace ctrlchip0001
         public int OrgBaudRate;
         private void BKW_FWUpdate_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The run writes to the labels and the bar, and under Mono a label drawn from this
+            // thread beside the form's own painting can crash libgdiplus; so the run goes to the
+            // form's thread.
+            Invoke(new DoWorkEventHandler(FWUpdateRun), sender, e);
+        }
+
+        private void FWUpdateRun(object sender, DoWorkEventArgs e)
+        {
             bool Ret = true;
             // -1 means no step has started, so a missing firmware file skips every step and ends
             // on the fail message.
@@ -56,8 +64,8 @@ namespace ctrlchip0001
             
             /// Firmware Update
             Ret = ChipCtrl.FWUpdateCheckFile();
-            // Turning off the cross-thread check lets this worker thread set labels and the
-            // progress bar directly; every UI write below relies on it.
+            // Turns off the check on control writes from other threads (this run is on the form's
+            // thread now, see BKW_FWUpdate_DoWork).
             Control.CheckForIllegalCrossThreadCalls = false;
             if (Ret == true)
             {

@@ -410,13 +410,18 @@ namespace mixerdev1004se
                 i2--;
             }
 
-            FormFactoryReset = new FormFactoryReset();
-            FormFactoryReset.DeviceCtrl = DeviceCtrl;
-            FormFactoryReset.UpdateCheckListBoxStep();
-            // ShowDialog blocks the worker thread, so RunWorkerCompleted (timer stop, controls
-            // re-enabled) only runs after the factory-reset dialog closes. The elapsed time keeps
-            // counting while the dialog is open.
-            FormFactoryReset.ShowDialog() ;
+            // The dialog is shown on this window's thread, so its run goes on the program's UI
+            // thread (under Mono its log box hangs when scrolled from this worker). Invoke blocks
+            // the worker thread, so RunWorkerCompleted (timer stop, controls re-enabled) only runs
+            // after the factory-reset dialog closes. The elapsed time keeps counting while the
+            // dialog is open.
+            Invoke((MethodInvoker)delegate
+            {
+                FormFactoryReset = new FormFactoryReset();
+                FormFactoryReset.DeviceCtrl = DeviceCtrl;
+                FormFactoryReset.UpdateCheckListBoxStep();
+                FormFactoryReset.ShowDialog() ;
+            });
             Control.CheckForIllegalCrossThreadCalls = true;
         }
 
