@@ -45,6 +45,22 @@ namespace mixerdev1004se.Tests
         }
 
         [Fact]
+        public void TitleStringWrittenOverTcpIsReadBack()
+        {
+            // As the port setting dialog sets the connector up for TCP.
+            using (var c = new Connector { ConnectorSel = 1, IPAddress = "127.0.0.1", IPPortNumber = (uint)device.TcpPort })
+            {
+                Assert.True(c.ConnectorOpen());
+                byte[] title = Encoding.ASCII.GetBytes("TCP TEST        ");
+                Assert.True(Board(c).SetTitleString(title));
+                var reader = Board(c);
+                Assert.True(reader.GetTitleString());
+                Assert.Equal(title, reader.TitleString);
+                c.ConnectorClose();
+            }
+        }
+
+        [Fact]
         public void FramesForAnotherDipSwitchIdGetNoAnswer()
         {
             using (var c = device.Open())

@@ -20,7 +20,10 @@ namespace mixerdev1004se.Tests
         public string RunDir { get; }
         static readonly string Script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/start-device.sh"));
 
-        public DeviceStandInFixture() : this("/dev/ttyUSB9", "mixer-standin-", "start") { }
+        /// <summary>The stand-in's TCP port on 127.0.0.1 (the default fixture only), named after this process too.</summary>
+        public int TcpPort { get; } = 20000 + Process.GetCurrentProcess().Id % 30000;
+
+        public DeviceStandInFixture() : this("/dev/ttyUSB9", "mixer-standin-", null) { }
 
         /// <summary>A stand-in started with these arguments; port and run folder are named after this
         /// process (so test runs side by side on one machine do not share a line) and after the prefixes,
@@ -29,7 +32,7 @@ namespace mixerdev1004se.Tests
         {
             PortName = portPrefix + Process.GetCurrentProcess().Id;
             RunDir = Path.Combine(Path.GetTempPath(), runDirPrefix + Process.GetCurrentProcess().Id);
-            Run(start);
+            Run(start ?? "start --tcp " + TcpPort);
         }
 
         public void Dispose() { Run("stop"); Directory.Delete(RunDir, true); }

@@ -268,22 +268,36 @@ namespace midenia
             {
                 return false;
             }
-            // Returns false at once when nothing is buffered, so a TCP read never waits for data
-            // and is not retried like the serial read.
-            if (false == tcpStream.DataAvailable)
+            UInt32 ReadLen = 0;
+            UInt32 ReadRetry = 0;
+            // Waits for exactly ReadNumber bytes as the serial read does: each wait lasts the
+            // port's read timeout, and the ReadRetryTimes-th wait without a byte returns false.
+            while (ReadLen != ReadNumber)
             {
-                return false;
+                if (false == tcpClient.Client.Poll(port.ReadTimeout * 1000, SelectMode.SelectRead))
+                {
+                    ReadRetry++;
+                    if (ReadRetry >= ReadRetryTimes)
+                    {
+                        return false;
+                    }
+                    continue;
+                }
+                try
+                {
+                    int Count = tcpStream.Read(ReadArray, (int)ReadLen, (int)(ReadNumber - ReadLen));
+                    // A closed connection reads no byte.
+                    if (Count == 0)
+                    {
+                        return false;
+                    }
+                    ReadLen += (UInt32)Count;
+                }
+                catch (ArgumentOutOfRangeException e)
+                {
+                    return false;
+                }
             }
-            
-             try
-            {
-                tcpStream.Read(ReadArray, 0, (int)ReadNumber);
-            }
-            catch (ArgumentOutOfRangeException e)
-            {
-                return false;
-
-            }            
             return true;
         }
         [return: MarshalAs(UnmanagedType.U1)]
