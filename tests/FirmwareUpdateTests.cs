@@ -80,41 +80,23 @@ namespace mixerdev1004se.Tests
             return new FormAdvanceTesting { DeviceCtrl = um.DeviceCtrl };
         }
 
-        /// <summary>The control board update's result message, or null while it runs.</summary>
-        static string ControlResult(Form f)
+        /// <summary>The control board update's result message; the device is switched on (its
+        /// loader starts) once the window waits for it.</summary>
+        string ControlResult(Form f)
         {
             if (!(f is ctrlchip0001.FormFWUpdate)) return null;
-            string text = Get<Label>(f, "labelUpdateContent").Text;
-            return text.EndsWith("!!!") ? text : null;
-        }
-
-        /// <summary>Switches the device on (its loader starts) once a control board update window
-        /// waits for it. The wait runs on the window's thread, so this watches from another.</summary>
-        void PowerOnWhenWaiting()
-        {
-            new Thread(() =>
-            {
-                for (int i = 0; i < 600; i++, Thread.Sleep(100))
-                {
-                    Form[] open;
-                    try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
-                    if (open.OfType<ctrlchip0001.FormFWUpdate>().Any(f => Get<Label>(f, "labelUpdateContent").Text.StartsWith("Waiting")))
-                    {
-                        File.WriteAllText(Path.Combine(device.RunDir, "power-on"), "");
-                        return;
-                    }
-                }
-            }) { IsBackground = true }.Start();
+            Label l = Get<Label>(f, "labelUpdateContent");
+            if (l.Text.StartsWith("Waiting") && f.Tag == null) { f.Tag = true; File.WriteAllText(Path.Combine(device.RunDir, "power-on"), ""); }
+            return l.Text.EndsWith("!!!") ? l.Text : null;
         }
 
         [Fact]
         public void ControlBoardButtonWritesTheImageToTheBoardsLoader()
         {
-            PowerOnWhenWaiting();
             using (FormAdvanceTesting form = AdvanceTesting())
             {
                 // Only a successful update closes its window by itself.
-                Assert.True(Drive(() => Click(form, "buttonFW_Control_Click"), f => { }, 60));
+                Assert.True(Drive(() => Click(form, "buttonFW_Control_Click"), f => ControlResult(f), 60));
             }
             Assert.Equal(ControlImage, File.ReadAllBytes(Path.Combine(device.RunDir, "control-firmware.bin")));
         }
@@ -183,13 +165,13 @@ namespace mixerdev1004se.Tests
             UMmixerdev1004se um = Program.CreateDevice();
             um.DeviceCtrl.pConnector.port.PortName = device.PortName;
             File.Delete(Path.Combine(device.RunDir, "control-firmware.bin"));
-            PowerOnWhenWaiting();
             using (var form = new FormGerneralFirmwareUpdate { DeviceCtrl = um.DeviceCtrl })
             {
                 Drive(() => form.ShowDialog(), f =>
                 {
                     // Begun from the message loop: a timer's tick does not come again while its handler runs.
                     if (f == form && !executed) { executed = true; form.BeginInvoke((Action)(() => Click(form, "buttonExecute_Click"))); }
+                    ControlResult(f);
                     if (f is FormFirmwareUpdate && mixer == null)
                     {
                         mixer = f.Text;

@@ -49,14 +49,6 @@ namespace ctrlchip0001
         public int OrgBaudRate;
         private void BKW_FWUpdate_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The run writes to the labels and the bar, and under Mono a label drawn from this
-            // thread beside the form's own painting can crash libgdiplus; so the run goes to the
-            // form's thread.
-            Invoke(new DoWorkEventHandler(FWUpdateRun), sender, e);
-        }
-
-        private void FWUpdateRun(object sender, DoWorkEventArgs e)
-        {
             bool Ret = true;
             // -1 means no step has started, so a missing firmware file skips every step and ends
             // on the fail message.
@@ -64,46 +56,60 @@ namespace ctrlchip0001
             
             /// Firmware Update
             Ret = ChipCtrl.FWUpdateCheckFile();
-            // Turns off the check on control writes from other threads (this run is on the form's
-            // thread now, see BKW_FWUpdate_DoWork).
+            // Turns off the check on control writes from other threads. The writes below go to the
+            // form's thread all the same (Invoke): under Mono a label drawn from this worker beside
+            // the form's own painting can crash libgdiplus. The waits stay here, so the window
+            // keeps painting while the device is switched on.
             Control.CheckForIllegalCrossThreadCalls = false;
             if (Ret == true)
             {
                 ProcessStep = 0;
-                labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
-                labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
-                this.Refresh();
+                Invoke((MethodInvoker)delegate
+                {
+                    labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
+                    labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
+                    this.Refresh();
+                });
                 Ret = ChipCtrl.FWUpdateWaitDeviceboot(100);
             }
 
             if (Ret == true)
             {
                 ProcessStep = 1;
-                labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
-                labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
+                Invoke((MethodInvoker)delegate
+                {
+                    labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
+                    labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
+                });
                 Ret = ChipCtrl.FWUpdateHandShaking();
             }
 
             if (Ret == true)
             {
                 ProcessStep = 2;
-                labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
-                labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
-                this.Refresh();
+                Invoke((MethodInvoker)delegate
+                {
+                    labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
+                    labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
+                    this.Refresh();
+                });
                 Ret = ChipCtrl.FWUpdateEraseFlash();
             }
 
             if (Ret == true)
             {
                 ProcessStep = 3;
-                PBRFWUpdate.Minimum = 0;
-                // One progress unit per 128 bytes of firmware; a 65536-byte image gives a maximum
-                // of 512.
-                PBRFWUpdate.Maximum = ChipCtrl.FW_Data.Length / 128;
-                PBRFWUpdate.Value = 0;
-                labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
-                labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
-                this.Refresh();
+                Invoke((MethodInvoker)delegate
+                {
+                    PBRFWUpdate.Minimum = 0;
+                    // One progress unit per 128 bytes of firmware; a 65536-byte image gives a maximum
+                    // of 512.
+                    PBRFWUpdate.Maximum = ChipCtrl.FW_Data.Length / 128;
+                    PBRFWUpdate.Value = 0;
+                    labelUpdateStep.Text = string.Format("{0} / {1}", ProcessStep + 1, StringFWUpdateProcess.Length);
+                    labelUpdateContent.Text = StringFWUpdateProcess[ProcessStep];
+                    this.Refresh();
+                });
                 byte Status = ChipCtrl.FWUpdateFlashWriter(true);
                 byte ErrorLoop = 0;
                 // Status 2 ends the write; status 0 counts as a failed attempt and any other value
@@ -111,8 +117,11 @@ namespace ctrlchip0001
                 while (Status != 2)
                 {
                     Status = ChipCtrl.FWUpdateFlashWriter(false);
-                    PBRFWUpdate.Value = (int)(ChipCtrl.FW_DataIndex / 128);
-                    this.Refresh();
+                    Invoke((MethodInvoker)delegate
+                    {
+                        PBRFWUpdate.Value = (int)(ChipCtrl.FW_DataIndex / 128);
+                        this.Refresh();
+                    });
                     
                     if (Status == 0)
                     {
@@ -121,28 +130,31 @@ namespace ctrlchip0001
                         // never reset by a good reply.
                         if (ErrorLoop >= 10) { Ret = false; break; }
                     }
-                    this.Refresh();
+                    Invoke((MethodInvoker)this.Refresh);
                 }
             }
 
 
-            if (Ret == true)
+            Invoke((MethodInvoker)delegate
             {
-                    labelUpdateContent.Text = StringStatus[1];
-                    Color Color = Color.FromArgb(0, 255, 0);
+                if (Ret == true)
+                {
+                        labelUpdateContent.Text = StringStatus[1];
+                        Color Color = Color.FromArgb(0, 255, 0);
+                        labelUpdateContent.ForeColor = Color;
+                        this.Refresh();
+                        // Only success sets the OK result; a failure leaves the dialog open with the
+                        // red message.
+                        DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    labelUpdateContent.Text = StringStatus[2];
+                    Color Color = Color.FromArgb(255, 0, 0);
                     labelUpdateContent.ForeColor = Color;
                     this.Refresh();
-                    // Only success sets the OK result; a failure leaves the dialog open with the
-                    // red message.
-                    DialogResult = DialogResult.OK;
-            }
-            else
-            {
-                labelUpdateContent.Text = StringStatus[2];
-                Color Color = Color.FromArgb(255, 0, 0);
-                labelUpdateContent.ForeColor = Color;
-                this.Refresh();
-            }
+                }
+            });
         }
 
         private void FormFWUpdate_Shown(object sender, EventArgs e)
