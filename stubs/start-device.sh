@@ -1,6 +1,7 @@
 #!/bin/sh
 # Stand-in for the mixer device (not the product): builds and starts it on a pty pair.
 #   stubs/start-device.sh [start|stop|power-on] [stand-in options, e.g. --tcp 5000 --modules 2]
+#   stubs/start-device.sh rf [B1..B8] | dip-reset [N] | key N [release] | ir C0 C1 C2 C3 [repeat]
 # start (default): builds stubs/build/{device,ptyioctl.so} if missing or older than their sources, makes a pty pair with socat,
 # links the program's end at $MIXER_PORT (default /dev/ttyUSB90, a name Mono's
 # SerialPort.GetPortNames() lists), starts the stand-in on the other end in the background and
@@ -8,13 +9,16 @@
 # Mono's SerialPort accepts the pty (the script prints that line too).
 # stop: ends the socat and the stand-in it started. power-on: the control board boots into its
 # firmware loader, as when the device is switched on (for the control board firmware update).
+# rf, dip-reset, key, ir: what the running device does by itself (an RF remote code; the DIP
+# switch's factory reset; in debug mode, a front-panel key or an IR remote code; see
+# device/Program.cs); each returns once the stand-in has taken it.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 port=${MIXER_PORT:-/dev/ttyUSB90}
 run=${MIXER_RUN_DIR:-/tmp/mixer-standin$(echo "$port" | tr / -)}
 build=$here/build
 cmd=start
-case "$1" in start|stop|power-on) cmd=$1; shift;; esac
+case "$1" in start|stop|power-on|rf|dip-reset|key|ir) cmd=$1; shift;; esac
 
 stop() {
 	for p in standin socat; do
@@ -26,6 +30,14 @@ stop() {
 case $cmd in
 stop) stop; exit 0;;
 power-on) touch "$run/power-on"; exit 0;;
+rf|dip-reset|key|ir)
+	echo "$*" >"$run/$cmd.new" && mv "$run/$cmd.new" "$run/$cmd"
+	i=0
+	while [ -e "$run/$cmd" ]; do
+		i=$((i + 1)); [ $i -gt 100 ] && { echo "the stand-in did not take $cmd" >&2; exit 1; }
+		sleep 0.1
+	done
+	exit 0;;
 esac
 
 if [ ! -f "$build/ptyioctl.so" ] || [ "$here/ioctl/ptyioctl.c" -nt "$build/ptyioctl.so" ]; then

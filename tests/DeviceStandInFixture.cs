@@ -37,7 +37,9 @@ namespace mixerdev1004se.Tests
 
         public void Dispose() { Run("stop"); Directory.Delete(RunDir, true); }
 
-        void Run(string command)
+        /// <summary>stubs/start-device.sh with these arguments, on this fixture's stand-in (the
+        /// events it sends by itself: rf, dip-reset, key, ir).</summary>
+        public void Run(string command)
         {
             var info = new ProcessStartInfo("sh", "\"" + Script + "\" " + command) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             info.EnvironmentVariables["MIXER_PORT"] = PortName;

@@ -75,7 +75,7 @@ namespace mixerdev1004se.Tests
             List<string> fails = new List<string> { "TT_TestingRelay", "TT_TestingWiFi" };   // each answered Error once
             using (Connector port = new Connector())
             using (TT_TestingMain station = new TT_TestingMain())
-            using (Operator op = new Operator(f => f is TT_TestingFW ? DialogResult.None : fails.Remove(f.GetType().Name) ? DialogResult.No : DialogResult.OK))
+            using (Operator op = new Operator(f => f is TT_TestingFW ? DialogResult.None : f is TT_TestingRF ? RemoteCode(f) : fails.Remove(f.GetType().Name) ? DialogResult.No : DialogResult.OK))
             {
                 port.port.PortName = device.PortName;
                 station.DeviceCtrl = new MX0002Chip { m_pConnector = port };
@@ -99,6 +99,15 @@ namespace mixerdev1004se.Tests
                 Assert.Equal("Start", Get<Button>(station, "buttonTestingStart").Text);
                 Assert.Equal(0, Get<byte>(station, "stepNumber"));
             }
+        }
+
+        /// <summary>The RF page as the operator passes it: the remote pressed once, OK once the
+        /// page has taken the code.</summary>
+        DialogResult RemoteCode(Form page)
+        {
+            if (Get<Button>(page, "buttonOK").Enabled) return DialogResult.OK;
+            if (page.Tag == null) { page.Tag = true; device.Run("rf"); }
+            return DialogResult.None;
         }
 
         [Fact]
@@ -174,7 +183,7 @@ namespace mixerdev1004se.Tests
                 Assert.True(page.DeviceCtrl.SetPanelSelect(true, 24));   // as step 13 leaves it
                 Click(page, "buttonCheck_Click");
                 Assert.False(ok.Enabled);
-                Assert.True(page.DeviceCtrl.SetFactoryReset());           // the reset the switch starts
+                device.Run("dip-reset");                                   // the switch's factory reset
                 Click(page, "buttonCheck_Click");
                 Assert.True(ok.Enabled);
             }

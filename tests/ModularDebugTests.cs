@@ -155,6 +155,22 @@ namespace mixerdev1004se.Tests
                 Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
                 Assert.True(d.ControlUnit.SetDebugMode(false));
             }
+            using (FormTestingButtonModular buttons = new FormTestingButtonModular { DeviceCtrl = d })
+            {
+                buttons.Show();
+                // The Debug button starts the listener; the board then sends a key press and an IR code.
+                Call(buttons, "buttonMode_Click", Get<Button>(buttons, "buttonDebug"), EventArgs.Empty);
+                device.Run("key 15");
+                device.Run("ir 1a 2b 3c 4d");
+                TextBox ir = Get<TextBox>(buttons, "textBoxIRCode");
+                for (int i = 0; i < 100 && ir.Text == ""; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
+                Assert.True(Get<Button>(buttons, "buttonUp").UseVisualStyleBackColor);
+                Assert.Equal("1a : 2b : 3c : 4d ", ir.Text);
+                Call(buttons, "buttonMode_Click", Get<Button>(buttons, "buttonNormal"), EventArgs.Empty);
+                BackgroundWorker worker = Get<BackgroundWorker>(buttons, "backgroundWorkerRevPressTesting");
+                while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
+            }
             d.pConnector.ConnectorClose();
         }
 

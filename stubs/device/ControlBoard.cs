@@ -69,6 +69,17 @@ class ControlBoard
         return null;
     }
 
+    /// <summary>A front-panel key (its number, 0x80 added on release; 0 for the IR receiver) or
+    /// an IR remote code, sent by the board itself while in debug mode
+    /// (Ctr0001lModular.ReceiveDebugModularData): 0A 'B' 'T' 'N' KEY REPEAT CODE(4).</summary>
+    public void ButtonEvent(byte key, bool repeat, byte[] code)
+    {
+        if (!DebugMode) { Console.Error.WriteLine("not in debug mode: key/ir not sent"); return; }
+        var f = new byte[] { 10, (byte)'B', (byte)'T', (byte)'N', key, (byte)(repeat ? 1 : 0), 0, 0, 0, 0 };
+        code.CopyTo(f, 6);
+        Line.Write(f);
+    }
+
     /// <summary>The board's boot loader after power-up (CtrlChip0001.FWUpdate*): it sends zero
     /// bytes until the program answers with zeros, then takes the handshake, the erase and the
     /// image blocks. The image is written to STATE-DIR/control-firmware.bin as the file held it.</summary>

@@ -90,7 +90,8 @@ class MixerModule
         Defaults();
     }
 
-    void Defaults()
+    /// <summary>The settings a factory reset leaves (the reset command, or the DIP switch).</summary>
+    public void Defaults()
     {
         settings = new byte[Size];
         settings[0] = 28;

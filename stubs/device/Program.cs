@@ -9,8 +9,13 @@
 // --modules: mixer modules fitted (1..4, default 4); --dip: DIP switch ID (default 0);
 // --port-mode: serial port mode the board reports (default 1: one unit, it reports its own ID);
 // --direct: no control board, the line reaches mixer module 1 alone (factory test station);
-// --trace: every byte in and out on stderr; --dir: where firmware images taken by the update handshakes are written, and where a file
-// named power-on makes the control board boot into its firmware loader (as after power-up).
+// --trace: every byte in and out on stderr; --dir: where firmware images taken by the update handshakes are written, and where
+// files name what the device does by itself, picked up when the line is quiet (stubs/start-device.sh writes them):
+//   power-on             the control board boots into its firmware loader (as after power-up)
+//   rf [B1..B8]          an RF remote code on the line: 09, then the 8 code bytes (hex; default 01..08)
+//   dip-reset [N]        the DIP switch's factory reset of mixer module N (default 1): its settings back to the defaults
+//   key N [release]      in debug mode, front-panel key N (1..15) pressed, or released
+//   ir C0 C1 C2 C3 [repeat]  in debug mode, an IR remote code (hex), or its repeat
 using System;
 using System.IO;
 
@@ -50,9 +55,31 @@ static class Program
 
     static void Idle()
     {
-        if (StateDir == null || Direct) return;
-        string f = Path.Combine(StateDir, "power-on");
-        if (File.Exists(f)) { File.Delete(f); Board.FirmwareLoader(); }
+        if (StateDir == null) return;
+        if (!Direct && Take("power-on") != null) Board.FirmwareLoader();
+        string[] a;
+        if ((a = Take("rf")) != null)
+        {
+            var f = new byte[9];
+            f[0] = 0x09;
+            for (int i = 0; i < 8; i++) f[i + 1] = i < a.Length ? Convert.ToByte(a[i], 16) : (byte)(i + 1);
+            Line.Write(f);
+        }
+        if ((a = Take("dip-reset")) != null) Modules[a.Length > 0 ? int.Parse(a[0]) - 1 : 0]?.Defaults();
+        if ((a = Take("key")) != null && a.Length > 0)
+            Board.ButtonEvent((byte)(int.Parse(a[0]) | (a.Length > 1 && a[1] == "release" ? 0x80 : 0)), false, new byte[4]);
+        if ((a = Take("ir")) != null && a.Length >= 4)
+            Board.ButtonEvent(0, a.Length > 4 && a[4] == "repeat", Array.ConvertAll(new[] { a[0], a[1], a[2], a[3] }, c => Convert.ToByte(c, 16)));
+    }
+
+    /// <summary>The words of the event file STATE-DIR/name, which is taken away; null when there is none.</summary>
+    static string[] Take(string name)
+    {
+        string f = Path.Combine(StateDir, name);
+        if (!File.Exists(f)) return null;
+        string[] words = File.ReadAllText(f).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+        File.Delete(f);
+        return words;
     }
 
     /// <summary>The mixer module the line reaches now: the one the board's modular switch
