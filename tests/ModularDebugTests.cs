@@ -167,9 +167,12 @@ namespace mixerdev1004se.Tests
                 Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
                 Assert.True(Get<Button>(buttons, "buttonUp").UseVisualStyleBackColor);
                 Assert.Equal("1a : 2b : 3c : 4d ", ir.Text);
-                Call(buttons, "buttonMode_Click", Get<Button>(buttons, "buttonNormal"), EventArgs.Empty);
+                // The listener stops before the board is told: a command sent beside its read (the
+                // Normal button) races it for the board's answer.
+                d.ControlUnit.DebugMode = false;
                 BackgroundWorker worker = Get<BackgroundWorker>(buttons, "backgroundWorkerRevPressTesting");
                 while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.True(d.ControlUnit.SetDebugMode(false));
             }
             d.pConnector.ConnectorClose();
         }
