@@ -138,14 +138,17 @@ namespace mixerdev1004se
         /// </summary>
         private void GUIUpdateExecuteFirmwareUpdate()
         {       
-            progressBar2.Value = 0;
-            int PV = progressBar1.Value ;
-            progressBar1.Value = (PV + 1) ;
-            // Each call uses one UpdateString entry and advances progressBar1 by one.
-            // ExecuteFirmwareUpdate makes eight calls per module, so UpdateString needs at least
-            // eight entries, because ProgressBar throws when Value exceeds Maximum.
-            labelFWUpdateString.Text = DeviceCtrl.UpdateString[progressBar1.Value - 1];
-            labelFWUpdateStepValue.Text = string.Format("{0} / {1}", progressBar1.Value, DeviceCtrl.UpdateString.Length);
+            Invoke((MethodInvoker)delegate
+            {
+                progressBar2.Value = 0;
+                int PV = progressBar1.Value ;
+                progressBar1.Value = (PV + 1) ;
+                // Each call uses one UpdateString entry and advances progressBar1 by one.
+                // ExecuteFirmwareUpdate makes eight calls per module, so UpdateString needs at least
+                // eight entries, because ProgressBar throws when Value exceeds Maximum.
+                labelFWUpdateString.Text = DeviceCtrl.UpdateString[progressBar1.Value - 1];
+                labelFWUpdateStepValue.Text = string.Format("{0} / {1}", progressBar1.Value, DeviceCtrl.UpdateString.Length);
+            });
         }
 
         /// <summary>
@@ -167,14 +170,17 @@ namespace mixerdev1004se
             bool ISTrue = true ;
 
             /*在更新DSP時，因可能需要重算包數，所以每次都重新進行初始化*/
-            progressBar2.Minimum = 0;
-            // A maximum of 1 makes each single-command step show as either empty or full.
-            progressBar2.Maximum = 1;
+            Invoke((MethodInvoker)delegate
+            {
+                progressBar2.Minimum = 0;
+                // A maximum of 1 makes each single-command step show as either empty or full.
+                progressBar2.Maximum = 1;
+            });
 
             this.ChipUpdate.SetCommandSendRetry( 3 ) ;
 
             //偵測版本重設
-            this.labelFWUpdateProcessingValue.Text = "" ;
+            Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = "" ; });
             GUIUpdateExecuteFirmwareUpdate();
 
 
@@ -206,7 +212,7 @@ namespace mixerdev1004se
                 {
                     continue;
                 }
-                progressBar2.Value = 1;                                         //更新進度至100%
+                Invoke((MethodInvoker)delegate { progressBar2.Value = 1; });                                         //更新進度至100%
                 break;
             }
 
@@ -222,14 +228,14 @@ namespace mixerdev1004se
                return false;
             }
         
-            progressBar2.Value = 1;
+            Invoke((MethodInvoker)delegate { progressBar2.Value = 1; });
             GUIUpdateExecuteFirmwareUpdate();
             if ( this.ChipUpdate.CommandRamWrite() == false)                    //執行CommandRamWrite
             {
                return false;
             }
 
-            progressBar2.Value = 1;
+            Invoke((MethodInvoker)delegate { progressBar2.Value = 1; });
             GUIUpdateExecuteFirmwareUpdate();
             if ( this.ChipUpdate.CommandRun() == false)                         //執行CommandRun
             {
@@ -237,7 +243,7 @@ namespace mixerdev1004se
             }
 
             Thread.Sleep(800);                                                  //等待 800 毫秒
-            progressBar2.Value = 1;
+            Invoke((MethodInvoker)delegate { progressBar2.Value = 1; });
             // The erase is sent only once because its completion is polled through CommandCheckACK
             // below. The retry count goes back to 3 before the flash write.
             this.ChipUpdate.SetCommandSendRetry(1) ;                            //重試一次為SetChipOK
@@ -245,8 +251,11 @@ namespace mixerdev1004se
 
             uint i1;
             int i2;
-            progressBar2.Minimum = 0;
-            progressBar2.Maximum = 31;
+            Invoke((MethodInvoker)delegate
+            {
+                progressBar2.Minimum = 0;
+                progressBar2.Maximum = 31;
+            });
             i2 = 0;
             // When the erase gets no immediate answer, the loop waits one second per pass. It asks
             // for the ACK only when i2 is 1, 6, 11, 16, 21, 26 or 31. The bar maximum of 31
@@ -256,7 +265,7 @@ namespace mixerdev1004se
                 while (i2 <= 30)
                 {
                     i2++;
-                    progressBar2.Value = i2 ;
+                    Invoke((MethodInvoker)delegate { progressBar2.Value = i2 ; });
                     Thread.Sleep(1000);                                            //等待 1000 毫秒
                     /*消除指令在TIME=15S時，回應會丟失，所以在TIME=5~30期間都會查詢，*/
                     /*一但消除結束，就知道，不必等到30S，由該函數為主*/
@@ -273,13 +282,16 @@ namespace mixerdev1004se
             GUIUpdateExecuteFirmwareUpdate();
             this.ChipUpdate.SetCommandSendRetry(3);
             this.ChipUpdate.CommandFastFlashPreprocess();
-            progressBar2.Minimum = 0;
-            // Progress is counted in whole 1024-byte blocks, and the remainder is dropped. For
-            // example, 200000 bytes gives a maximum of 195. index/1024 stays within that while the
-            // index is no larger than the length.
-            progressBar2.Maximum = (int)(this.ChipUpdate.GetFlashFileDataLength() / 1024) ;
+            Invoke((MethodInvoker)delegate
+            {
+                progressBar2.Minimum = 0;
+                // Progress is counted in whole 1024-byte blocks, and the remainder is dropped. For
+                // example, 200000 bytes gives a maximum of 195. index/1024 stays within that while the
+                // index is no larger than the length.
+                progressBar2.Maximum = (int)(this.ChipUpdate.GetFlashFileDataLength() / 1024) ;
 
-            this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataIndex(), this.ChipUpdate.GetFlashFileDataLength());
+                this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataIndex(), this.ChipUpdate.GetFlashFileDataLength());
+            });
             while(true)
             {
                 // The loop ends in one of two ways. It succeeds when a write step reports the full
@@ -287,7 +299,7 @@ namespace mixerdev1004se
                 // i1 starts at 0, so a first step that leaves the index at 0 counts as a stall.
                 if ( this.ChipUpdate.CommandFastFlashWriteStep() == this.ChipUpdate.GetFlashFileDataLength() )
                 {
-                    this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataLength(), this.ChipUpdate.GetFlashFileDataLength());                    
+                    Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataLength(), this.ChipUpdate.GetFlashFileDataLength()); });
                     BRet = true;
                     break;
                 }
@@ -299,8 +311,11 @@ namespace mixerdev1004se
                 }
 
                 i1 = this.ChipUpdate.GetFlashFileDataIndex();                
-                progressBar2.Value = (int)(this.ChipUpdate.GetFlashFileDataIndex() / 1024);
-                this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataIndex(), this.ChipUpdate.GetFlashFileDataLength());
+                Invoke((MethodInvoker)delegate
+                {
+                    progressBar2.Value = (int)(this.ChipUpdate.GetFlashFileDataIndex() / 1024);
+                    this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", this.ChipUpdate.GetFlashFileDataIndex(), this.ChipUpdate.GetFlashFileDataLength());
+                });
             }
             
             return (BRet);
@@ -318,15 +333,19 @@ namespace mixerdev1004se
             int retry;
             
             retry = 0;
-            // This switch is static and applies to every control in the process. It lets DoWork
-            // write to controls from the worker thread and is set back at the end of DoWork.
+            // This switch is static and applies to every control in the process. It is set back at
+            // the end of DoWork. DoWork's writes to controls go to the window's thread all the same
+            // (Invoke): under Mono this worker's own writes can end the window's modal loop mid-update.
             Control.CheckForIllegalCrossThreadCalls = false;    //跨執行緒的調用
              
             //清空listView上的訊息
-            for (i1 = 0; i1 < 4  ; i1++) { 
-                listViewFWUpdateModular.Items[i1].SubItems[3].Text = "" ;
-                listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb( 0 , 0 , 0 ) ;
-            }
+            Invoke((MethodInvoker)delegate
+            {
+                for (i1 = 0; i1 < 4  ; i1++) { 
+                    listViewFWUpdateModular.Items[i1].SubItems[3].Text = "" ;
+                    listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb( 0 , 0 , 0 ) ;
+                }
+            });
 
             DeviceCtrl.ControlUnit.SwitchModular(19) ;                  //強制切換SA模式
 
@@ -335,11 +354,14 @@ namespace mixerdev1004se
             {
                 // progressBar1 and the step counter restart for each module, so the step display
                 // reads per module, not for the whole run.
-                labelFWUpdateString.Text = DeviceCtrl.UpdateString1[0] ;
-                labelFWUpdateString.ForeColor = Color.DarkBlue;
-                progressBar1.Minimum = 0;                
-                progressBar1.Maximum = DeviceCtrl.UpdateString.Length;
-                progressBar1.Value = 0;
+                Invoke((MethodInvoker)delegate
+                {
+                    labelFWUpdateString.Text = DeviceCtrl.UpdateString1[0] ;
+                    labelFWUpdateString.ForeColor = Color.DarkBlue;
+                    progressBar1.Minimum = 0;                
+                    progressBar1.Maximum = DeviceCtrl.UpdateString.Length;
+                    progressBar1.Value = 0;
+                });
                 
                 // i1 indexes both MixerUintGroup and the four list items, so MixerUintGroup must
                 // not have more entries than the list has items.
@@ -366,8 +388,11 @@ namespace mixerdev1004se
 
                     if (result == isTrue)
                     {
-                        listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(0, 0, 255);
-                        listViewFWUpdateModular.Items[i1].SubItems[3].Text = "Done";
+                        Invoke((MethodInvoker)delegate
+                        {
+                            listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(0, 0, 255);
+                            listViewFWUpdateModular.Items[i1].SubItems[3].Text = "Done";
+                        });
                         // This records the file version as the module's version. The
                         // RefreshFWVersionFromDevice call in RunWorkerCompleted then shows it as
                         // current and clears its check without reading the device again.
@@ -376,14 +401,20 @@ namespace mixerdev1004se
                     }
                     else
                     {
-                        listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(255, 0, 0);
-                        listViewFWUpdateModular.Items[i1].SubItems[3].Text = "Fail";
+                        Invoke((MethodInvoker)delegate
+                        {
+                            listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(255, 0, 0);
+                            listViewFWUpdateModular.Items[i1].SubItems[3].Text = "Fail";
+                        });
                     }
                 }
                 else
                 {
-                    listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(0, 0, 0);
-                    listViewFWUpdateModular.Items[i1].SubItems[3].Text = "";
+                    Invoke((MethodInvoker)delegate
+                    {
+                        listViewFWUpdateModular.Items[i1].ForeColor = Color.FromArgb(0, 0, 0);
+                        listViewFWUpdateModular.Items[i1].SubItems[3].Text = "";
+                    });
                 }
             }
             //----------------------------------韌體更新 end
