@@ -126,6 +126,33 @@ namespace mixerdev1004se.Tests
             }
         }
 
+        // The window's position boxes: after Fast Linkage's reads, the PAP layout is set with the
+        // callback off, which leaves bytes unread; over TCP they must not be taken for a later answer.
+        [Fact]
+        public void ChannelWindowSetOverTcpAfterFastLinkageIsReadBack()
+        {
+            MixerDev1004SE d = Program.CreateDevice().DeviceCtrl;
+            d.pConnector.ConnectorSel = 1;
+            d.pConnector.IPAddress = "127.0.0.1";
+            d.pConnector.IPPortNumber = (uint)device.TcpPort;
+            Assert.True(d.pConnector.ConnectorOpen());
+            try
+            {
+                Assert.True(d.GetMixerModularFlashData());
+                Assert.True(d.GetMixerModularSRAMData());
+                Assert.True(d.SetAllChannelOutput());
+                MX0002_Window w = new MX0002_Window { HStart = 100, VStart = 50, Width = 640, Height = 360 };
+                Assert.True(d.SetChannelOutputWindow(1, w));
+                Assert.True(d.GetMixerModularSRAMData());
+                MX0002_Window got = d.m_pChannel[1].mf_OutputWindow;
+                Assert.Equal(new uint[] { 100, 50, 640, 360 }, new[] { got.HStart, got.VStart, got.Width, got.Height });
+            }
+            finally
+            {
+                d.pConnector.ConnectorClose();
+            }
+        }
+
         // Every set is answered with an empty reply frame and the end ack, so none waits out the
         // 500 ms read timeout.
         [Fact]

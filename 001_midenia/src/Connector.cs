@@ -310,6 +310,12 @@ namespace midenia
         public Boolean TCPClientEreaseBuffer()
         {
             tcpStream.Flush();   
+            // Drops the received bytes not yet read, as the serial erase does.
+            Byte[] Unread = new Byte[256];
+            while (tcpStream.DataAvailable)
+            {
+                tcpStream.Read(Unread, 0, Unread.Length);
+            }
             return true;
         }
 

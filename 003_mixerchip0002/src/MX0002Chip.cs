@@ -270,8 +270,7 @@ namespace mixerchip0002
 
 			// Both buffers are emptied first, so leftover bytes from an earlier exchange cannot be
 			// taken for this command's acknowledge.
-			m_pConnector.port.DiscardOutBuffer();
-			m_pConnector.port.DiscardInBuffer();
+			m_pConnector.ConnectorEreaseBuffer();
 
 			// Sends byte-0 bytes, which after CommandPreprogress includes the checksum.
 			m_pConnector.ConnectorWrite(m_Command, (uint)m_Command[0]);
