@@ -148,31 +148,35 @@ namespace mixerdev1004se.Tests
             using (FormTestingButtonModular buttons = new FormTestingButtonModular { DeviceCtrl = d })
             {
                 buttons.Show();
-                // Debug mode set on the board itself: the form's Debug button also starts its key
-                // listener, which reads the same line.
-                Assert.True(d.ControlUnit.SetDebugMode(true));
-                Call(buttons, "buttonAllLight_Click", null, EventArgs.Empty);
-                Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
-                Assert.True(d.ControlUnit.SetDebugMode(false));
-            }
-            using (FormTestingButtonModular buttons = new FormTestingButtonModular { DeviceCtrl = d })
-            {
-                buttons.Show();
-                // The Debug button starts the listener; the board then sends a key press and an IR code.
-                Call(buttons, "buttonMode_Click", Get<Button>(buttons, "buttonDebug"), EventArgs.Empty);
+                // As the operator: Debug starts the key listener, and every later press is made
+                // while it reads the same line; the board sends keys and an IR code between them.
+                Button Page(string name) => Get<Button>(buttons, name);
+                TextBox ir = Get<TextBox>(buttons, "textBoxIRCode"), count = Get<TextBox>(buttons, "textBoxActionTime");
+                void Until(Func<bool> done) { for (int i = 0; i < 200 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); } }
+                Page("buttonDebug").PerformClick();
                 device.Run("key 15");
                 device.Run("ir 1a 2b 3c 4d");
-                TextBox ir = Get<TextBox>(buttons, "textBoxIRCode");
-                for (int i = 0; i < 100 && ir.Text == ""; i++) { Application.DoEvents(); Thread.Sleep(20); }
-                Assert.False(Get<Button>(buttons, "buttonDown").UseVisualStyleBackColor);
-                Assert.True(Get<Button>(buttons, "buttonUp").UseVisualStyleBackColor);
+                Until(() => ir.Text != "");
+                Assert.False(Page("buttonDown").UseVisualStyleBackColor);
+                Assert.True(Page("buttonUp").UseVisualStyleBackColor);
                 Assert.Equal("1a : 2b : 3c : 4d ", ir.Text);
-                // The listener stops before the board is told: a command sent beside its read (the
-                // Normal button) races it for the board's answer.
-                d.ControlUnit.DebugMode = false;
+                for (int round = 0; round < 8; round++)
+                {
+                    Page("buttonAllLight").PerformClick();
+                    Assert.False(Page("buttonUp").UseVisualStyleBackColor);
+                    string before = count.Text;
+                    device.Run("key 1");
+                    Until(() => count.Text != before);
+                    Assert.NotEqual(before, count.Text);
+                    Page("buttonAllClear").PerformClick();
+                    Assert.True(Page("buttonDown").UseVisualStyleBackColor);
+                    Assert.Equal(new[] { "", "0" }, new[] { ir.Text, count.Text });
+                }
+                Page("buttonNormal").PerformClick();
+                Assert.Equal("Normal Mode", Get<Label>(buttons, "labelMode").Text);
                 BackgroundWorker worker = Get<BackgroundWorker>(buttons, "backgroundWorkerRevPressTesting");
-                while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
-                Assert.True(d.ControlUnit.SetDebugMode(false));
+                Until(() => !worker.IsBusy);
+                Assert.False(worker.IsBusy);
             }
             d.pConnector.ConnectorClose();
         }

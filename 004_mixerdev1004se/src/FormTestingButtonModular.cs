@@ -43,6 +43,9 @@ namespace mixerdev1004se
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.RadioButton radioButtonIRRepeat;
         public int ActionTimeCounter;
+        // Held by the key listener for each read and by the page's commands, so a command reaches
+        // the board only when the listener is out of its read.
+        private readonly object ListenerRead = new object();
         private System.Windows.Forms.Button buttonAllLight;
         private System.ComponentModel.Container components;
 
@@ -528,11 +531,12 @@ namespace mixerdev1004se
         private void buttonAllLight_Click(object sender, EventArgs e)
         {
             // The listener is asked to stop so that it does not read the board's reply to the
-            // light commands as a key frame.
+            // light commands as a key frame; the commands wait until it has left its read.
             if (backgroundWorkerRevPressTesting.IsBusy == true)
             {
                 backgroundWorkerRevPressTesting.CancelAsync();
             }
+            Monitor.Enter(ListenerRead);
 
             GUICommandStart();
 
@@ -569,6 +573,7 @@ namespace mixerdev1004se
             // back to the operator.
             Thread.Sleep(200);
             GUICommandEnd();
+            Monitor.Exit(ListenerRead);
         }
 
         private void buttonAllClear_Click(object sender, EventArgs e)
@@ -577,6 +582,7 @@ namespace mixerdev1004se
             {
                 backgroundWorkerRevPressTesting.CancelAsync();
             }
+            Monitor.Enter(ListenerRead);
 
             GUICommandStart();
 
@@ -619,6 +625,7 @@ namespace mixerdev1004se
 
             Thread.Sleep(200);
             GUICommandEnd();
+            Monitor.Exit(ListenerRead);
         }
 
         /// <summary>
@@ -629,6 +636,13 @@ namespace mixerdev1004se
         {
             Button btn = null;
             btn = (Button)sender;
+
+            // As All Light does, the listener is stopped and the mode command waits for its read.
+            if (backgroundWorkerRevPressTesting.IsBusy == true)
+            {
+                backgroundWorkerRevPressTesting.CancelAsync();
+            }
+            Monitor.Enter(ListenerRead);
 
             if (btn == this.buttonDebug)
             {
@@ -657,6 +671,7 @@ namespace mixerdev1004se
                 Color color = Color.FromArgb(0,192,0);
                 labelMode.ForeColor =color;
             }
+            Monitor.Exit(ListenerRead);
 
             // The listener starts only from the Debug button and only when it is not already
             // running, so two workers never read the board at once.
@@ -683,7 +698,12 @@ namespace mixerdev1004se
                 }
 
                 
-                if (DeviceCtrl.ControlUnit.ReceiveDebugModularData() == true)
+                bool received;
+                lock (ListenerRead)
+                {
+                    received = DeviceCtrl.ControlUnit.ReceiveDebugModularData();
+                }
+                if (received == true)
                 {
                     // The counter rises once for every frame received, whether it is a key or a
                     // remote code, and is reset only by a successful All Clear.
