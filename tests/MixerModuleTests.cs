@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
+using System.Threading.Tasks;
 using midenia;
 using mixerchip0002;
 using mixerdev1004se;
@@ -58,8 +58,7 @@ namespace mixerdev1004se.Tests
             Directory.Delete(dir, true);
         }
 
-        // The module answers over TCP; its answer is queued before the call, because a TCP read
-        // does not wait for data. The frame the chip sent must sum to 0 modulo 256.
+        // The module answers over TCP once it has the chip's frame, which must sum to 0 modulo 256.
         static bool OverTcp(byte[] answer, Func<MX0002Chip, bool> command)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -68,12 +67,7 @@ namespace mixerdev1004se.Tests
             Assert.True(connector.ConnectorOpen());
             using (TcpClient device = listener.AcceptTcpClient())
             {
-                device.GetStream().Write(answer, 0, answer.Length);
-                while (!connector.tcpStream.DataAvailable)
-                {
-                    Thread.Sleep(10);
-                }
-                bool result = command(new MX0002Chip { m_pConnector = connector });
+                Task<bool> result = Task.Run(() => command(new MX0002Chip { m_pConnector = connector }));
                 byte[] frame = new byte[64];
                 int length = device.GetStream().Read(frame, 0, frame.Length), sum = 0;
                 for (int i = 0; i < length; i++)
@@ -81,9 +75,11 @@ namespace mixerdev1004se.Tests
                     sum += frame[i];
                 }
                 Assert.Equal(0, sum & 0xff);
+                device.GetStream().Write(answer, 0, answer.Length);
+                bool ok = result.Result;
                 connector.ConnectorClose();
                 listener.Stop();
-                return result;
+                return ok;
             }
         }
 
