@@ -792,8 +792,8 @@ namespace mixerdev1004se
         private void backgroundWorkerRevPressTesting_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // While the board is still in debug mode, the worker starts again as soon as it ends.
-            // A cancel from All Light or All Clear therefore only pauses listening for the length
-            // of that command.
+            // A cancel from All Light, All Clear or the Debug button therefore only pauses listening
+            // for the length of that command.
             if (DeviceCtrl.ControlUnit.DebugMode == true)
             {
                 backgroundWorkerRevPressTesting.RunWorkerAsync();
