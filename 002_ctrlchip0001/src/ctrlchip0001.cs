@@ -206,13 +206,14 @@ namespace ctrlchip0001
 			bool rst = true;
 	
 
-			Command[0] = 10;
+			Command[0] = 11;
 			Command[7] = 4;
 			Command[8] = 1;
+			Command[9] = mode;
 
 			if (CommandTransfer() == rst)
 			{	
-				// The frame carries no mode byte, so the mode is only recorded here after the chip
+				// The mode travels in byte 9 of the frame and is recorded here only after the chip
 				// acknowledges.
 				this.TemperatureMode = mode;
 				return true;
@@ -738,8 +739,8 @@ bpsBuffer[125]=0x4f;bpsBuffer[126]=0x87;bpsBuffer[127]=0xa0;
 						}
 						if (m_pConnector.ConnectorRead(resBuf, 1) == rst)
 						{
-							// The reply is checked against 0xb0 whatever rate code was sent.
-							if(resBuf[0] != 0xb0)
+							// The reply must echo the rate code that was sent.
+							if(resBuf[0] != (byte)(0xb0 + BPS_Index))
 							{
 								m_pConnector.ConnectorWriteChar (0xff);
 								retry ++;

@@ -48,7 +48,7 @@ class ControlBoard
                 Program.Modules[dev]?.Reboot();
                 return B();
             case 0x0006 when n >= 10: DebugMode = f[9] != 0; return B();
-            case 0x0401: return B();      // the frame carries no mode: nothing to keep
+            case 0x0401 when n >= 10: TemperatureMode = f[9]; return B();
             case 0x0403 when n >= 25: Array.Copy(f, 9, Title, 0, 16); return B();
             case 0x0501: return B(TemperatureMode);
             case 0x0502: return B(Temperature);
@@ -102,7 +102,7 @@ class ControlBoard
                 if (Line.Next() != 0x00) continue;
                 int code = Line.Next();
                 if (code < 0xb0 || code > 0xb4) continue;
-                Line.Write(0xb0);
+                Line.Write((byte)code);
                 if (Line.Next() != 0x00) continue;
                 Line.Write((byte)code);
                 if (Line.Next() == code) Line.Write(0x00);
