@@ -402,6 +402,7 @@ namespace mixerchip0002
                             fr.Dispose();
                             return false;
                         }
+                        fr.Seek(-(long)PackageLength, System.IO.SeekOrigin.Current);
                     }
                 } while (PackageIndex < PackageCount);
                 fr.Dispose();
