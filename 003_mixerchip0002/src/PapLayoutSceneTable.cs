@@ -278,7 +278,7 @@ namespace mixerchip0002
                 Func.WriteStringDataVal((data.SceneData.MainInputChannelAct == true) ? 1 : 0);
                 Func.WriteStringDataVal((data.SceneData.SubInputChannelAct == true) ? 1 : 0);
                 Func.CopyBufFile();
-                Func = null;
+                ((IDisposable)Func).Dispose();
                 return true;
             }
             ((IDisposable)Func).Dispose();
