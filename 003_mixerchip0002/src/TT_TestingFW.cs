@@ -634,6 +634,7 @@ namespace mixerchip0002
         {
             this.buttonError.Enabled = false;
             this.buttonUpdate.Enabled = false;
+            this.progressBar1.Value = 0;
             this.backgroundWorker1.RunWorkerAsync();
 
         }
