@@ -84,11 +84,14 @@ namespace mixerdev1004se.Tests
                 Assert.Equal(248, red.Value);
                 Assert.Equal(2, signal.SelectedIndex);
                 Assert.Equal(visible, enable.Checked);
+                // A value typed into a number box is sent without a mouse-up.
+                Get<NumericUpDown>(f, "numericUpDownBkgGreenColor").Value = 128;
             }, main => Assert.Equal(248, Get<ToolStripButton>(main, "toolStripButtonBKGColor").BackColor.R));
             MixerDev1004SE r = ReadBack();
             Assert.Equal(input, r.m_pBkgChannel.mf_InputSignalIndex);
             Assert.Equal(visible, r.m_pBkgChannel.mf_InputVisible);
             Assert.Equal(248, r.m_BkgColor.R);
+            Assert.Equal(128, r.m_BkgColor.G);
         }
 
         [Fact]

@@ -553,6 +553,7 @@ namespace mixerdev1004se {
 		private void numericUpDownBkgColor_ValueChanged(object sender, EventArgs e) {
 			NumericUpDown numericUpDownTemp = null;
 			numericUpDownTemp = (NumericUpDown)sender;
+			bool PrevRefreshFlag = UIChangeRefreshFlag;
 			UIChangeRefreshFlag = true;
 			if(numericUpDownTemp == numericUpDownBkgRedColor) {
 				// The NumericUpDown maximum is 255, the same as the TrackBar maximum, so this
@@ -571,7 +572,12 @@ namespace mixerdev1004se {
 			// colour. It is also set when the change came from a slider scroll, so a later
 			// mouse-up on a number box can still send.
 			ColorClickFlag = true;
-			UIChangeRefreshFlag = false;
+			UIChangeRefreshFlag = PrevRefreshFlag;
+			if(PrevRefreshFlag == false && this.FormBackgroundCommandStart() == true) {
+				ColorClickFlag = false;
+				DeviceCtrl.SetBackgroundColor(LocalColor);
+				this.FormBackgroundCommandEnd();
+			}
 		}
 		private void numericUpDownBkgColor_MouseUp(object sender, MouseEventArgs e) {
 			if(ColorClickFlag == true) {
