@@ -290,12 +290,12 @@ namespace mixerdev1004se
                 // end the phase.
                 if (cnt >= 3)
                 {
+                    send_status = false;
                     break;
                 }
             }
 
-            // Only module-phase results feed send_status; the layout phase does not change which
-            // message is shown.
+            // A failed module step or layout-phase step clears send_status and selects the fail message.
             if (send_status == true)
             {
                 labelFWUpdateString.Text = "Sucessful!!!";
