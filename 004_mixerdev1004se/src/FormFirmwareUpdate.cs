@@ -262,6 +262,7 @@ namespace mixerdev1004se
             // matches the largest i2 the loop reaches.
             if (this.ChipUpdate.CommandErase() == false)
             {
+                BRet = false;
                 while (i2 <= 30)
                 {
                     i2++;
@@ -270,10 +271,13 @@ namespace mixerdev1004se
                     /*消除指令在TIME=15S時，回應會丟失，所以在TIME=5~30期間都會查詢，*/
                     /*一但消除結束，就知道，不必等到30S，由該函數為主*/
                     if (((i2 % 5) == 1) && (this.ChipUpdate.CommandCheckACK() == ISTrue))
+                    {
+                        BRet = true;
                         break;
+                    }
                 }
 
-                if (i2 == 30) { 
+                if (BRet == false) { 
                     return false;
                 }
             }
