@@ -167,10 +167,9 @@ namespace mixerdev1004se.Tests
                     for (int i = 1; i < 4; i++) list.Items[i].Checked = false;
                     Call(f, "buttonFWUpdate_Click");
                     Label state = F<Label>(f, "labelFWUpdateString");
-                    // The worker sets the controls from its own thread (turning the cross-thread check off till
-                    // its end), so messages are pumped only once it is done, for its completion.
+                    // The worker hands its control changes to the window's thread, so messages are pumped
+                    // till its completion.
                     DateTime end = DateTime.Now.AddSeconds(90);
-                    while (!(list.Items[0].SubItems[3].Text.Length > 0 && Control.CheckForIllegalCrossThreadCalls) && DateTime.Now < end) Thread.Sleep(50);
                     while (state.Text != "FW Update Done" && DateTime.Now < end) Application.DoEvents();
                     Assert.Equal("Done", list.Items[0].SubItems[3].Text);
                     Assert.Equal(data, File.ReadAllBytes(Path.Combine(device.RunDir, "module1-flash.bin")).Skip(0x8000).Take(2560));

@@ -1079,10 +1079,21 @@ namespace mixerdev1004se
 		private void GUIUpdateExecuteFirmwareUpdate()
 		{
 			
-            progressBar2.Value=0;
-			progressBar1.Value++;
-			labelFWUpdateString.Text=UpdateString[progressBar1.Value-1];
-			labelFWUpdateStepValue.Text=string.Format("{0} / {1}",progressBar1.Value,UpdateString.Length);
+            InvokeUI(delegate
+			{
+				progressBar2.Value=0;
+				progressBar1.Value++;
+				labelFWUpdateString.Text=UpdateString[progressBar1.Value-1];
+				labelFWUpdateStepValue.Text=string.Format("{0} / {1}",progressBar1.Value,UpdateString.Length);
+			});
+		}
+
+		private void InvokeUI(MethodInvoker action)
+		{
+			if(this.InvokeRequired)
+				this.Invoke(action);
+			else
+				action();
 		}
 
 		/// <summary>
@@ -1093,10 +1104,10 @@ namespace mixerdev1004se
 		bool ExecuteFirmwareUpdate(int modular)
 		{
 			bool status=true;
-			progressBar2.Minimum=0;
-            progressBar2.Maximum=1;
+			InvokeUI(delegate { progressBar2.Minimum=0; });
+            InvokeUI(delegate { progressBar2.Maximum=1; });
             ChipUpdate.SetCommandSendRetry(3);
-			labelFWUpdateProcessingValue.Text="";
+			InvokeUI(delegate { labelFWUpdateProcessingValue.Text=""; });
 			// Each GUIUpdateExecuteFirmwareUpdate call moves progressBar1 one step and shows the
 			// next UpdateString entry. There are eight entries, and the call count has to stay
 			// within eight or the text lookup runs past the end of the array.
@@ -1140,7 +1151,7 @@ namespace mixerdev1004se
 				}
 				else
 				{
-					progressBar2.Value++;
+					InvokeUI(delegate { progressBar2.Value++; });
 					break;
 				}
 			}
@@ -1154,7 +1165,7 @@ namespace mixerdev1004se
 				return false;
 			}
 
-			progressBar2.Value++;
+			InvokeUI(delegate { progressBar2.Value++; });
 			GUIUpdateExecuteFirmwareUpdate();
 
 			if(ChipUpdate.CommandRamWrite() == false)
@@ -1162,7 +1173,7 @@ namespace mixerdev1004se
 				return false;
 			}
 
-			progressBar2.Value++;
+			InvokeUI(delegate { progressBar2.Value++; });
 			GUIUpdateExecuteFirmwareUpdate();
 						
 			if(ChipUpdate.CommandRun() == false)
@@ -1172,7 +1183,7 @@ namespace mixerdev1004se
 						
 			System.Threading.Thread.Sleep(800);
 						
-			progressBar2.Value++;
+			InvokeUI(delegate { progressBar2.Value++; });
             // The erase stage polls for its own ACK, so sends here are not retried. Retries go
             // back to 3 before the flash write.
             ChipUpdate.SetCommandSendRetry(1);
@@ -1180,9 +1191,9 @@ namespace mixerdev1004se
 
 			//Erase Flash
 
-			progressBar2.Minimum=0;
+			InvokeUI(delegate { progressBar2.Minimum=0; });
             // The erase wait bar spans 0..31 seconds, one step per second of the loop below.
-            progressBar2.Maximum=31;
+            InvokeUI(delegate { progressBar2.Maximum=31; });
 			int k=0;
 
 			// If the erase command does not report success at once, wait up to 31 seconds. An ACK
@@ -1193,7 +1204,7 @@ namespace mixerdev1004se
 				while(k <= 30)
 				{
 					k++;
-					progressBar2.Value=k;
+					InvokeUI(delegate { progressBar2.Value=k; });
 					System.Threading.Thread.Sleep(1000);
                     if (k % 5 == 1 && ChipUpdate.CommandCheckACK() == true)
 						break;
@@ -1211,13 +1222,13 @@ namespace mixerdev1004se
 			ChipUpdate.SetCommandSendRetry(3);
             ChipUpdate.CommandFastFlashPreprocess();
 
-			progressBar2.Minimum=0;
+			InvokeUI(delegate { progressBar2.Minimum=0; });
             // The bar counts in KiB (length >> 10), so large images stay within int range. For
             // example, a 300,000-byte file gives a maximum of 292.
-            progressBar2.Maximum=(int)ChipUpdate.GetFlashFileDataLength()>>10;
+            InvokeUI(delegate { progressBar2.Maximum=(int)ChipUpdate.GetFlashFileDataLength()>>10; });
 
 
-			labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength());
+			InvokeUI(delegate { labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength()); });
 
 			// Each write step sends one package. The write succeeds when the returned position
 			// equals the file length. It fails if a step leaves the index where it was, which
@@ -1226,7 +1237,9 @@ namespace mixerdev1004se
 			{
 				if(ChipUpdate.CommandFastFlashWriteStep() == ChipUpdate.GetFlashFileDataLength())
 				{
+					InvokeUI(delegate {
 					labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataLength(),ChipUpdate.GetFlashFileDataLength());					
+					});
 					return true;
 				}
 				else
@@ -1236,8 +1249,8 @@ namespace mixerdev1004se
 						return false;
 					}
 					LastIndex=ChipUpdate.GetFlashFileDataIndex();
-					progressBar2.Value=(int)ChipUpdate.GetFlashFileDataIndex()>>10;
-					labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength());
+					InvokeUI(delegate { progressBar2.Value=(int)ChipUpdate.GetFlashFileDataIndex()>>10; });
+					InvokeUI(delegate { labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength()); });
 				}
 			}
 		}
@@ -1330,6 +1343,7 @@ namespace mixerdev1004se
 					{
 						this.progressBarScan.Value+=16;
 						this.Refresh();
+						continue;
 					}
 
 					System.Threading.Thread.Sleep(200);
@@ -1609,9 +1623,9 @@ namespace mixerdev1004se
 			int i;
 			int x=0;
 
-			// Turning off cross-thread checks lets this worker set control properties directly. It
-			// is turned back on at the end of DoWork, but only if nothing throws before that
-			// point.
+			// Cross-thread checks are turned off while the worker runs; control access from this
+			// thread goes through InvokeUI. They are turned back on at the end of DoWork and again
+			// in RunWorkerCompleted, so an exception here does not leave them off.
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
 			ChipUpdate.OpenFile(FWFilePath[0]);
@@ -1620,8 +1634,11 @@ namespace mixerdev1004se
 			//Reset Modular Flag
 			for (i = 0; i < 4; i++)
 			{
+				InvokeUI(delegate
+				{
 				this.plistViewFWUpdateModular.Items[i].SubItems[3].Text="";
 				this.plistViewFWUpdateModular.Items[i].ForeColor=Color.FromArgb(0,0,0);
+				});
 			}
 
 			//Execute Update...Start
@@ -1633,12 +1650,17 @@ namespace mixerdev1004se
 			// no more than the four designer items.
 			for (i = 0; i < DeviceCtrl.MixerUintGroup.Length; i++)
 			{
-				labelFWUpdateString.Text=UpdateString1[0];
-				labelFWUpdateString.ForeColor=Color.DarkBlue;
-				progressBar1.Minimum=0;
-				progressBar1.Maximum=UpdateString.Length;
-				progressBar1.Value=0;
-				if(this.plistViewFWUpdateModular.Items[i].Checked == TRUE)
+				bool itemChecked=false;
+				InvokeUI(delegate
+				{
+					labelFWUpdateString.Text=UpdateString1[0];
+					labelFWUpdateString.ForeColor=Color.DarkBlue;
+					progressBar1.Minimum=0;
+					progressBar1.Maximum=UpdateString.Length;
+					progressBar1.Value=0;
+					itemChecked=this.plistViewFWUpdateModular.Items[i].Checked;
+				});
+				if(itemChecked == TRUE)
 				{
 					check=false;
 					//switch to modular config
@@ -1672,6 +1694,8 @@ namespace mixerdev1004se
 					DeviceCtrl.ControlUnit.SwitchModular(0x13);
 
 					
+					InvokeUI(delegate
+					{
 					if(check == true)
 					{
 						this.plistViewFWUpdateModular.Items[i].ForeColor=Color.FromArgb(0,0,255);
@@ -1682,11 +1706,15 @@ namespace mixerdev1004se
 						this.plistViewFWUpdateModular.Items[i].ForeColor=Color.FromArgb(255,0,0);
 						this.plistViewFWUpdateModular.Items[i].SubItems[3].Text="Fail";				
 					}					
+					});
 				}
 				else
 				{
+					InvokeUI(delegate
+					{
 					this.plistViewFWUpdateModular.Items[i].ForeColor=Color.FromArgb(0,0,0);
 					this.plistViewFWUpdateModular.Items[i].SubItems[3].Text="";
+					});
 				}
 			}
 
@@ -1714,8 +1742,15 @@ namespace mixerdev1004se
 		{
 			timerFWUpdate.Stop();
 			
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
 			GUIFWUpdateEnable(true);
-			labelFWUpdateString.Text="FW Update Done";
+			if(e.Error != null)
+			{
+				labelFWUpdateString.Text=UpdateString1[2];
+				labelFWUpdateString.ForeColor=Color.Red;
+			}
+			else
+				labelFWUpdateString.Text="FW Update Done";
 		}
 		public bool FormLinkageCommandStart()
 		{
