@@ -575,7 +575,7 @@ namespace mixerdev1004se
             // Every icon is cleared first, so a rerun starts with a blank column and no icon is
             // left over from an earlier pass.
             while (i < this.ArrayPicture.Length)
-            { this.ArrayPicture[i].Image = null;
+            { this.SetStepImage(i, null);
                 i++;
             }
             
@@ -585,16 +585,16 @@ namespace mixerdev1004se
             // when it shows closed.
             if (DeviceCtrl.ControlUnit.CheckChipExist() == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
             i++;
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
 
             // Each step pauses 300 ms so the operator can watch the icons fill in one by one. A
             // full run of 13 steps takes at least about 3.9 s plus the device calls.
@@ -612,16 +612,16 @@ namespace mixerdev1004se
             ///////////////////////DEV_Mixer_0
             if (DeviceCtrl.CheckModularExist(0, ok) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
             i++;
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             ///////////////////////DEV_Mixer_1
@@ -635,16 +635,16 @@ namespace mixerdev1004se
             // module checks further down, which take 1 to 4.
             if (DeviceCtrl.CheckModularExist(1, ok) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
             i++;
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             ///////////////////////DEV_Mixer_2
@@ -656,16 +656,16 @@ namespace mixerdev1004se
             }
             if (DeviceCtrl.CheckModularExist(2, ok) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
             i++;
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
             ///////////////////////DEV_Mixer_3
                    //test thread is cancel
@@ -676,13 +676,13 @@ namespace mixerdev1004se
             }
             if (DeviceCtrl.CheckModularExist(3, ok) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             ///////////////////////DEV_Video_Output_Modular
@@ -698,13 +698,13 @@ namespace mixerdev1004se
             i++;
             if (DeviceCtrl.GetVideoOutputModularFWVersion() == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
 //************************************control connect pc_complete****************************************************
@@ -725,15 +725,15 @@ namespace mixerdev1004se
             // below the PC rows.
             if (DeviceCtrl.ControlUnit.CheckControlMixerModular(1) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //mixer_2
@@ -746,15 +746,15 @@ namespace mixerdev1004se
             i++;
             if (DeviceCtrl.ControlUnit.CheckControlMixerModular(2) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //mixer_3
@@ -767,15 +767,15 @@ namespace mixerdev1004se
             i++;
             if (DeviceCtrl.ControlUnit.CheckControlMixerModular(3) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //mixer_4
@@ -788,15 +788,15 @@ namespace mixerdev1004se
             i++;
             if (DeviceCtrl.ControlUnit.CheckControlMixerModular(4) == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //video
@@ -809,15 +809,15 @@ namespace mixerdev1004se
             i++;
             if (DeviceCtrl.ControlUnit.CheckControlVideoOutputModular() == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //button
@@ -832,15 +832,15 @@ namespace mixerdev1004se
             // true. Both must hold for the link to show open.
             if (DeviceCtrl.ControlUnit.GetButtonModularFWVersion() == ok && DeviceCtrl.ControlUnit.ButtonModularExist == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
 
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //kvm
@@ -855,16 +855,16 @@ namespace mixerdev1004se
             // then the exist flag.
             if (DeviceCtrl.ControlUnit.GetKVMModularFWVersion() == ok && DeviceCtrl.ControlUnit.KVMModularExist == ok)
             {
-                this.ArrayPicture[i].Image = this.Image_PortOpen;
+                this.SetStepImage(i, this.Image_PortOpen);
             }
             else
             {
-                this.ArrayPicture[i].Image = this.Image_PortClose;
+                this.SetStepImage(i, this.Image_PortClose);
             }
           
 //****************************************control connect modular complete*************************************************************************
             //control testing OK
-            this.Refresh();
+            this.Invoke(new MethodInvoker(this.Refresh));
             Thread.Sleep(300);
 
             //test thread is cancel
@@ -876,6 +876,15 @@ namespace mixerdev1004se
             // Return code 1 means every step ran and 2 means the run was cancelled. The caller in
             // DoWork does not read the value.
             return 1;
+        }
+
+        // Sets one status icon on the UI thread.
+        private void SetStepImage(int index, Image image)
+        {
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.ArrayPicture[index].Image = image;
+            });
         }
 
         private void buttonRetry_Click(object sender, EventArgs e)
@@ -911,17 +920,13 @@ namespace mixerdev1004se
 
         private void backgroundWorkerControl_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This lets the worker thread set control properties such as icons, button text and
-            // Enabled directly, without Invoke.
+            // This turns off the cross-thread check. The worker still passes every control change
+            // to the UI thread through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
 
 
 
-           // While a run is busy, the Retry button reads Stop and the pass and fail buttons are
-           // disabled, so no verdict can be given mid-run. RunWorkerCompleted undoes this.
-           buttonRetry.Text = string.Format("Stop");
-            buttonError.Enabled = false;
-            buttonOk.Enabled = false;
+           // The Retry label and the verdict buttons change once the form is visible, below.
 
             
 
@@ -935,6 +940,15 @@ namespace mixerdev1004se
                     return;
                 }
             }
+
+            // While a run is busy, the Retry button reads Stop and the pass and fail buttons are
+            // disabled, so no verdict can be given mid-run. RunWorkerCompleted undoes this.
+            this.Invoke((MethodInvoker)delegate
+            {
+                buttonRetry.Text = string.Format("Stop");
+                buttonError.Enabled = false;
+                buttonOk.Enabled = false;
+            });
 
 
             // GUICommandStart is paired with GUICommandEnd in RunWorkerCompleted, which runs
