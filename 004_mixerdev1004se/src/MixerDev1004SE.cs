@@ -377,8 +377,8 @@ namespace mixerdev1004se
 		public void SetMixerModularCommandFACK([MarshalAs(UnmanagedType.U1)] bool enable)
 		{
 			// With enable false the last unit in the group is skipped, so only units 0 to 2 have
-			// the callback turned off. With true, all four are set. Every array entry must be
-			// non-null.
+			// the callback turned off. With true, all four are set. Absent entries are
+			// skipped.
 			int i;
 			int total;
 			if( enable == true )
@@ -393,7 +393,10 @@ namespace mixerdev1004se
 
 			for( i = 0 ; i < total ; i++ )
 			{
-				MixerUintGroup[i].CommandFACKEnable = enable;
+				if( MixerUintGroup[i] != null )
+				{
+					MixerUintGroup[i].CommandFACKEnable = enable;
+				}
 			}
 		}
 
@@ -454,10 +457,13 @@ namespace mixerdev1004se
 
 			// Background colour, input and window are read from the last enabled module, index
 			// MixerModularEnableNumber - 1. Its blend value is always reported as 0.
-			Color color = Color.FromArgb( (int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorRed), 
-				(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorGreen),
-				(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorBlue));
-			m_BkgColor = color;
+			if(MixerUintGroup[MixerModularEnableNumber-1] != null)
+			{
+				Color color = Color.FromArgb( (int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorRed), 
+					(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorGreen),
+					(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorBlue));
+				m_BkgColor = color;
+			}
 
 			if(MixerUintGroup[MixerModularEnableNumber-1] != null)
 			{
@@ -641,6 +647,11 @@ namespace mixerdev1004se
 
 			for( i = 0 ; i < MixerUintGroup.Length ; i++ )
 			{
+				if( MixerUintGroup[i] == null )
+				{
+					continue;
+				}
+
 				if( ControlUnit.SwitchModular( (byte)(i+1) ) != true )
 				{
 					SetMixerModularCommandFACK(true);
@@ -1185,7 +1196,7 @@ namespace mixerdev1004se
 			}
 
 			RefreshDataFromUnit();
-			return false;
+			return true;
 		}
 
 		/// <summary>
@@ -1218,7 +1229,7 @@ namespace mixerdev1004se
 			}
 
 			RefreshDataFromUnit();
-			return false;
+			return true;
 		}
 
 		/// <summary>
@@ -1267,9 +1278,9 @@ namespace mixerdev1004se
 			int i;
 			for( i = 0 ; i < MixerUintGroup.Length ; i++ )
 			{
-				if( MixerUintGroup[i] != null )
+				if( MixerUintGroup[MixerUintGroup.Length-1-i] != null )
 				{
-					// Array index i is paired with module number Length - i, so modules are
+					// Array index Length - 1 - i is paired with module number Length - i, so modules are
 					// selected from 4 down to 1 as i counts up.
 					if( ControlUnit.SwitchModular( (byte)(MixerUintGroup.Length-i) ) != true )
 					{
@@ -1278,7 +1289,7 @@ namespace mixerdev1004se
 
 					Thread.Sleep(200);
 
-					if( MixerUintGroup[i].SetPanelSelect(confirm,select) != true )
+					if( MixerUintGroup[MixerUintGroup.Length-1-i].SetPanelSelect(confirm,select) != true )
 					{
 						return false;
 					}
