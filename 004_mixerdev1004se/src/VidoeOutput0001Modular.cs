@@ -117,9 +117,9 @@ namespace mixerdev1004se
 
             if (CommandTransfer(receive, 0x3) == recvok)
             {
-                VM_Firmware_Function = receive[1];
-                VM_Firmware_Hardware = receive[2];
-                VM_Firmware_Debug = receive[3];
+                VM_Firmware_Function = receive[0];
+                VM_Firmware_Hardware = receive[1];
+                VM_Firmware_Debug = receive[2];
                 VideoOutputModularExist = true;
                 return true;
             }
