@@ -13,9 +13,9 @@ namespace mixerdev1004se
 
         private void FormFrameControl_Shown(object sender, EventArgs e)
         {
-            FileToolConverter loc1=null;
-            loc1 = new FileToolConverter();
-            Icon=loc1.LoadIcon("$App\\Resource\\MainIcon.ico");
+            FileToolConverter fileTool=null;
+            fileTool = new FileToolConverter();
+            Icon=fileTool.LoadIcon("$App\\Resource\\MainIcon.ico");
             // The toolbar selections and the channel frames come from the module data.
             RefreshFromDevice();
         }
@@ -42,11 +42,11 @@ namespace mixerdev1004se
         }
         private void settingToolStripMenuItem_Click(object sender,EventArgs e)
         {
-            FormSerialPort loc1=null;
-            loc1 = new FormSerialPort();
-            loc1.ConnectorCtrl = DeviceCtrl.pConnector;
-            loc1.RefreshFromData();
-            loc1.ShowDialog(this);
+            FormSerialPort formSerialPort=null;
+            formSerialPort = new FormSerialPort();
+            formSerialPort.ConnectorCtrl = DeviceCtrl.pConnector;
+            formSerialPort.RefreshFromData();
+            formSerialPort.ShowDialog(this);
         }
         private void portToolStripMenuItem_Click(object sender,EventArgs e)
         {
@@ -55,15 +55,15 @@ namespace mixerdev1004se
         private void menuItmeLinkage_Click(object sender, EventArgs e)
         {
 
-            FormScanRS232_485 loc1=null;
+            FormScanRS232_485 formScanRS232_485=null;
 
 
-            loc1 = new FormScanRS232_485();
-            loc1.DeviceCtrl = DeviceCtrl;
-            loc1.InitConnectorPortArrayData();
+            formScanRS232_485 = new FormScanRS232_485();
+            formScanRS232_485.DeviceCtrl = DeviceCtrl;
+            formScanRS232_485.InitConnectorPortArrayData();
             // Cancel leaves the current link and view unchanged. Only an accepted scan redraws the
             // layout and reloads the device state.
-            if (loc1.ShowDialog() == DialogResult.Cancel)
+            if (formScanRS232_485.ShowDialog() == DialogResult.Cancel)
             {
                 return;
             }
@@ -111,8 +111,8 @@ namespace mixerdev1004se
 
         private void toolStripComboBoxResolution_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ToolStripComboBox loc1=null;
-            loc1=(ToolStripComboBox)sender;
+            ToolStripComboBox comboBox=null;
+            comboBox=(ToolStripComboBox)sender;
 
             if (!FormFrameControlCommandStart())
             {
@@ -122,7 +122,7 @@ namespace mixerdev1004se
             // The combo position is looked up in ArrayIndex instead of being sent directly, so the
             // entries can be shown in any order. The PAP layout is redrawn afterwards because a
             // new output resolution changes the scale of every window.
-            DeviceCtrl.SetPanelSelect(true,DeviceCtrl.pResolutionData.ArrayIndex[loc1.SelectedIndex]);
+            DeviceCtrl.SetPanelSelect(true,DeviceCtrl.pResolutionData.ArrayIndex[comboBox.SelectedIndex]);
             FormFrameControlCommandEnd();
 
             UIPAPModePositionControl();
@@ -132,8 +132,8 @@ namespace mixerdev1004se
 
         private void toolStripComboBoxLayoutMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ToolStripComboBox loc1=null;
-            loc1=(ToolStripComboBox)sender;
+            ToolStripComboBox comboBox=null;
+            comboBox=(ToolStripComboBox)sender;
 
             if (!FormFrameControlCommandStart())
             {
@@ -142,13 +142,13 @@ namespace mixerdev1004se
 
             // Row 0 means all channels are shown together. Any other row n shows channel n-1 full
             // screen, so row 1 is channel 0.
-            if (loc1.SelectedIndex == 0)
+            if (comboBox.SelectedIndex == 0)
             {
                 DeviceCtrl.SetAllChannelOutput();
             }
             else
             {
-                DeviceCtrl.SetChannelOutputFull((byte)(loc1.SelectedIndex - 1));
+                DeviceCtrl.SetChannelOutputFull((byte)(comboBox.SelectedIndex - 1));
             }
 
             FormFrameControlCommandEnd();
@@ -158,13 +158,13 @@ namespace mixerdev1004se
 
         private void toolStripComboBoxPAPChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ToolStripComboBox loc1=null;
-            loc1 = (ToolStripComboBox)sender;
+            ToolStripComboBox comboBox=null;
+            comboBox = (ToolStripComboBox)sender;
             // Combo row n focuses frame n; the channel detail panel is then refreshed for that
             // row.
-            FrameControlPAPMode.SetFrameArrayFocus((uint)loc1.SelectedIndex);
+            FrameControlPAPMode.SetFrameArrayFocus((uint)comboBox.SelectedIndex);
             
-            RefreshFocusChannel((uint)loc1.SelectedIndex);
+            RefreshFocusChannel((uint)comboBox.SelectedIndex);
 
         }
 
@@ -202,11 +202,11 @@ namespace mixerdev1004se
             {
                 return;
             }
-            MX0002_Window loc1 = new MX0002_Window();
-            loc1.HStart = (uint)(r.X * resWidth / FrameControlPAPMode.ClientSize.Width);
-            loc1.VStart = (uint)(r.Y * resHeight / FrameControlPAPMode.ClientSize.Height);
-            loc1.Width = (uint)(r.Width * resWidth / FrameControlPAPMode.ClientSize.Width);
-            loc1.Height = (uint)(r.Height * resHeight / FrameControlPAPMode.ClientSize.Height);
+            MX0002_Window window = new MX0002_Window();
+            window.HStart = (uint)(r.X * resWidth / FrameControlPAPMode.ClientSize.Width);
+            window.VStart = (uint)(r.Y * resHeight / FrameControlPAPMode.ClientSize.Height);
+            window.Width = (uint)(r.Width * resWidth / FrameControlPAPMode.ClientSize.Width);
+            window.Height = (uint)(r.Height * resHeight / FrameControlPAPMode.ClientSize.Height);
 
             if (!FormFrameControlCommandStart())
             {
@@ -216,7 +216,7 @@ namespace mixerdev1004se
             {
                 DeviceCtrl.SetAllChannelOutput();
             }
-            DeviceCtrl.SetChannelOutputWindow((byte)focus, loc1);
+            DeviceCtrl.SetChannelOutputWindow((byte)focus, window);
             FormFrameControlCommandEnd();
         }
 
@@ -238,14 +238,10 @@ namespace mixerdev1004se
 
         private void FormFrameControl_KeyDown(object sender, KeyEventArgs e)
         {
-            int loc1;
-            loc1=e.KeyValue;
         }
 
         private void FormFrameControl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char loc1;
-            loc1=e.KeyChar;
             // The toolbar button is resynchronised on each key press, because the stretch setting
             // of the control can change without the button being clicked.
             RefreshButtonFrameFixedStretch();
@@ -254,8 +250,8 @@ namespace mixerdev1004se
 
         private void Box_CH_InputSignal_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox loc1=null;
-            loc1=(ComboBox)sender;
+            ComboBox comboBox=null;
+            comboBox=(ComboBox)sender;
 
             if (!FormFrameControlCommandStart())
             {
@@ -265,7 +261,7 @@ namespace mixerdev1004se
             // The PAP control numbers its frames from 1, while the device takes 0-based channel
             // numbers, so focus frame 1 becomes channel 0. ArrayIndex maps the combo position to
             // the device's own input-signal code, so list order and code order need not match.
-            DeviceCtrl.SetChannelInputSignal((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),DeviceCtrl.pChannelInputSignalData.ArrayIndex[loc1.SelectedIndex]);
+            DeviceCtrl.SetChannelInputSignal((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),DeviceCtrl.pChannelInputSignalData.ArrayIndex[comboBox.SelectedIndex]);
             FormFrameControlCommandEnd();
 
 
@@ -273,14 +269,14 @@ namespace mixerdev1004se
 
         private void Check_CH_PAPVisible_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox loc1=null;
-            loc1=(CheckBox)sender;
+            CheckBox checkBox=null;
+            checkBox=(CheckBox)sender;
 
             if (!FormFrameControlCommandStart())
             {
                 return;
             }
-            DeviceCtrl.SetChannelVisible((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Checked);
+            DeviceCtrl.SetChannelVisible((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),checkBox.Checked);
             FormFrameControlCommandEnd();
         }
 
@@ -298,16 +294,16 @@ namespace mixerdev1004se
 
         private void NUD_CH_OUTPUTWINDOW_ValueChanged(object sender, EventArgs e)
         {
-            MX0002_Window loc1=null;
-            loc1 = new MX0002_Window();
+            MX0002_Window window=null;
+            window = new MX0002_Window();
 
             // Convert.ToInt16 throws OverflowException above 32767, so each NumericUpDown range
             // must stay within a short.
-            loc1.HStart=(uint)Convert.ToInt16(NUD_CH_HStart.Value);
-            loc1.VStart=(uint)Convert.ToInt16(NUD_CH_VStart.Value);
+            window.HStart=(uint)Convert.ToInt16(NUD_CH_HStart.Value);
+            window.VStart=(uint)Convert.ToInt16(NUD_CH_VStart.Value);
 
-            loc1.Width=(uint)Convert.ToInt16(NUD_CH_Width.Value);
-            loc1.Height=(uint)Convert.ToInt16(NUD_CH_Height.Value);
+            window.Width=(uint)Convert.ToInt16(NUD_CH_Width.Value);
+            window.Height=(uint)Convert.ToInt16(NUD_CH_Height.Value);
 
             if (!FormFrameControlCommandStart())
             {
@@ -323,7 +319,7 @@ namespace mixerdev1004se
             }
             // The whole rectangle is read from the four boxes and sent in one command, so changing
             // any one box resends all four values.
-            DeviceCtrl.SetChannelOutputWindow((byte)(FrameControlPAPMode.GetFocusFrameIndex() - 1 ), loc1);
+            DeviceCtrl.SetChannelOutputWindow((byte)(FrameControlPAPMode.GetFocusFrameIndex() - 1 ), window);
             FormFrameControlCommandEnd();              
 
         }
@@ -347,14 +343,14 @@ namespace mixerdev1004se
 
         private void toolStripComboBoxFramePercent_TextChanged(object sender, EventArgs e)
         {
-            short loc1;
-            if (!short.TryParse(toolStripComboBoxFramePercent.Text, out loc1))
+            short percent;
+            if (!short.TryParse(toolStripComboBoxFramePercent.Text, out percent))
             {
                 return;
             }
             // Text that does not parse as a short, such as an empty field, is ignored, so the
             // previous percentage stays in use.
-            FrameControlPercent = (uint)loc1;
+            FrameControlPercent = (uint)percent;
             UIPAPModePositionControl();
             RefreshPAPModeFromDevice();
 
@@ -362,8 +358,8 @@ namespace mixerdev1004se
 
         private void BAR_CH_BlendDegree_ValueChanged(object sender, EventArgs e)
         {
-            TrackBar loc1=null;
-            loc1=(TrackBar)sender;
+            TrackBar trackBar=null;
+            trackBar=(TrackBar)sender;
 
             if (!FormFrameControlCommandStart())
             {
@@ -373,7 +369,7 @@ namespace mixerdev1004se
             // While the bar is dragged each step is sent with the third argument false, and the
             // command session is left open. The final value is sent with the default argument when
             // mouse capture is released.
-            DeviceCtrl.SetChannelImageBlend((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),(byte)loc1.Value,false);
+            DeviceCtrl.SetChannelImageBlend((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),(byte)trackBar.Value,false);
             RefreshBlendValue();
         }
 
@@ -381,8 +377,8 @@ namespace mixerdev1004se
 
         private void BAR_CH_BlendDegree_MouseCaptureChanged(object sender, EventArgs e)
         {
-            TrackBar loc1=null;
-            loc1=(TrackBar)sender;
+            TrackBar trackBar=null;
+            trackBar=(TrackBar)sender;
 
             if (!FormFrameControlCommandStart())
             {
@@ -391,7 +387,7 @@ namespace mixerdev1004se
 
             // Mouse capture is lost when the drag ends, so this sends the value the bar finally
             // rests on and closes the command session.
-            DeviceCtrl.SetChannelImageBlend((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),(byte)loc1.Value);
+            DeviceCtrl.SetChannelImageBlend((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),(byte)trackBar.Value);
             FormFrameControlCommandEnd();
         }
 
@@ -407,29 +403,29 @@ namespace mixerdev1004se
         }
         private void toolStripButtonRABSetting_Click(object sender,EventArgs e)
         {
-            FormBackgroundControl loc1=null;
-            loc1=new FormBackgroundControl();
-            loc1.DeviceCtrl=DeviceCtrl;
-            loc1.RefreshFromData();
+            FormBackgroundControl formBackgroundControl=null;
+            formBackgroundControl=new FormBackgroundControl();
+            formBackgroundControl.DeviceCtrl=DeviceCtrl;
+            formBackgroundControl.RefreshFromData();
             
-            loc1.RefreshFromDevice();
-            loc1.ShowDialog(this);
+            formBackgroundControl.RefreshFromDevice();
+            formBackgroundControl.ShowDialog(this);
             // The background colour button shows what the dialog left on the device.
             RefreshFromDevice();
         }
         private void toolStripButtonBKGColor_Click(object sender,EventArgs e)
         {
-            ColorDialog loc1=null;
-            loc1=new ColorDialog();
-            if (loc1.ShowDialog(this)==DialogResult.OK)
+            ColorDialog colorDialog=null;
+            colorDialog=new ColorDialog();
+            if (colorDialog.ShowDialog(this)==DialogResult.OK)
             {
                     
                 if (!FormFrameControlCommandStart())
                 {
                     return;
                 }
-                Color loc2=loc1.Color;
-                DeviceCtrl.SetBackgroundColor(loc2);
+                Color color=colorDialog.Color;
+                DeviceCtrl.SetBackgroundColor(color);
                 FormFrameControlCommandEnd();
                
             }
@@ -437,24 +433,24 @@ namespace mixerdev1004se
 
         private void MenuItemPanelSelectCh_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem loc1=null;
-            loc1=(ToolStripMenuItem)sender;
+            ToolStripMenuItem menuItem=null;
+            menuItem=(ToolStripMenuItem)sender;
 
             // Each menu entry sets a fixed channel index. The current panel type is kept, and both
             // indices are sent together.
-            if (loc1==MenuItemPanelCh1)
+            if (menuItem==MenuItemPanelCh1)
             {
                 PanelChannelSelectIndex=0;
             }
-            if (loc1 == MenuItemPanelCh2)
+            if (menuItem == MenuItemPanelCh2)
             {
                 PanelChannelSelectIndex = 1;
             }
-            if (loc1 == MenuItemPanelCh3)
+            if (menuItem == MenuItemPanelCh3)
             {
                 PanelChannelSelectIndex = 2;
             }
-            if (loc1 == MenuItemPanelCh4)
+            if (menuItem == MenuItemPanelCh4)
             {
                 PanelChannelSelectIndex = 3;
             }
@@ -475,26 +471,26 @@ namespace mixerdev1004se
 
         private void MenuItemPanelPanelType_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem loc1=null;
-            loc1 = (ToolStripMenuItem)sender;
+            ToolStripMenuItem menuItem=null;
+            menuItem = (ToolStripMenuItem)sender;
 
-            if (loc1 == MenuItemPanelPanelType1)
+            if (menuItem == MenuItemPanelPanelType1)
             {
                 PanelTypeSelectIndex = 0;
             }
-            if (loc1 == MenuItemPanelPanelType2)
+            if (menuItem == MenuItemPanelPanelType2)
             {
                 PanelTypeSelectIndex = 1;
             }
-            if (loc1 == MenuItemPanelPanelType3)
+            if (menuItem == MenuItemPanelPanelType3)
             {
                 PanelTypeSelectIndex = 2;
             }
-            if (loc1 == MenuItemPanelPanelType4)
+            if (menuItem == MenuItemPanelPanelType4)
             {
                 PanelTypeSelectIndex = 3;
             }
-            if (loc1 == MenuItemPanelPanelType5)
+            if (menuItem == MenuItemPanelPanelType5)
             {
                 PanelTypeSelectIndex = 4;
             }
@@ -554,20 +550,20 @@ namespace mixerdev1004se
         {
 
 
-            FormGerneralFirmwareUpdate loc1=null;
-            loc1= new FormGerneralFirmwareUpdate();
-            loc1.ShowInTaskbar=false;
+            FormGerneralFirmwareUpdate formGerneralFirmwareUpdate=null;
+            formGerneralFirmwareUpdate= new FormGerneralFirmwareUpdate();
+            formGerneralFirmwareUpdate.ShowInTaskbar=false;
 
-            loc1.DeviceCtrl = DeviceCtrl;
+            formGerneralFirmwareUpdate.DeviceCtrl = DeviceCtrl;
 
             // Firmware versions are read before the dialog opens, so it can show them at once.
             DeviceCtrl.ControlUnit.GetVersion();
             DeviceCtrl.GetMixerModularFWVersion();
             
 
-            loc1.RefreshFWVersionFromDevice();
+            formGerneralFirmwareUpdate.RefreshFWVersionFromDevice();
 
-            loc1.ShowDialog(this);
+            formGerneralFirmwareUpdate.ShowDialog(this);
 
             // The connector is reopened after the dialog returns, and the layout is then reread
             // from the device because the dialog may have changed it.
@@ -581,21 +577,21 @@ namespace mixerdev1004se
 
         private void MenuItemModularDebug_Click(object sender, EventArgs e)
         {
-            FormModularDebug loc1=null;
-            loc1 = new FormModularDebug();
-            loc1.ShowInTaskbar = false;
+            FormModularDebug formModularDebug=null;
+            formModularDebug = new FormModularDebug();
+            formModularDebug.ShowInTaskbar = false;
 
-            loc1.DeviceCtrl = DeviceCtrl;
-
-
-            loc1.InitConnectorPortArrayData();
-            loc1.RefreshFromScanPortArrayData();
-            loc1.RefreshDeviceStateFromDevice();
-            loc1.RefreshFromData();
+            formModularDebug.DeviceCtrl = DeviceCtrl;
 
 
+            formModularDebug.InitConnectorPortArrayData();
+            formModularDebug.RefreshFromScanPortArrayData();
+            formModularDebug.RefreshDeviceStateFromDevice();
+            formModularDebug.RefreshFromData();
 
-            loc1.ShowDialog(this);
+
+
+            formModularDebug.ShowDialog(this);
             // As after the firmware dialog, the connector is reopened and the view is reread from
             // the device once the debug dialog closes.
             DeviceCtrl.pConnector.ConnectorOpen();
@@ -609,59 +605,59 @@ namespace mixerdev1004se
 
         private void MenuItemCaptureFunction_Click(object sender, EventArgs e)
         {
-            FormCaptureFunction loc1=null;
-            loc1 = new FormCaptureFunction();
-            loc1.DeviceCtrl = DeviceCtrl;
+            FormCaptureFunction formCaptureFunction=null;
+            formCaptureFunction = new FormCaptureFunction();
+            formCaptureFunction.DeviceCtrl = DeviceCtrl;
 
-            loc1.ShowDialog();
+            formCaptureFunction.ShowDialog();
 
         }
 
         private void MenuItemSetCustomLayout_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem loc1=null;
-            loc1 = (ToolStripMenuItem)sender;
-            int loc2=0;
+            ToolStripMenuItem menuItem=null;
+            menuItem = (ToolStripMenuItem)sender;
+            int layout=0;
             // The eight layout slots are numbered 0..7. A sender that matches no entry leaves slot
             // 0.
-            if (loc1 == MenuItemSetCustomLayout1)
+            if (menuItem == MenuItemSetCustomLayout1)
             {
-                loc2=0;
+                layout=0;
             }
-            if (loc1 == MenuItemSetCustomLayout2)
+            if (menuItem == MenuItemSetCustomLayout2)
             {
-                loc2 = 1;
+                layout = 1;
             }
-            if (loc1 == MenuItemSetCustomLayout3)
+            if (menuItem == MenuItemSetCustomLayout3)
             {
-                loc2 = 2;
+                layout = 2;
             }
-            if (loc1 == MenuItemSetCustomLayout4)
+            if (menuItem == MenuItemSetCustomLayout4)
             {
-                loc2 = 3;
+                layout = 3;
             }
-            if (loc1 == MenuItemSetCustomLayout5)
+            if (menuItem == MenuItemSetCustomLayout5)
             {
-                loc2 = 4;
+                layout = 4;
             }
-            if (loc1 == MenuItemSetCustomLayout6)
+            if (menuItem == MenuItemSetCustomLayout6)
             {
-                loc2 = 5;
+                layout = 5;
             }
-            if (loc1 == MenuItemSetCustomLayout7)
+            if (menuItem == MenuItemSetCustomLayout7)
             {
-                loc2 = 6;
+                layout = 6;
             }
-            if (loc1 == MenuItemSetCustomLayout8)
+            if (menuItem == MenuItemSetCustomLayout8)
             {
-                loc2 = 7;
+                layout = 7;
             }
             if (!FormFrameControlCommandStart())
             {
                 return;
             }
 
-            DeviceCtrl.SetAllChannelCustomLayout((byte)loc2);
+            DeviceCtrl.SetAllChannelCustomLayout((byte)layout);
             FormFrameControlCommandEnd();
         
         
@@ -674,48 +670,48 @@ namespace mixerdev1004se
         private void MenuItemSaveCustomLayout_Click(object sender, EventArgs e)
         {
             
-            ToolStripMenuItem loc1=null;
-            loc1 = (ToolStripMenuItem)sender;
-            int loc2=0;
+            ToolStripMenuItem menuItem=null;
+            menuItem = (ToolStripMenuItem)sender;
+            int layout=0;
             // The slot numbering here must match MenuItemSetCustomLayout_Click, so that a layout
             // saved in slot n is the one recalled from slot n.
-            if (loc1 == MenuItemSaveCustomLayout1)
+            if (menuItem == MenuItemSaveCustomLayout1)
             {
-                loc2=0;
+                layout=0;
             }
-            if (loc1 == MenuItemSaveCustomLayout2)
+            if (menuItem == MenuItemSaveCustomLayout2)
             {
-                loc2 = 1;
+                layout = 1;
             }
-            if (loc1 == MenuItemSaveCustomLayout3)
+            if (menuItem == MenuItemSaveCustomLayout3)
             {
-                loc2 = 2;
+                layout = 2;
             }
-            if (loc1 == MenuItemSaveCustomLayout4)
+            if (menuItem == MenuItemSaveCustomLayout4)
             {
-                loc2 = 3;
+                layout = 3;
             }
-            if (loc1 == MenuItemSaveCustomLayout5)
+            if (menuItem == MenuItemSaveCustomLayout5)
             {
-                loc2 = 4;
+                layout = 4;
             }
-            if (loc1 == MenuItemSaveCustomLayout6)
+            if (menuItem == MenuItemSaveCustomLayout6)
             {
-                loc2 = 5;
+                layout = 5;
             }
-            if (loc1 == MenuItemSaveCustomLayout7)
+            if (menuItem == MenuItemSaveCustomLayout7)
             {
-                loc2 = 6;
+                layout = 6;
             }
-            if (loc1 == MenuItemSaveCustomLayout8)
+            if (menuItem == MenuItemSaveCustomLayout8)
             {
-                loc2 = 7;
+                layout = 7;
             }
             if (!FormFrameControlCommandStart())
             {
                 return;
             }
-            DeviceCtrl.SaveAllChannelCustomLayout((byte)loc2);
+            DeviceCtrl.SaveAllChannelCustomLayout((byte)layout);
             FormFrameControlCommandEnd();
         }
 
@@ -725,89 +721,82 @@ namespace mixerdev1004se
         /// </summary>
         private void BAR_CH_Color_MouseCaptureChanged(object sender, EventArgs e)
         {
-            TrackBar loc1=null;
-            loc1 = (TrackBar)sender;
+            TrackBar trackBar=null;
+            trackBar = (TrackBar)sender;
 
             if (!FormFrameControlCommandStart())
             {
                 return;
             }
-            if (loc1 == BAR_CH_Brightness)
+            if (trackBar == BAR_CH_Brightness)
             {
                 // Brightness is sent as sbyte, so it is signed and the bar range must fit in
                 // -128..127. The other colour values go through as int.
-                DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)loc1.Value);
+                DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)trackBar.Value);
 
             }
-            if (loc1==BAR_CH_Contrast)
+            if (trackBar==BAR_CH_Contrast)
             {
-                DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
             }
-                if (loc1==BAR_CH_Saturation)
+                if (trackBar==BAR_CH_Saturation)
                 {
-                    DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                    DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
                 }
-            if (loc1==BAR_CH_Hue)
+            if (trackBar==BAR_CH_Hue)
             {
-                DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
             }
-            if (loc1==BAR_CH_Red)
+            if (trackBar==BAR_CH_Red)
             {
-                DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
             }
-            if (loc1==BAR_CH_Green)
+            if (trackBar==BAR_CH_Green)
             {
-                DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
             }
-            if (loc1==BAR_CH_Blue)
+            if (trackBar==BAR_CH_Blue)
             {
-                DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),loc1.Value);
+                DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1),trackBar.Value);
             }
             FormFrameControlCommandEnd();
         }
 
         private void BAR_CH_Color_Scroll(object sender, EventArgs e)
         {
-            TrackBar loc1=null;
-            loc1 = (TrackBar)sender;
+            TrackBar trackBar=null;
+            trackBar = (TrackBar)sender;
             // The flag is raised while the paired NumericUpDown is updated from code, and lowered
             // afterwards. This lets its handlers tell a mirror update from a user edit; clearing
             // it later leaves the UI marked as refreshing.
             UIChangeRefreshFlag = true;
-            if (loc1 == BAR_CH_Brightness)
+            if (trackBar == BAR_CH_Brightness)
             {
-                decimal loc2=loc1.Value;
-                NUD_CH_Brightness.Value=loc2;
+                NUD_CH_Brightness.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Contrast)
+            if (trackBar == BAR_CH_Contrast)
             {
-                decimal loc3=loc1.Value;
-                NUD_CH_Contrast.Value=loc3;
+                NUD_CH_Contrast.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Saturation)
+            if (trackBar == BAR_CH_Saturation)
             {
-                decimal loc4=loc1.Value;
-                NUD_CH_Saturation.Value=loc4;
+                NUD_CH_Saturation.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Hue)
+            if (trackBar == BAR_CH_Hue)
             {
-                decimal loc5=loc1.Value;
-                NUD_CH_Hue.Value=loc5;
+                NUD_CH_Hue.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Red)
+            if (trackBar == BAR_CH_Red)
             {
-                decimal loc6=loc1.Value;
-                NUD_CH_Red.Value=loc6;
+                NUD_CH_Red.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Green)
+            if (trackBar == BAR_CH_Green)
             {
-                decimal loc7=loc1.Value;
-                NUD_CH_Green.Value=loc7;
+                NUD_CH_Green.Value=trackBar.Value;
             }
-            if (loc1 == BAR_CH_Blue)
+            if (trackBar == BAR_CH_Blue)
             {
-                decimal loc8=loc1.Value;
-                NUD_CH_Blue.Value=loc8;
+                NUD_CH_Blue.Value=trackBar.Value;
             }
 
             UIChangeRefreshFlag = false;
@@ -816,43 +805,36 @@ namespace mixerdev1004se
 
         private void NUD_CH_Color_ValueChanged(object sender, EventArgs e)
         {
-            NumericUpDown loc1=null;
-            loc1 = (NumericUpDown)sender;
+            NumericUpDown numericUpDown=null;
+            numericUpDown = (NumericUpDown)sender;
             UIChangeRefreshFlag = true;
-            if (loc1 == NUD_CH_Brightness)
+            if (numericUpDown == NUD_CH_Brightness)
             {
-                decimal loc2=loc1.Value;
-                BAR_CH_Brightness.Value = Convert.ToInt32(loc2);
+                BAR_CH_Brightness.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Contrast)
+            if (numericUpDown == NUD_CH_Contrast)
             {
-                decimal loc3=loc1.Value;
-                BAR_CH_Contrast.Value = Convert.ToInt32(loc3);
+                BAR_CH_Contrast.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Saturation)
+            if (numericUpDown == NUD_CH_Saturation)
             {
-                decimal loc4=loc1.Value;
-                BAR_CH_Saturation.Value = Convert.ToInt32(loc4);
+                BAR_CH_Saturation.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Hue)
+            if (numericUpDown == NUD_CH_Hue)
             {
-                decimal loc5=loc1.Value;
-                BAR_CH_Hue.Value = Convert.ToInt32(loc5);
+                BAR_CH_Hue.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Red)
+            if (numericUpDown == NUD_CH_Red)
             {
-                decimal loc6=loc1.Value;
-                BAR_CH_Red.Value = Convert.ToInt32(loc6);
+                BAR_CH_Red.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Green)
+            if (numericUpDown == NUD_CH_Green)
             {
-                decimal loc7=loc1.Value;
-                BAR_CH_Green.Value = Convert.ToInt32(loc7);
+                BAR_CH_Green.Value = Convert.ToInt32(numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Blue)
+            if (numericUpDown == NUD_CH_Blue)
             {
-                decimal loc8=loc1.Value;
-                BAR_CH_Blue.Value = Convert.ToInt32(loc8);
+                BAR_CH_Blue.Value = Convert.ToInt32(numericUpDown.Value);
             }
             // This marks that a value differs from the device. NUD_CH_Color_Modify sends it once
             // on the next mouse event and then clears the flag, so repeated mouse events do not
@@ -864,48 +846,41 @@ namespace mixerdev1004se
 
         private void NUD_CH_Color_MouseCaptureChanged(object sender, EventArgs e)
         {
-            NumericUpDown loc1=null;
-            loc1 = (NumericUpDown)sender;
+            NumericUpDown numericUpDown=null;
+            numericUpDown = (NumericUpDown)sender;
             if (!FormFrameControlCommandStart())
             {
                 return;
             }
-            if (loc1 == NUD_CH_Brightness)
+            if (numericUpDown == NUD_CH_Brightness)
             {
-                decimal loc2=loc1.Value;
                 // Convert.ToInt32 rounds the decimal before the sbyte cast. The result must still
                 // lie in -128..127.
-                DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)Convert.ToInt32(loc2));
+                DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)Convert.ToInt32(numericUpDown.Value));
             }
-            if (loc1 == NUD_CH_Contrast)
+            if (numericUpDown == NUD_CH_Contrast)
             {
-                decimal loc3=loc1.Value;
-                DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc3);
+                DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Saturation)
+            if (numericUpDown == NUD_CH_Saturation)
             {
-                decimal loc4=loc1.Value;
-                DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc4);
+                DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Hue)
+            if (numericUpDown == NUD_CH_Hue)
             {
-                decimal loc5=loc1.Value;
-                DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc5);
+                DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Red)
+            if (numericUpDown == NUD_CH_Red)
             {
-                decimal loc6=loc1.Value;
-                DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc6);
+                DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Green)
+            if (numericUpDown == NUD_CH_Green)
             {
-                decimal loc7=loc1.Value;
-                DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc7);
+                DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
-            if (loc1 == NUD_CH_Blue)
+            if (numericUpDown == NUD_CH_Blue)
             {
-                decimal loc8=loc1.Value;
-                DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc8);
+                DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             }
             FormFrameControlCommandEnd();
 
@@ -913,56 +888,49 @@ namespace mixerdev1004se
 
         private void NUD_CH_Color_Modify(object sender, MouseEventArgs e)
         {
-            NumericUpDown loc1=null;
+            NumericUpDown numericUpDown=null;
             // Nothing is sent unless NUD_CH_Color_ValueChanged has run since the last send.
             if (ColorChangeFlag == true)
             {
-                loc1 = (NumericUpDown)sender;
+                numericUpDown = (NumericUpDown)sender;
                 ColorChangeFlag = false;
                 if (!FormFrameControlCommandStart())
                 {
                     return;
                 }
-                if (loc1 == NUD_CH_Brightness)
+                if (numericUpDown == NUD_CH_Brightness)
                 {
-                    decimal loc2=loc1.Value;
-                    DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)Convert.ToInt32(loc2));
+                    DeviceCtrl.SetChannelColorBrightness((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (sbyte)Convert.ToInt32(numericUpDown.Value));
             
                 }
-                if (loc1 == NUD_CH_Contrast)
+                if (numericUpDown == NUD_CH_Contrast)
                 {
-                    decimal loc3=loc1.Value;
-                    DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc3);
+                    DeviceCtrl.SetChannelColorContrast((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             
                 }
-                if (loc1 == NUD_CH_Saturation)
+                if (numericUpDown == NUD_CH_Saturation)
                 {
-                    decimal loc4=loc1.Value;
-                    DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc4);
+                    DeviceCtrl.SetChannelColorSaturation((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             
                 }
-                if (loc1 == NUD_CH_Hue)
+                if (numericUpDown == NUD_CH_Hue)
                 {
-                    decimal loc5=loc1.Value;
-                    DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc5);
+                    DeviceCtrl.SetChannelColorHue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             
                 }
-                if (loc1 == NUD_CH_Red)
+                if (numericUpDown == NUD_CH_Red)
                 {
-                    decimal loc6=loc1.Value;
-                    DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc6);
+                    DeviceCtrl.SetChannelColorUserRed((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             
                 }
-                if (loc1 == NUD_CH_Green)
+                if (numericUpDown == NUD_CH_Green)
                 {
-                    decimal loc7=loc1.Value;
-                    DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc7);
+                    DeviceCtrl.SetChannelColorUserGreen((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
             
                 }
-                if (loc1 == NUD_CH_Blue)
+                if (numericUpDown == NUD_CH_Blue)
                 {
-                    decimal loc8=loc1.Value;
-                    DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)loc8);
+                    DeviceCtrl.SetChannelColorUserBlue((byte)(FrameControlPAPMode.GetFocusFrameIndex()-1), (int)numericUpDown.Value);
                 }
                 FormFrameControlCommandEnd();
             
@@ -1008,29 +976,29 @@ namespace mixerdev1004se
 
         private void toolStripButtonBorderSetting_Click(object sender, EventArgs e)
         {
-            int loc1=0;
-            FormBorderSetting loc2=null;
-            loc2= new FormBorderSetting();
+            int channel=0;
+            FormBorderSetting formBorderSetting=null;
+            formBorderSetting= new FormBorderSetting();
 
-            loc2.DeviceCtrl=DeviceCtrl;
+            formBorderSetting.DeviceCtrl=DeviceCtrl;
 
-            loc2.ShowDialog();
-            Color[] loc3=null;
-            loc3 = new Color[4];
+            formBorderSetting.ShowDialog();
+            Color[] borderColors=null;
+            borderColors = new Color[4];
 
 
             // After the border dialog closes, the four channel border colours are rebuilt from the
             // cached MixerUintGroup values. Color.FromArgb throws ArgumentException if any
             // component is above 255.
-            loc3[0]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorBlue);
-            loc3[1]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorBlue);
-            loc3[2]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorBlue);
-            loc3[3]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorBlue);     
+            borderColors[0]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[0].mf_MainBorderColorBlue);
+            borderColors[1]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[1].mf_MainBorderColorBlue);
+            borderColors[2]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[2].mf_MainBorderColorBlue);
+            borderColors[3]=Color.FromArgb((int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorRed,(int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorGreen,(int)DeviceCtrl.MixerUintGroup[3].mf_MainBorderColorBlue);     
             // Sub-frame i of the PAP control is given the border colour of device unit i, for i =
             // 0..3.
-            for (loc1=0; loc1 < 4;loc1++)
+            for (channel=0; channel < 4;channel++)
             {
-                FrameControlPAPMode.SetSubFrameArrayFrameColor((uint)loc1,loc3[loc1]);
+                FrameControlPAPMode.SetSubFrameArrayFrameColor((uint)channel,borderColors[channel]);
             }
 
             RefreshFocusChannel(FrameControlPAPMode.GetFocusFrameIndex()-1);
@@ -1056,10 +1024,10 @@ namespace mixerdev1004se
 
         private void MenuItemVFDControl_Click(object sender, EventArgs e)
         {
-            FormVFDControl loc1=null;
-            loc1 = new FormVFDControl();
-            loc1.DeviceCtrl = DeviceCtrl;
-            loc1.ShowDialog();
+            FormVFDControl formVFDControl=null;
+            formVFDControl = new FormVFDControl();
+            formVFDControl.DeviceCtrl = DeviceCtrl;
+            formVFDControl.ShowDialog();
         }
 
 

@@ -2074,22 +2074,22 @@ namespace mixerdev1004se
 
         private void toolStripButtonPortSetting_Click(object sender, EventArgs e)
         {
-            FormSerialPort loc1 = new FormSerialPort();
-            loc1.ConnectorCtrl = DeviceCtrl.pConnector;
-            loc1.RefreshFromData();
-            loc1.ShowDialog(this);
+            FormSerialPort formSerialPort = new FormSerialPort();
+            formSerialPort.ConnectorCtrl = DeviceCtrl.pConnector;
+            formSerialPort.RefreshFromData();
+            formSerialPort.ShowDialog(this);
         }
 
         private void toolStripButtonDebugSetting_Click(object sender, EventArgs e)
         {
-            FormModularDebug loc1 = new FormModularDebug();
-            loc1.ShowInTaskbar = false;
-            loc1.DeviceCtrl = DeviceCtrl;
-            loc1.InitConnectorPortArrayData();
-            loc1.RefreshFromScanPortArrayData();
-            loc1.RefreshDeviceStateFromDevice();
-            loc1.RefreshFromData();
-            loc1.ShowDialog(this);
+            FormModularDebug formModularDebug = new FormModularDebug();
+            formModularDebug.ShowInTaskbar = false;
+            formModularDebug.DeviceCtrl = DeviceCtrl;
+            formModularDebug.InitConnectorPortArrayData();
+            formModularDebug.RefreshFromScanPortArrayData();
+            formModularDebug.RefreshDeviceStateFromDevice();
+            formModularDebug.RefreshFromData();
+            formModularDebug.ShowDialog(this);
             // The dialog may have closed the connector and changed the device.
             DeviceCtrl.pConnector.ConnectorOpen();
             RefreshFromDevice();
