@@ -1048,7 +1048,7 @@ namespace mixerdev1004se
             {
                 try
                 {
-                    ds();
+                    Dispose_MyvarClear();
                 }
                 finally
                 {

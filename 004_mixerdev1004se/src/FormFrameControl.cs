@@ -244,7 +244,7 @@ namespace mixerdev1004se
         /// releasing the components throws. The icon images loaded in the constructor are not
         /// released here.
         /// </summary>
-        private void ds()
+        private void Dispose_MyvarClear()
         {
             if (components != null)
             {
