@@ -240,7 +240,7 @@ namespace mixerdev1004se
         }
 
         /// <summary>
-        /// Called from Dispose(true) in FormFrameControl.2.cs, which runs the base class even if
+        /// Called from Dispose(true) in FormFrameControl.Handlers.cs, which runs the base class even if
         /// releasing the components throws. The icon images loaded in the constructor are not
         /// released here.
         /// </summary>
