@@ -76,9 +76,7 @@ namespace mixerdev1004se {
 			
 		}
 		public void RefreshFromData() {
-			Object ColorParam0;
-			string ColorString0 = null;
-			ColorParam0 = null;
+			string ResolutionString = null;
 			UIChangeRefreshFlag = true;
 			this.comboBoxOutputResolution.Items.Clear();
 			this.comboBoxSerialResolution1.Items.Clear();
@@ -87,20 +85,18 @@ namespace mixerdev1004se {
 			// All four resolution lists share one item order taken from pResolutionData, so one
 			// GetArrayDataPos result is valid as an index for any of them.
 			for(int i=0;i<DeviceCtrl.pResolutionData.ArrayData.Length;i++) {
-				ColorString0 = string.Format("{0} x {1} ({2}Hz)",
+				ResolutionString = string.Format("{0} x {1} ({2}Hz)",
 				DeviceCtrl.pResolutionData.ArrayData[i].ActiveWidth,
 				DeviceCtrl.pResolutionData.ArrayData[i].ActiveHeight,
 				DeviceCtrl.pResolutionData.ArrayData[i].Frequency);
-				ColorParam0 = ColorString0;
-				this.comboBoxOutputResolution.Items.Add(ColorParam0);
-				this.comboBoxSerialResolution1.Items.Add(ColorParam0);
-				this.comboBoxSerialResolution2.Items.Add(ColorParam0);
-				this.comboBoxSerialResolution3.Items.Add(ColorParam0);
+				this.comboBoxOutputResolution.Items.Add(ResolutionString);
+				this.comboBoxSerialResolution1.Items.Add(ResolutionString);
+				this.comboBoxSerialResolution2.Items.Add(ResolutionString);
+				this.comboBoxSerialResolution3.Items.Add(ResolutionString);
 			}
 			this.comboBoxChannelBkgInputSignal.Items.Clear();
 			for(int i=0;i<DeviceCtrl.pChannelInputSignalData.ArrayData.Length;i++) {
-				ColorParam0 = DeviceCtrl.pChannelInputSignalData.ArrayData[i].InputSignalName;
-				this.comboBoxChannelBkgInputSignal.Items.Add(ColorParam0);
+				this.comboBoxChannelBkgInputSignal.Items.Add(DeviceCtrl.pChannelInputSignalData.ArrayData[i].InputSignalName);
 			}
 			UIChangeRefreshFlag = false;
 

@@ -123,8 +123,7 @@ namespace mixerdev1004se
         [return: MarshalAs(UnmanagedType.U1)]
         public bool FormScanRS232_485CommandEnd()
         {
-            Boolean flag1 = this.GUICommandEnd();
-            return flag1;
+            return this.GUICommandEnd();
         }
 
         /// <summary>
