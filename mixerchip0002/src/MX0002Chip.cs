@@ -147,7 +147,7 @@ namespace mixerchip0002
 			CommandFACKEnable = true;
 		}
 
-		private void dr()
+		private void Dispose_MyvarClear()
 		{
 			//destructed
 		}
@@ -2081,7 +2081,7 @@ namespace mixerchip0002
 		{
 			if (disposing)
 			{
-				dr();
+				Dispose_MyvarClear();
 			}
 		}
 

@@ -35,7 +35,7 @@ namespace mixerchip0002
         /// <summary>
         ///   清除任何使用中的資源。
         /// </summary>
-        private void dw()
+        private void Dispose_MyvarClear()
         {
             if (components != null)
             {
@@ -192,7 +192,7 @@ namespace mixerchip0002
                 // throws.
                 try
                 {
-                    dw();
+                    Dispose_MyvarClear();
                 }
                 finally
                 {

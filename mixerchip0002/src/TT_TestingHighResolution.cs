@@ -34,7 +34,7 @@ namespace mixerchip0002
         /// <summary>
         ///   清除任何使用中的資源。
         /// </summary>
-        private void dx()
+        private void Dispose_MyvarClear()
         {
             if (components != null)
             {
@@ -172,7 +172,7 @@ namespace mixerchip0002
                 // The finally block makes base.Dispose run even if dx throws.
                 try
                 {
-                    dx();
+                    Dispose_MyvarClear();
                 }
                 finally
                 {

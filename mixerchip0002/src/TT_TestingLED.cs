@@ -35,7 +35,7 @@ namespace mixerchip0002
         /// <summary>
         ///   清除任何使用中的資源。
         /// </summary>
-        private void dy()
+        private void Dispose_MyvarClear()
         {
             // Stops further ticks before the container disposes the timer.
             timer1.Stop();
@@ -154,7 +154,7 @@ namespace mixerchip0002
             {
                 try
                 {
-                    dy();
+                    Dispose_MyvarClear();
                 }
                 finally
                 {

@@ -42,7 +42,7 @@ namespace mixerchip0002
         /// <summary>
         ///   清除任何使用中的資源。
         /// </summary>
-        private void dz()
+        private void Dispose_MyvarClear()
         {
             if (components != null)
             {
@@ -255,7 +255,7 @@ namespace mixerchip0002
             {
                 try
                 {
-                    dz();
+                    Dispose_MyvarClear();
                 }
                 finally
                 {

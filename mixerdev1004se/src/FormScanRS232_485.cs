@@ -87,7 +87,7 @@ namespace mixerdev1004se
             {
                 try
                 {
-                    this.dp();
+                    this.Dispose_MyvarClear();
                 }
                 finally
                 {
@@ -675,7 +675,7 @@ namespace mixerdev1004se
 
 
         #region Dispose
-        void dp()
+        void Dispose_MyvarClear()
         {
             if (components != null)
             {

@@ -538,12 +538,12 @@ namespace mixerdev1004se
 		{
 			if( disposing == true )
 			{
-				dl();
+				Dispose_MyvarClear();
 			}
 		}
 	
 		#endregion 
-		private void dl()
+		private void Dispose_MyvarClear()
 		{
 		}
 
