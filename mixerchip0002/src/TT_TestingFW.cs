@@ -333,10 +333,10 @@ namespace mixerchip0002
         /// </summary>
         private void GUIUpdateExecuteFirmwareUpdate()
         {
-            this.progressBar2.Value = 0;
-            this.progressBar1.Value++;
-            this.label_InfoShow.Text = this.UpdateString[this.progressBar1.Value - 1];
-            this.labelFWUpdateStepValue.Text = string.Format("{0} / {1}", this.progressBar1.Value, this.UpdateString.Length);
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 0; });
+            this.Invoke((MethodInvoker)delegate { this.progressBar1.Value++; });
+            this.Invoke((MethodInvoker)delegate { this.label_InfoShow.Text = this.UpdateString[this.progressBar1.Value - 1]; });
+            this.Invoke((MethodInvoker)delegate { this.labelFWUpdateStepValue.Text = string.Format("{0} / {1}", this.progressBar1.Value, this.UpdateString.Length); });
 
         }
 
@@ -352,12 +352,12 @@ namespace mixerchip0002
             // ChipUpdate uses DeviceCtrl's connector, so both talk over the same link.
             ChipUpdate.m_pConnector = DeviceCtrl.m_pConnector;
             // A 0..1 range lets a single-command step mark itself done by setting Value to 1.
-            this.progressBar2.Minimum = 0;
-            this.progressBar2.Maximum = 1;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = 1; });
 
             ChipUpdate.SetCommandSendRetry(3);
 
-            this.labelFWUpdateProcessingValue.Text = "";
+            this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = ""; });
 
             this.GUIUpdateExecuteFirmwareUpdate();
             this.GUIUpdateExecuteFirmwareUpdate();
@@ -390,7 +390,7 @@ namespace mixerchip0002
                 {
                     continue;
                 }
-                this.progressBar2.Value = 1;
+                this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 1; });
                 break;
             }
             // j reaches 3 only when all three debug-on attempts failed.
@@ -404,7 +404,7 @@ namespace mixerchip0002
             {
                 return FALSE;
             }
-            this.progressBar2.Value = 1;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 1; });
 
             this.GUIUpdateExecuteFirmwareUpdate();
             if (ChipUpdate.CommandRamWrite() == FALSE)
@@ -412,7 +412,7 @@ namespace mixerchip0002
                 return FALSE;
             }
 
-            this.progressBar2.Value = 1;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 1; });
 
             this.GUIUpdateExecuteFirmwareUpdate();
             if (ChipUpdate.CommandRun() == FALSE)
@@ -423,15 +423,15 @@ namespace mixerchip0002
 
             Thread.Sleep(800);
 
-            this.progressBar2.Value = 1;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 1; });
             // Erase is sent once, and completion is detected by polling ACK below. Retry goes back
             // to 3 before the flash write.
             ChipUpdate.SetCommandSendRetry(1);
 
             this.GUIUpdateExecuteFirmwareUpdate();
 
-            this.progressBar2.Minimum = 0;
-            this.progressBar2.Maximum = 31;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = 31; });
             j = 0;
             // If erase does not report success at once, wait up to about 31 s with one
             // progressBar2 tick per second (Maximum 31). ACK is polled when j is 1, 6, 11, 16, 21,
@@ -441,7 +441,7 @@ namespace mixerchip0002
                 while (j <= 30)
                 {
                     ++j;
-                    this.progressBar2.Value = j;
+                    this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = j; });
                     Thread.Sleep(1000);
                     if ((j % 5 == 1) && (ChipUpdate.CommandCheckACK() == TRUE))
                     {
@@ -459,17 +459,17 @@ namespace mixerchip0002
             this.GUIUpdateExecuteFirmwareUpdate();
             ChipUpdate.SetCommandSendRetry(3);
             ChipUpdate.CommandFastFlashPreprocess();
-            this.progressBar2.Minimum = 0;
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
             // The bar counts in 1024-byte units: a length of 262144 gives Maximum 256, and index
             // 131072 shows as 128. The index stays below the length, so Value never exceeds
             // Maximum.
-            this.progressBar2.Maximum = (int)(ChipUpdate.GetFlashFileDataLength() >> 10);
-            this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength());
+            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = (int)(ChipUpdate.GetFlashFileDataLength() >> 10); });
+            this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength()); });
             for (; ; )
             {
                 if (ChipUpdate.CommandFastFlashWriteStep() == ChipUpdate.GetFlashFileDataLength())
                 {
-                    this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataLength(), ChipUpdate.GetFlashFileDataLength());
+                    this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataLength(), ChipUpdate.GetFlashFileDataLength()); });
                     break;
                 }
                 // Stall guard: if a step leaves the index where the previous step left it (0
@@ -480,8 +480,8 @@ namespace mixerchip0002
                 }
                 writteData = ChipUpdate.GetFlashFileDataIndex();
 
-                this.progressBar2.Value = (int)(ChipUpdate.GetFlashFileDataIndex() >> 10);
-                this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength());
+                this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = (int)(ChipUpdate.GetFlashFileDataIndex() >> 10); });
+                this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength()); });
 
             }
 
@@ -501,9 +501,8 @@ namespace mixerchip0002
             byte[] timeOutData = null;
             MX0002ChipExtenalDevice serialPortCtrl = null;
 
-            // This worker sets control properties directly. This static switch turns off the
-            // cross-thread check for all controls, which would otherwise raise
-            // InvalidOperationException under a debugger.
+            // This static switch turns off the cross-thread check for all controls. The worker
+            // still hands each control change to the form's thread through Invoke.
             TT_TestingFW.CheckForIllegalCrossThreadCalls = FALSE;
 
             result = TRUE;
@@ -534,7 +533,7 @@ namespace mixerchip0002
             }
 
             // The first three bytes are read as characters: 0x41 0x30 0x30 gives "A00".
-            this.label_FileDeviceVersion.Text = string.Format("{0}{1}{2}", Convert.ToChar(timeOutData[0]), Convert.ToChar(timeOutData[1]), Convert.ToChar(timeOutData[2]));
+            this.Invoke((MethodInvoker)delegate { this.label_FileDeviceVersion.Text = string.Format("{0}{1}{2}", Convert.ToChar(timeOutData[0]), Convert.ToChar(timeOutData[1]), Convert.ToChar(timeOutData[2])); });
             this.GUIUpdateExecuteFirmwareUpdate();
 
 
@@ -555,13 +554,13 @@ namespace mixerchip0002
 
             if (result == FALSE)
             {
-                this.buttonError.Enabled = TRUE;
-                this.buttonUpdate.Enabled = TRUE;
+                this.Invoke((MethodInvoker)delegate { this.buttonError.Enabled = TRUE; });
+                this.Invoke((MethodInvoker)delegate { this.buttonUpdate.Enabled = TRUE; });
             }
             else
             {
                 // Setting DialogResult on a modal form closes it.
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                this.Invoke((MethodInvoker)delegate { this.DialogResult = System.Windows.Forms.DialogResult.OK; });
             }
 
 
