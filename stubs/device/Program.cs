@@ -98,7 +98,8 @@ static class Program
         int b1 = Line.Next(100);
         if (b1 < 0) return;
         bool board = b1 == 'M', output = b1 == 'O';
-        if (m != null && m.Loader && !board) { m.LoaderFrame(b0, (byte)b1); return; }
+        bool relay = Direct && b0 == 32 && b1 == 0xA1;   // the test station's relay frame reaches the relay in any module state
+        if (m != null && m.Loader && !board && !relay) { m.LoaderFrame(b0, (byte)b1); return; }
         // Control board frames count the length byte as one more than they send.
         var rest = Line.Read(b0 - (board ? 3 : 2), 100);
         if (rest == null) return;
