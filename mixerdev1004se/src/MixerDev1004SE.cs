@@ -300,7 +300,7 @@ namespace mixerdev1004se
 					{
 						tChannelPointer = m_pChannel[index];
 						{
-							disposer2 = (object) tChannelPointer as IDisposable;
+							disposer2 = tChannelPointer as IDisposable;
 							if(disposer2 != null)
 							{
 								disposer2.Dispose();
