@@ -463,10 +463,7 @@ namespace mixerdev1004se
 					(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorGreen),
 					(int)(MixerUintGroup[MixerModularEnableNumber-1].mf_BackgroundColorBlue));
 				m_BkgColor = color;
-			}
 
-			if(MixerUintGroup[MixerModularEnableNumber-1] != null)
-			{
 				m_pBkgChannel.mf_InputSignalIndex = MixerUintGroup[MixerModularEnableNumber-1].mf_SubChannelInput;
 				m_pBkgChannel.mf_OutputWindow.Set(MixerUintGroup[MixerModularEnableNumber-1].mf_PapDefineLayout.SubWindow);
 				m_pBkgChannel.mf_InputVisible = MixerUintGroup[MixerModularEnableNumber-1].mf_PapDefineLayout.SubImageVisible;
