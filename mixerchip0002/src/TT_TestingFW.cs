@@ -333,10 +333,13 @@ namespace mixerchip0002
         /// </summary>
         private void GUIUpdateExecuteFirmwareUpdate()
         {
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = 0; });
-            this.Invoke((MethodInvoker)delegate { this.progressBar1.Value++; });
-            this.Invoke((MethodInvoker)delegate { this.label_InfoShow.Text = this.UpdateString[this.progressBar1.Value - 1]; });
-            this.Invoke((MethodInvoker)delegate { this.labelFWUpdateStepValue.Text = string.Format("{0} / {1}", this.progressBar1.Value, this.UpdateString.Length); });
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.progressBar2.Value = 0;
+                this.progressBar1.Value++;
+                this.label_InfoShow.Text = this.UpdateString[this.progressBar1.Value - 1];
+                this.labelFWUpdateStepValue.Text = string.Format("{0} / {1}", this.progressBar1.Value, this.UpdateString.Length);
+            });
 
         }
 
@@ -352,8 +355,11 @@ namespace mixerchip0002
             // ChipUpdate uses DeviceCtrl's connector, so both talk over the same link.
             ChipUpdate.m_pConnector = DeviceCtrl.m_pConnector;
             // A 0..1 range lets a single-command step mark itself done by setting Value to 1.
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = 1; });
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.progressBar2.Minimum = 0;
+                this.progressBar2.Maximum = 1;
+            });
 
             ChipUpdate.SetCommandSendRetry(3);
 
@@ -430,8 +436,11 @@ namespace mixerchip0002
 
             this.GUIUpdateExecuteFirmwareUpdate();
 
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = 31; });
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.progressBar2.Minimum = 0;
+                this.progressBar2.Maximum = 31;
+            });
             j = 0;
             // If erase does not report success at once, wait up to about 31 s with one
             // progressBar2 tick per second (Maximum 31). ACK is polled when j is 1, 6, 11, 16, 21,
@@ -463,8 +472,11 @@ namespace mixerchip0002
             // The bar counts in 1024-byte units: a length of 262144 gives Maximum 256, and index
             // 131072 shows as 128. The index stays below the length, so Value never exceeds
             // Maximum.
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Maximum = (int)(ChipUpdate.GetFlashFileDataLength() >> 10); });
-            this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength()); });
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.progressBar2.Maximum = (int)(ChipUpdate.GetFlashFileDataLength() >> 10);
+                this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength());
+            });
             for (; ; )
             {
                 if (ChipUpdate.CommandFastFlashWriteStep() == ChipUpdate.GetFlashFileDataLength())
@@ -480,8 +492,11 @@ namespace mixerchip0002
                 }
                 writteData = ChipUpdate.GetFlashFileDataIndex();
 
-                this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = (int)(ChipUpdate.GetFlashFileDataIndex() >> 10); });
-                this.Invoke((MethodInvoker)delegate { this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength()); });
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.progressBar2.Value = (int)(ChipUpdate.GetFlashFileDataIndex() >> 10);
+                    this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength());
+                });
 
             }
 
@@ -554,8 +569,11 @@ namespace mixerchip0002
 
             if (result == FALSE)
             {
-                this.Invoke((MethodInvoker)delegate { this.buttonError.Enabled = TRUE; });
-                this.Invoke((MethodInvoker)delegate { this.buttonUpdate.Enabled = TRUE; });
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.buttonError.Enabled = TRUE;
+                    this.buttonUpdate.Enabled = TRUE;
+                });
             }
             else
             {

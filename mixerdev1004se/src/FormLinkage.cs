@@ -1104,8 +1104,11 @@ namespace mixerdev1004se
 		bool ExecuteFirmwareUpdate(int modular)
 		{
 			bool status=true;
-			InvokeUI(delegate { progressBar2.Minimum=0; });
-            InvokeUI(delegate { progressBar2.Maximum=1; });
+			InvokeUI(delegate
+			{
+				progressBar2.Minimum=0;
+				progressBar2.Maximum=1;
+			});
             ChipUpdate.SetCommandSendRetry(3);
 			InvokeUI(delegate { labelFWUpdateProcessingValue.Text=""; });
 			// Each GUIUpdateExecuteFirmwareUpdate call moves progressBar1 one step and shows the
@@ -1249,8 +1252,11 @@ namespace mixerdev1004se
 						return false;
 					}
 					LastIndex=ChipUpdate.GetFlashFileDataIndex();
-					InvokeUI(delegate { progressBar2.Value=(int)ChipUpdate.GetFlashFileDataIndex()>>10; });
-					InvokeUI(delegate { labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength()); });
+					InvokeUI(delegate
+					{
+						progressBar2.Value=(int)ChipUpdate.GetFlashFileDataIndex()>>10;
+						labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength());
+					});
 				}
 			}
 		}
