@@ -931,9 +931,9 @@ namespace mixerdev1004se
             
 
             // The worker can start from the constructor before the form is shown, so it spins here
-            // until the form is visible. A cancel request ends the wait without running the
-            // script.
-            while (!this.Visible)
+            // until the form is visible and its window exists for Invoke. A cancel request ends
+            // the wait without running the script.
+            while (!this.Visible || !this.IsHandleCreated)
             {
                 if (this.backgroundWorkerControl.CancellationPending)
                 {
