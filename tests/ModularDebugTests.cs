@@ -66,7 +66,8 @@ namespace mixerdev1004se.Tests
                     if (!f.Modal) continue;
                     FieldInfo field = f.GetType().GetField(ok ? "buttonOk" : "buttonError", BindingFlags.Instance | BindingFlags.NonPublic);
                     Button b = field?.GetValue(f) as Button;
-                    if (b != null && !b.Enabled) return;
+                    // A dialog whose check runs on a worker is answered once that run has ended.
+                    if (b != null && !b.Enabled || (f.GetType().GetField("backgroundWorkerControl", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as BackgroundWorker)?.IsBusy == true) return;
                     if (--count == 0) timer.Dispose();
                     seen?.Invoke(f);
                     if (b != null) b.PerformClick(); else f.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
@@ -111,7 +112,7 @@ namespace mixerdev1004se.Tests
                 f.Show();
                 foreach (CheckBox c in f.ArrayCheckBox) c.Checked = true;
                 int reached = 0;
-                // The control function step has run its 13 link checks when its Ok is enabled.
+                // The control function step has run its 13 link checks when its worker has ended.
                 AnswerDialogs(5, seen: d => { if (d is FormTestingControlFunction) foreach (PictureBox p in Get<PictureBox[]>(d, "ArrayPicture")) if (p.Image == Get<System.Drawing.Image>(d, "Image_PortOpen")) reached++; });
                 Call(f, "buttonRunTesting_Click", null, EventArgs.Empty);
                 Assert.Equal(13, reached);
