@@ -468,12 +468,12 @@ namespace mixerchip0002
             this.GUIUpdateExecuteFirmwareUpdate();
             ChipUpdate.SetCommandSendRetry(3);
             ChipUpdate.CommandFastFlashPreprocess();
-            this.Invoke((MethodInvoker)delegate { this.progressBar2.Minimum = 0; });
-            // The bar counts in 1024-byte units: a length of 262144 gives Maximum 256, and index
-            // 131072 shows as 128. The index stays below the length, so Value never exceeds
-            // Maximum.
             this.Invoke((MethodInvoker)delegate
             {
+                this.progressBar2.Minimum = 0;
+                // The bar counts in 1024-byte units: a length of 262144 gives Maximum 256, and index
+                // 131072 shows as 128. The index stays below the length, so Value never exceeds
+                // Maximum.
                 this.progressBar2.Maximum = (int)(ChipUpdate.GetFlashFileDataLength() >> 10);
                 this.labelFWUpdateProcessingValue.Text = string.Format("{0}/{1}", ChipUpdate.GetFlashFileDataIndex(), ChipUpdate.GetFlashFileDataLength());
             });

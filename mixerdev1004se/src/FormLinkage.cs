@@ -1194,9 +1194,12 @@ namespace mixerdev1004se
 
 			//Erase Flash
 
-			InvokeUI(delegate { progressBar2.Minimum=0; });
-            // The erase wait bar spans 0..31 seconds, one step per second of the loop below.
-            InvokeUI(delegate { progressBar2.Maximum=31; });
+			InvokeUI(delegate
+			{
+				progressBar2.Minimum=0;
+				// The erase wait bar spans 0..31 seconds, one step per second of the loop below.
+				progressBar2.Maximum=31;
+			});
 			int k=0;
 
 			// If the erase command does not report success at once, wait up to 31 seconds. An ACK
@@ -1225,13 +1228,14 @@ namespace mixerdev1004se
 			ChipUpdate.SetCommandSendRetry(3);
             ChipUpdate.CommandFastFlashPreprocess();
 
-			InvokeUI(delegate { progressBar2.Minimum=0; });
-            // The bar counts in KiB (length >> 10), so large images stay within int range. For
-            // example, a 300,000-byte file gives a maximum of 292.
-            InvokeUI(delegate { progressBar2.Maximum=(int)ChipUpdate.GetFlashFileDataLength()>>10; });
-
-
-			InvokeUI(delegate { labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength()); });
+			InvokeUI(delegate
+			{
+				progressBar2.Minimum=0;
+				// The bar counts in KiB (length >> 10), so large images stay within int range. For
+				// example, a 300,000-byte file gives a maximum of 292.
+				progressBar2.Maximum=(int)ChipUpdate.GetFlashFileDataLength()>>10;
+				labelFWUpdateProcessingValue.Text=string.Format("{0}/{1}",ChipUpdate.GetFlashFileDataIndex(),ChipUpdate.GetFlashFileDataLength());
+			});
 
 			// Each write step sends one package. The write succeeds when the returned position
 			// equals the file length. It fails if a step leaves the index where it was, which
@@ -1638,14 +1642,14 @@ namespace mixerdev1004se
 
 
 			//Reset Modular Flag
+			InvokeUI(delegate
+			{
 			for (i = 0; i < 4; i++)
 			{
-				InvokeUI(delegate
-				{
 				this.plistViewFWUpdateModular.Items[i].SubItems[3].Text="";
 				this.plistViewFWUpdateModular.Items[i].ForeColor=Color.FromArgb(0,0,0);
-				});
 			}
+			});
 
 			//Execute Update...Start
 			//Switch to Global Config
