@@ -926,7 +926,6 @@ namespace mixerdev1004se
 
 
 
-           // The Retry label and the verdict buttons change once the form is visible, below.
 
             
 
