@@ -1,4 +1,7 @@
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using ctrlchip0001;
 using midenia;
 using Xunit;
@@ -58,6 +61,52 @@ namespace mixerdev1004se.Tests
                 Assert.Equal(title, reader.TitleString);
                 c.ConnectorClose();
             }
+        }
+
+        [Fact]
+        public void TcpConnectorWritesFromTheGivenStartAndFailsWithFalse()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var c = new Connector { ConnectorSel = 1, IPAddress = "127.0.0.1", IPPortNumber = (uint)((IPEndPoint)listener.LocalEndpoint).Port })
+            {
+                Assert.False(c.ConnectorEreaseBuffer());
+                // Opened again after a close, as the port setting dialog does.
+                for (int round = 0; round < 2; round++)
+                {
+                    Assert.True(c.ConnectorOpen());
+                    using (TcpClient peer = listener.AcceptTcpClient())
+                    {
+                        Assert.True(c.ConnectorWrite(new byte[] { 1, 2, 3, 4 }, 1, 2));
+                        var got = new byte[2];
+                        Assert.Equal(2, peer.GetStream().Read(got, 0, 2));
+                        Assert.Equal(new byte[] { 2, 3 }, got);
+                    }
+                    c.ConnectorClose();
+                    Assert.False(c.ConnectorWrite(new byte[1], 1));
+                }
+                listener.Stop();
+                Assert.False(c.ConnectorOpen());
+            }
+        }
+
+        [Fact]
+        public void FlashEraseFailsWhenTheChipStopsAnswering()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var c = new Connector { ConnectorSel = 1, IPAddress = "127.0.0.1", IPPortNumber = (uint)((IPEndPoint)listener.LocalEndpoint).Port })
+            {
+                c.SetPortReadTimeout(50);
+                Assert.True(c.ConnectorOpen());
+                using (listener.AcceptTcpClient())
+                {
+                    Task<bool> erase = Task.Run(() => Board(c).FWUpdateEraseFlash());
+                    Assert.True(erase.Wait(20000), "erase still waiting");
+                    Assert.False(erase.Result);
+                }
+            }
+            listener.Stop();
         }
 
         [Fact]

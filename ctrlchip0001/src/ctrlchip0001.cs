@@ -909,9 +909,8 @@ exitfor:
 			reqBuf [4] = (0x52);
 			resBuf  = new byte[5];
 			// Each step waits for the expected reply before moving on; a failure repeats the same
-			// step and counts in pX. pX is a byte and is never checked, so a chip that stops
-			// answering keeps this loop running, and the method returns true only after all five
-			// steps pass.
+			// step and counts in pX. The tenth failure returns false, as the flash write gives up
+			// after ten failed blocks, and the method returns true only after all five steps pass.
 			while (Step <= 4)
 			{
 				switch (Step)
@@ -1011,6 +1010,10 @@ exitfor:
 					}
 					Step++;
 					break;
+				}
+				if (pX >= 10)
+				{
+					return (false);
 				}
 			}
 			return (true);

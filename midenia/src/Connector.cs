@@ -193,7 +193,7 @@ namespace midenia
                 case 0:
                     return RS232Write(WriteArray,start, WriteNumber);                    
                 case 1:
-                    return TCPClientWrite(WriteArray, WriteNumber);            
+                    return TCPClientWrite(WriteArray, start, WriteNumber);            
                 default:
                     return RS232Write(WriteArray, start, WriteNumber);                  
                 }
@@ -238,6 +238,10 @@ namespace midenia
             {
                 return false;
             }
+            catch (SocketException e)
+            {
+                return false;
+            }
             // The stream is taken only after a successful connect, so reads and writes before that
             // see a null stream and return false.
             tcpStream = tcpClient.GetStream();
@@ -248,6 +252,9 @@ namespace midenia
         {
            
             tcpClient.Close();
+            // A closed TcpClient cannot connect again, and its stream is gone with it.
+            tcpClient = new TcpClient();
+            tcpStream = null;
             return true;
         }
         [return: MarshalAs(UnmanagedType.U1)]
@@ -259,6 +266,16 @@ namespace midenia
             }           
             tcpStream.Write(WriteArray, 0, (int) WriteNumber);
            
+            return true;
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
+        public Boolean TCPClientWrite(Byte[] WriteArray, UInt32 start, UInt32 WriteNumber)
+        {
+            if (tcpStream == null)
+            {
+                return false;
+            }
+            tcpStream.Write(WriteArray, (int) start, (int) WriteNumber);
             return true;
         }
         [return: MarshalAs(UnmanagedType.U1)]
@@ -309,6 +326,10 @@ namespace midenia
         [return: MarshalAs(UnmanagedType.U1)]
         public Boolean TCPClientEreaseBuffer()
         {
+            if (tcpStream == null)
+            {
+                return false;
+            }
             tcpStream.Flush();   
             // Drops the received bytes not yet read, as the serial erase does.
             Byte[] Unread = new Byte[256];

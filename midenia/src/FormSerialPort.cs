@@ -131,18 +131,7 @@ namespace midenia
         private void buttonOpen_Click(object sender, EventArgs e)
         {
             RefreshToData();
-            if (ConnectorCtrl.ConnectorSel == 1)
-            {
-                // A closed TcpClient cannot connect again, so each TCP open starts a new one.
-                ConnectorCtrl.tcpClient = new System.Net.Sockets.TcpClient();
-            }
-            try
-            {
-                ConnectorCtrl.ConnectorOpen();
-            }
-            catch (System.Net.Sockets.SocketException)
-            {
-            }
+            ConnectorCtrl.ConnectorOpen();
             RefreshFromData();
         }
 
