@@ -86,6 +86,14 @@ namespace mixerdev1004se.Tests
                 Assert.Equal(visible, enable.Checked);
                 // A value typed into a number box is sent without a mouse-up.
                 Get<NumericUpDown>(f, "numericUpDownBkgGreenColor").Value = 128;
+                // Configure sends the output resolution picked, then the module's own one is set back.
+                ComboBox output = Get<ComboBox>(f, "comboBoxOutputResolution");
+                int was = output.SelectedIndex;
+                output.SelectedIndex = was == 0 ? 1 : 0;
+                Click(f, "buttonResolutionConfigure_Click");
+                Assert.Equal(was == 0 ? 1 : 0, output.SelectedIndex);
+                output.SelectedIndex = was;
+                Click(f, "buttonResolutionConfigure_Click");
             }, main => Assert.Equal(248, Get<ToolStripButton>(main, "toolStripButtonBKGColor").BackColor.R));
             MixerDev1004SE r = ReadBack();
             Assert.Equal(input, r.m_pBkgChannel.mf_InputSignalIndex);

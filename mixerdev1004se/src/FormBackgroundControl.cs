@@ -603,9 +603,10 @@ namespace mixerdev1004se {
 			if(this.FormBackgroundCommandStart() == false) {
 				return ;	//若指令忙碌則離開
 			}
-			// The four resolution combo boxes are not read here. What is sent is
-			// DeviceCtrl.m_pPanelSelect.
-			DeviceCtrl.SetPanelSelect(true,DeviceCtrl.m_pPanelSelect);
+			// The output resolution picked is sent (with none picked, the one in use); the device
+			// program sets it on every module, the serial resolutions with it.
+			int pos = this.comboBoxOutputResolution.SelectedIndex;
+			DeviceCtrl.SetPanelSelect(true,pos >= 0 ? DeviceCtrl.pResolutionData.ArrayIndex[pos] : DeviceCtrl.m_pPanelSelect);
 			this.FormBackgroundCommandEnd();
 		}
 	}
