@@ -106,7 +106,11 @@ namespace mixerdev1004se.Tests
                 {
                     f.Show();
                     f.InitConnectorPortArrayData();
-                    Call(f, "buttonDeviceScan_Click");
+                    // A port that comes after the dialog opened is listed by the scan.
+                    string added = device.PortName + "-added";
+                    File.WriteAllText(added, "");
+                    try { Call(f, "buttonDeviceScan_Click"); } finally { File.Delete(added); }
+                    Assert.Contains(added, F<ComboBox>(f, "comboBoxComPort").Items.Cast<string>());
                     TreeNode unit = PortNode(F<TreeView>(f, "treeViewInformation"), device.PortName).Nodes[0];
                     Assert.Equal("Device - ID: 0", unit.Text);
                     Assert.Equal(Enumerable.Range(1, 4).Select(m => "Modular " + m + " - exist"), unit.Nodes.Cast<TreeNode>().Select(n => n.Text));

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,6 +51,11 @@ namespace mixerdev1004se.Tests
                 f.RefreshDeviceStateFromDevice();
                 Assert.Equal("V 65.48.48", Get<Label>(f, "labelFWVersionModular4").Text);
                 Assert.Equal("Normal", Get<Label>(f, "labelHWModeModular1").Text);
+                // A scan lists the ports there now, one for one with its scan data.
+                string added = device.PortName + "-added";
+                File.WriteAllText(added, "");
+                try { Call(f, "buttonDeviceScan_Click", null, EventArgs.Empty); } finally { File.Delete(added); }
+                Assert.Equal(f.ScanPortArrayData.Select(p => p.Name), Get<ComboBox>(f, "comboBoxComPort").Items.Cast<string>());
             }
         }
     

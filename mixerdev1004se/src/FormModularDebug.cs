@@ -1524,6 +1524,7 @@ namespace mixerdev1004se
                 return;
             }
             this.RefreshScanPortArrayDataFromConnector();
+            this.RefreshCOMPortFromScanPortArray();
             this.Refresh();
             this.RefreshScanPortArrayDataFromDevice();
             this.Refresh();

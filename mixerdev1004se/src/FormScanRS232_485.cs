@@ -939,6 +939,7 @@ namespace mixerdev1004se
             }
             //1.Refresh Port
             RefreshScanPortArrayDataFromConnector();
+            RefreshCOMPortFromScanPortArray();
             progressBarScan.Visible = true;
             progressBarScan.Minimum = 0;
             // Each port is budgeted 16 steps: one per probed ID, or a single +16 when a port is
