@@ -185,6 +185,13 @@ namespace mixerdev1004se.Tests
                 BackgroundWorker worker = Get<BackgroundWorker>(buttons, "backgroundWorkerRevPressTesting");
                 Until(() => !worker.IsBusy);
                 Assert.False(worker.IsBusy);
+                // Ok while the board is still in debug mode ends the listener with the page.
+                Page("buttonDebug").PerformClick();
+                Assert.True(worker.IsBusy);
+                Page("buttonOk").PerformClick();
+                Until(() => !worker.IsBusy);
+                Assert.False(worker.IsBusy);
+                Assert.True(d.ControlUnit.SetDebugMode(false));
             }
             d.pConnector.ConnectorClose();
         }

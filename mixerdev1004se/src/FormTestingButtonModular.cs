@@ -519,12 +519,14 @@ namespace mixerdev1004se
             // OK marks the unit as passed and Cancel marks it as failed. The caller reads
             // DialogResult after the form closes.
             this.DialogResult = DialogResult.OK;
+            backgroundWorkerRevPressTesting.CancelAsync();
             this.Close();
         }
 
         private void buttonError_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
+            backgroundWorkerRevPressTesting.CancelAsync();
             this.Close();
         }
 
@@ -791,10 +793,10 @@ namespace mixerdev1004se
 
         private void backgroundWorkerRevPressTesting_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // While the board is still in debug mode, the worker starts again as soon as it ends.
-            // A cancel from All Light, All Clear or the Debug button therefore only pauses listening
-            // for the length of that command.
-            if (DeviceCtrl.ControlUnit.DebugMode == true)
+            // While the board is still in debug mode and the page is open, the worker starts again as
+            // soon as it ends. A cancel from All Light, All Clear or the Debug button therefore only
+            // pauses listening for the length of that command; Ok and Error end it with the page.
+            if (DeviceCtrl.ControlUnit.DebugMode == true && this.Visible == true)
             {
                 backgroundWorkerRevPressTesting.RunWorkerAsync();
             }
