@@ -337,9 +337,10 @@ namespace mixerdev1004se
             int retry;
             
             retry = 0;
-            // This switch is static and applies to every control in the process. It is set back at
-            // the end of DoWork. DoWork's writes to controls go to the window's thread all the same
-            // (Invoke): under Mono this worker's own writes can end the window's modal loop mid-update.
+            // This switch is static and applies to every control in the process. It is set back when
+            // the worker completes, also after DoWork throws. DoWork's writes to controls go to the
+            // window's thread all the same (Invoke): under Mono this worker's own writes can end the
+            // window's modal loop mid-update.
             Control.CheckForIllegalCrossThreadCalls = false;    //跨執行緒的調用
              
             //清空listView上的訊息
@@ -457,7 +458,6 @@ namespace mixerdev1004se
                 FormFactoryReset.UpdateCheckListBoxStep();
                 FormFactoryReset.ShowDialog() ;
             });
-            Control.CheckForIllegalCrossThreadCalls = true;
         }
 
         /// <summary>
@@ -465,6 +465,7 @@ namespace mixerdev1004se
         /// </summary>
         private void bkgworkerFWUpdate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            Control.CheckForIllegalCrossThreadCalls = true;
             timerFWUpdate.Stop();
             GUIFWUpdateEnable(true);
             RefreshFWVersionFromDevice();
