@@ -320,8 +320,8 @@ namespace midenia
         [return: MarshalAs(UnmanagedType.U1)]
         public Boolean TCPClientIsOpen()
         {
-            // A closed TcpClient no longer holds its socket.
-            return tcpClient.Client != null && tcpClient.Client.Connected;
+            // TCPClientClose starts a new, unconnected client, so the client always holds a socket.
+            return tcpClient.Client.Connected;
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public Boolean TCPClientEreaseBuffer()
